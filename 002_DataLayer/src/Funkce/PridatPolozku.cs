@@ -83,10 +83,10 @@ namespace DataLayer.Funkce {
         }
 
         public static Spotrebic AddSpotrebicZeSablony(SQL sql, int parentId, TSablona sablona) {
-            string prefix = Funkce.XML.NactiXMLProfil().NewIDPrefix;
+            string prefix = XML.NactiXMLProfil().NewIDPrefix;
             // The "D" format pads with zeros: with length 4, 12 becomes "0012", so with prefix "A"
             // the candidate is "A0012". Wider numbers are not cut, so 12345 gives "A12345".
-            string format = "D" + Funkce.XML.NactiXMLProfil().NewIDLength.ToString();
+            string format = "D" + XML.NactiXMLProfil().NewIDLength.ToString();
 
             //kontrola zda uzel obsahuje některé umístění, pokud ano, nelze vytvořit spotřebič
             IEnumerable<Umisteni> data = sql.SelectUmisteniParent(parentId);

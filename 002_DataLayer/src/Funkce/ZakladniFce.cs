@@ -11,6 +11,15 @@ namespace DataLayer.Funkce
     public class ZakladniFce
     {
         /// <summary>
+        /// OK is the passed result code, TimeOut the icon of an expired inspection (StrukturaIkon.spoExpired).
+        /// </summary>
+        public enum TResult
+        {
+            OK = 1,
+            TimeOut = 6,
+        }
+
+        /// <summary>
         /// Maps a result code to its text: 0 fails, 1 passes, 2 not performed; any other code gives
         /// "---".
         /// </summary>

@@ -151,7 +151,7 @@ namespace DataLayer.Polozky {
                 // Text longer than MaxTreeLength is cut to that length and "..." is added, so the
                 // shown text can be 3 characters over the limit. With 10, "[A001] Drill" becomes
                 // "[A001] Dri...".
-                if(s.Length > Funkce.XML.NactiXMLProfil().MaxTreeLength) s = s.Remove(Funkce.XML.NactiXMLProfil().MaxTreeLength) + "...";
+                if(s.Length > XML.NactiXMLProfil().MaxTreeLength) s = s.Remove(XML.NactiXMLProfil().MaxTreeLength) + "...";
                 return s;
             }
         }

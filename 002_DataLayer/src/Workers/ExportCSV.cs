@@ -61,7 +61,7 @@ namespace DataLayer.Workers
                 #region DEMOVERZE - omezení
                 // The demo limit applies only to the measurement ids. The appliance list is passed
                 // through unchanged.
-                List<int> UkazatExport = new List<int>(ZakladniFce.OmezeniSeznamuDemoVerze(seznamMReci, this.IsDEMOVERSION));
+                List<int> UkazatExport = new List<int>((List<int>)ZakladniFce.OmezeniSeznamuDemoVerze(seznamMReci, this.IsDEMOVERSION));
                 #endregion
 
                 // Stops before creating the output file, so an export with nothing selected leaves

@@ -56,7 +56,7 @@ namespace DataLayer.Workers
 
                 #region DEMOVERZE - omezení
                 // The demo restriction trims only the measurement ids.
-                List<int> UkazatExport = new List<int>(ZakladniFce.OmezeniSeznamuDemoVerze(seznamMReci,this.IsDEMOVERSION));
+                List<int> UkazatExport = new List<int>((List<int>)ZakladniFce.OmezeniSeznamuDemoVerze(seznamMReci,this.IsDEMOVERSION));
                 #endregion
 
                 // Returns before any file is written when nothing is left to export.
