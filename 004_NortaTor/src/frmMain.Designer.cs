@@ -26,7 +26,24 @@ namespace NortaTor
             menuNovy = new ToolStripMenuItem();
             menuOtevrit = new ToolStripMenuItem();
             menuUlozit = new ToolStripMenuItem();
+            menuImportRBK16 = new ToolStripMenuItem();
+            menuImportRBK20 = new ToolStripMenuItem();
+            menuExportCSV = new ToolStripMenuItem();
+            menuExportXML = new ToolStripMenuItem();
             menuKonec = new ToolStripMenuItem();
+            menuUpravy = new ToolStripMenuItem();
+            menuPridatUmisteni = new ToolStripMenuItem();
+            menuPridatSpotrebic = new ToolStripMenuItem();
+            menuPridatMereni = new ToolStripMenuItem();
+            menuKopirovatMereni = new ToolStripMenuItem();
+            menuVytvoritSablonu = new ToolStripMenuItem();
+            menuSmazat = new ToolStripMenuItem();
+            menuVyjmout = new ToolStripMenuItem();
+            menuVlozit = new ToolStripMenuItem();
+            panelHledat = new Panel();
+            cbHledatPodle = new ComboBox();
+            tbHledat = new TextBox();
+            btnHledat = new Button();
             splitContainer1 = new SplitContainer();
             treeView1 = new MWTreeView();
             imageList1 = new ImageList(components);
@@ -34,6 +51,8 @@ namespace NortaTor
             slbStav = new ToolStripStatusLabel();
             dlgOtevrit = new OpenFileDialog();
             dlgNovy = new SaveFileDialog();
+            dlgImport = new OpenFileDialog();
+            dlgExport = new SaveFileDialog();
             menuStrip1.SuspendLayout();
             ((ISupportInitialize)splitContainer1).BeginInit();
             splitContainer1.Panel1.SuspendLayout();
@@ -43,12 +62,12 @@ namespace NortaTor
             // 
             // menuStrip1
             // 
-            menuStrip1.Items.AddRange(new ToolStripItem[] { menuSoubor });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { menuSoubor, menuUpravy });
             menuStrip1.Name = "menuStrip1";
             // 
             // menuSoubor
             // 
-            menuSoubor.DropDownItems.AddRange(new ToolStripItem[] { menuNovy, menuOtevrit, menuUlozit, menuKonec });
+            menuSoubor.DropDownItems.AddRange(new ToolStripItem[] { menuNovy, menuOtevrit, menuUlozit, menuImportRBK16, menuImportRBK20, menuExportCSV, menuExportXML, menuKonec });
             menuSoubor.Name = "menuSoubor";
             menuSoubor.Text = "&Soubor";
             // 
@@ -73,11 +92,123 @@ namespace NortaTor
             menuUlozit.Text = "&Uložit";
             menuUlozit.Click += menuUlozit_Click;
             // 
+            // menuImportRBK16
+            // 
+            menuImportRBK16.Name = "menuImportRBK16";
+            menuImportRBK16.Text = "Import RBK 1.6";
+            menuImportRBK16.Click += menuImportRBK16_Click;
+            // 
+            // menuImportRBK20
+            // 
+            menuImportRBK20.Name = "menuImportRBK20";
+            menuImportRBK20.Text = "Import RBK 2.0";
+            menuImportRBK20.Click += menuImportRBK20_Click;
+            // 
+            // menuExportCSV
+            // 
+            menuExportCSV.Name = "menuExportCSV";
+            menuExportCSV.Text = "Export CSV";
+            menuExportCSV.Click += menuExportCSV_Click;
+            // 
+            // menuExportXML
+            // 
+            menuExportXML.Name = "menuExportXML";
+            menuExportXML.Text = "Export XML";
+            menuExportXML.Click += menuExportXML_Click;
+            // 
             // menuKonec
             // 
             menuKonec.Name = "menuKonec";
             menuKonec.Text = "&Konec";
             menuKonec.Click += menuKonec_Click;
+            // 
+            // menuUpravy
+            // 
+            menuUpravy.DropDownItems.AddRange(new ToolStripItem[] { menuPridatUmisteni, menuPridatSpotrebic, menuPridatMereni, menuKopirovatMereni, menuVytvoritSablonu, menuSmazat, menuVyjmout, menuVlozit });
+            menuUpravy.Name = "menuUpravy";
+            menuUpravy.Text = "Ú&pravy";
+            // 
+            // menuPridatUmisteni
+            // 
+            menuPridatUmisteni.Name = "menuPridatUmisteni";
+            menuPridatUmisteni.Text = "Přidat umístění";
+            menuPridatUmisteni.Click += menuPridatUmisteni_Click;
+            // 
+            // menuPridatSpotrebic
+            // 
+            menuPridatSpotrebic.Name = "menuPridatSpotrebic";
+            menuPridatSpotrebic.Text = "Přidat spotřebič ze šablony";
+            menuPridatSpotrebic.Click += menuPridatSpotrebic_Click;
+            // 
+            // menuPridatMereni
+            // 
+            menuPridatMereni.Name = "menuPridatMereni";
+            menuPridatMereni.Text = "Přidat měření";
+            menuPridatMereni.Click += menuPridatMereni_Click;
+            // 
+            // menuKopirovatMereni
+            // 
+            menuKopirovatMereni.Name = "menuKopirovatMereni";
+            menuKopirovatMereni.Text = "Kopírovat měření";
+            menuKopirovatMereni.Click += menuKopirovatMereni_Click;
+            // 
+            // menuVytvoritSablonu
+            // 
+            menuVytvoritSablonu.Name = "menuVytvoritSablonu";
+            menuVytvoritSablonu.Text = "Vytvořit šablonu ze spotřebiče";
+            menuVytvoritSablonu.Click += menuVytvoritSablonu_Click;
+            // 
+            // menuSmazat
+            // 
+            menuSmazat.Name = "menuSmazat";
+            menuSmazat.Text = "Smazat";
+            menuSmazat.Click += menuSmazat_Click;
+            // 
+            // menuVyjmout
+            // 
+            menuVyjmout.Name = "menuVyjmout";
+            menuVyjmout.Text = "Vyjmout";
+            menuVyjmout.Click += menuVyjmout_Click;
+            // 
+            // menuVlozit
+            // 
+            menuVlozit.Name = "menuVlozit";
+            menuVlozit.Text = "Vložit";
+            menuVlozit.Click += menuVlozit_Click;
+            // 
+            // panelHledat
+            // 
+            panelHledat.Controls.Add(cbHledatPodle);
+            panelHledat.Controls.Add(tbHledat);
+            panelHledat.Controls.Add(btnHledat);
+            panelHledat.Dock = DockStyle.Top;
+            panelHledat.Name = "panelHledat";
+            panelHledat.Size = new Size(1000, 32);
+            // 
+            // cbHledatPodle
+            // 
+            cbHledatPodle.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbHledatPodle.Items.AddRange(new object[] { "Id", "Inventární číslo", "Výrobní číslo", "Třídicí klíč" });
+            cbHledatPodle.Location = new Point(4, 4);
+            cbHledatPodle.Name = "cbHledatPodle";
+            cbHledatPodle.Size = new Size(140, 23);
+            cbHledatPodle.TabIndex = 0;
+            // 
+            // tbHledat
+            // 
+            tbHledat.Location = new Point(150, 4);
+            tbHledat.Name = "tbHledat";
+            tbHledat.Size = new Size(160, 23);
+            tbHledat.TabIndex = 1;
+            // 
+            // btnHledat
+            // 
+            btnHledat.Location = new Point(316, 3);
+            btnHledat.Name = "btnHledat";
+            btnHledat.Size = new Size(80, 25);
+            btnHledat.TabIndex = 2;
+            btnHledat.Text = "Hledat";
+            btnHledat.Click += btnHledat_Click;
             // 
             // splitContainer1
             // 
@@ -118,12 +249,17 @@ namespace NortaTor
             dlgNovy.DefaultExt = "isd";
             dlgNovy.Filter = "Datový soubor (*.isd)|*.isd";
             // 
+            // dlgImport
+            // 
+            dlgImport.Filter = "RBK (*.rbk)|*.rbk|Všechny soubory|*.*";
+            // 
             // frmMain
             // 
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(1000, 650);
             Controls.Add(splitContainer1);
             Controls.Add(statusStrip1);
+            Controls.Add(panelHledat);
             Controls.Add(menuStrip1);
             MainMenuStrip = menuStrip1;
             Name = "frmMain";
@@ -142,6 +278,25 @@ namespace NortaTor
         }
 
         private MenuStrip menuStrip1;
+        private ToolStripMenuItem menuImportRBK16;
+        private ToolStripMenuItem menuImportRBK20;
+        private ToolStripMenuItem menuExportCSV;
+        private ToolStripMenuItem menuExportXML;
+        private ToolStripMenuItem menuUpravy;
+        private ToolStripMenuItem menuPridatUmisteni;
+        private ToolStripMenuItem menuPridatSpotrebic;
+        private ToolStripMenuItem menuPridatMereni;
+        private ToolStripMenuItem menuKopirovatMereni;
+        private ToolStripMenuItem menuVytvoritSablonu;
+        private ToolStripMenuItem menuSmazat;
+        private ToolStripMenuItem menuVyjmout;
+        private ToolStripMenuItem menuVlozit;
+        private Panel panelHledat;
+        private ComboBox cbHledatPodle;
+        private TextBox tbHledat;
+        private Button btnHledat;
+        private OpenFileDialog dlgImport;
+        private SaveFileDialog dlgExport;
         private ToolStripMenuItem menuSoubor;
         private ToolStripMenuItem menuNovy;
         private ToolStripMenuItem menuOtevrit;

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DataLayer;
 using DataLayer.Funkce;
+using DataLayer.Polozky;
+using DataLayer.Workers;
 
 namespace NortaTor
 {
@@ -15,12 +19,19 @@ namespace NortaTor
         public SQL Sql = new SQL();
         public Soubor SouborData = new Soubor();
         public bool IsDEMOVERSION;
+        /// <summary>Vyjmute uzly, ktere Vlozit presune.</summary>
+        private List<TreeNode> Vyjmute = new List<TreeNode>();
+
+        /// <summary>Parametry SQL.SearchSpotrebic v poradi polozek cbHledatPodle.</summary>
+        private static readonly string[] HledatPodle = { "idtext", "inventory", "serial", "sortingkey" };
 
         public frmMain()
         {
             InitializeComponent();
             Font = SystemFonts.IconTitleFont;
             ZakladniFce.KontrolaAdresaru();
+            KontrolaVelikostiZaloh.Make();
+            cbHledatPodle.SelectedIndex = 0;
 
             // Poradi ikon podle StrukturaIkon: 0-6 spotrebice, 7-10 mereni, zakaznik a umisteni
             // (bez obrazku).
@@ -111,6 +122,7 @@ namespace NortaTor
         internal void NacistStrom()
         {
             Text = "NortaTor - " + SouborData.ISD_ISVFile;
+            Vyjmute.Clear();
             treeView1.BeginUpdate();
             treeView1.Nodes.Clear();
             TreeNode zakaznik = new Uzly(Sql).NactiZakaznika();
@@ -133,6 +145,258 @@ namespace NortaTor
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Znovu nacte deti uzlu, rozbali ho a vrati dite s danym Name (Id polozky).
+        /// </summary>
+        private TreeNode NacistZnovu(TreeNode uzel, string nazevDitete)
+        {
+            uzel.Nodes.Clear();
+            uzel.Nodes.AddRange(new Uzly(Sql).NactiUzly((INode)uzel.Tag).ToArray());
+            NacistDeti(uzel);
+            uzel.Expand();
+            return uzel.Nodes[nazevDitete];
+        }
+
+        private void Vybrat(TreeNode uzel)
+        {
+            treeView1.SelectNode(uzel, true);
+            uzel.EnsureVisible();
+        }
+
+        /// <summary>
+        /// Vybrane uzly v poradi vyberu.
+        /// </summary>
+        internal List<TreeNode> VybraneUzly()
+        {
+            return treeView1.SelNodes.Values.Select(w => w.Node).ToList();
+        }
+
+        private INode Vybrany => treeView1.SelNode?.Tag as INode;
+
+        /// <summary>
+        /// Id umisteni pro nove polozky: 0 pod zakaznikem, -1 kdyz neni vybran zakaznik ani umisteni.
+        /// </summary>
+        private int VybraneUmisteniId()
+        {
+            if (Vybrany?.NodeType == NodeType.Zakaznik) return 0;
+            if (Vybrany?.NodeType == NodeType.Umisteni) return Vybrany.NodeId;
+            return -1;
+        }
+
+        internal void PridatUmisteni()
+        {
+            int rodic = VybraneUmisteniId();
+            if (rodic < 0) return;
+            Umisteni u = PridatPolozku.AddUmisteni(Sql, rodic);
+            if (u.Id != 0) Vybrat(NacistZnovu(treeView1.SelNode, u.Id.ToString()));
+        }
+
+        internal void PridatSpotrebic(TSablona sablona)
+        {
+            int rodic = VybraneUmisteniId();
+            if (rodic < 0) return;
+            Spotrebic s = PridatPolozku.AddSpotrebicZeSablony(Sql, rodic, sablona);
+            if (s.Id != 0) Vybrat(NacistZnovu(treeView1.SelNode, s.Id.ToString()));
+        }
+
+        /// <summary>
+        /// Prida mereni k vybranemu spotrebici, nebo kopii vybraneho mereni k jeho spotrebici, a
+        /// prepocita hodnoceni spotrebice.
+        /// </summary>
+        internal void PridatMereni(bool kopie)
+        {
+            TreeNode uzelSpotrebice;
+            Mereni m;
+            if (kopie && Vybrany?.NodeType == NodeType.Mereni)
+            {
+                uzelSpotrebice = treeView1.SelNode.Parent;
+                Mereni vzor = Sql.SelectMereniId(new List<int> { Vybrany.NodeId }).First();
+                m = PridatPolozku.AddMereniKopie(Sql, vzor.ParentId, vzor);
+            }
+            else if (!kopie && Vybrany?.NodeType == NodeType.Spotrebic)
+            {
+                uzelSpotrebice = treeView1.SelNode;
+                m = PridatPolozku.AddMereni(Sql, Vybrany.NodeId);
+            }
+            else return;
+            Sql.ZmenaHodnoceniSpotrebicePodleMereni(m.ParentId);
+            uzelSpotrebice = NacistZnovu(uzelSpotrebice.Parent, uzelSpotrebice.Name);
+            Vybrat(NacistZnovu(uzelSpotrebice, m.Id.ToString()));
+        }
+
+        /// <summary>
+        /// Ulozi sablonu z vybraneho spotrebice do profilu.
+        /// </summary>
+        internal void VytvoritSablonu()
+        {
+            if (Vybrany?.NodeType != NodeType.Spotrebic) return;
+            XML profil = XML.NactiXMLProfil();
+            profil.SeznamSablon.Add(PridatPolozku.MakeSablonaZeSpotrebice(Sql.SelectSpotrebicId(Vybrany.NodeId)));
+            profil.UlozXMLProfil();
+        }
+
+        internal void Smazat()
+        {
+            List<TreeNode> uzly = VybraneUzly();
+            if (uzly.Count == 0) return;
+            string otazka = Texty.MsgQueSmazatZaznam, popis = Texty.StrMazuZaznam;
+            if (((INode)uzly[0].Tag).NodeType == NodeType.Spotrebic) { otazka = Texty.MsgQueSmazatSpotrebic; popis = Texty.StrMazuSpotrebic; }
+            if (((INode)uzly[0].Tag).NodeType == NodeType.Mereni) { otazka = Texty.MsgQueSmazatMereni; popis = Texty.StrMazuMereni; }
+            if (ZakladniFce.HlaseniMBoxQuestion(MessageBoxButtons.YesNo, otazka) != DialogResult.Yes) return;
+            SpustitPraci(new SmazatPolozky(new frmCekejte(popis, popis + " {0} / {1}"), Sql, uzly));
+        }
+
+        /// <summary>
+        /// Spusti praci (okno frmCekejte ukazuje prubeh) a pak znovu nacte strom.
+        /// </summary>
+        internal void SpustitPraci(MyWorker prace)
+        {
+            prace.Start();
+            NacistStrom();
+        }
+
+        internal void Vyjmout()
+        {
+            Vyjmute = VybraneUzly();
+        }
+
+        internal void Vlozit()
+        {
+            if (Vyjmute.Count == 0)
+            {
+                ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoEmptySeznamMove);
+                return;
+            }
+            if (treeView1.SelNode != null && PresunoutPolozky.Presun(Sql, Vyjmute, treeView1.SelNode))
+            {
+                NacistStrom();
+            }
+        }
+
+        /// <summary>
+        /// Najde spotrebic a vybere ho ve stromu, cestu od zakaznika rozbali.
+        /// </summary>
+        internal void Hledat(string text, string parametr)
+        {
+            List<INode> cesta = HledatSpotrebic.Hledat(Sql, text, parametr);
+            if (cesta.Count == 0 || treeView1.Nodes.Count == 0)
+            {
+                ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoSpotrebicNenalezeny);
+                return;
+            }
+            TreeNode uzel = treeView1.Nodes[0];
+            foreach (INode polozka in cesta)
+            {
+                NacistDeti(uzel);
+                uzel.Expand();
+                uzel = uzel.Nodes[polozka.NodeId.ToString()];
+            }
+            Vybrat(uzel);
+        }
+
+        internal void Exportovat(string cesta, bool xml)
+        {
+            frmCekejte okno = new frmCekejte(Texty.StrExportujiZaznam, Texty.StrExportujiZaznam + " {0} / {1}");
+            if (xml) new ExportXML(okno, Sql, cesta, VybraneUzly(), true, IsDEMOVERSION, true).Start();
+            else new ExportCSV(okno, Sql, cesta, VybraneUzly(), true, IsDEMOVERSION, true).Start();
+        }
+
+        /// <summary>
+        /// Zakaznik souboru RBK, ktery se ma importovat; -1 kdyz zadny.
+        /// </summary>
+        private int VybratZakaznika(List<string> zakaznici)
+        {
+            using (frmVyber vyber = new frmVyber(Texty.StrCustomer, zakaznici))
+            {
+                return zakaznici.Count > 0 && vyber.ShowDialog(this) == DialogResult.OK ? vyber.VybranyIndex : -1;
+            }
+        }
+
+        private frmCekejte OknoImportu() => new frmCekejte(Texty.StrImportujiSpotrebic, Texty.StrImportujiSpotrebic + " {0}");
+
+        private void menuImportRBK16_Click(object sender, EventArgs e)
+        {
+            if (SouborData.TempFile == "" || dlgImport.ShowDialog() != DialogResult.OK) return;
+            ImportRBKVer16 import = new ImportRBKVer16(OknoImportu(), Sql, dlgImport.FileName);
+            import.ZakIdx = VybratZakaznika(import.SeznamZakaznikuRBK());
+            if (import.ZakIdx >= 0) SpustitPraci(import);
+        }
+
+        private void menuImportRBK20_Click(object sender, EventArgs e)
+        {
+            if (SouborData.TempFile == "" || dlgImport.ShowDialog() != DialogResult.OK) return;
+            ImportRBKVer20 import = new ImportRBKVer20(OknoImportu(), Sql, dlgImport.FileName);
+            import.ZakIdx = VybratZakaznika(import.SeznamZakaznikuRBK2());
+            if (import.ZakIdx >= 0) SpustitPraci(import);
+        }
+
+        private void menuExportCSV_Click(object sender, EventArgs e)
+        {
+            dlgExport.Filter = Texty.FilterCSV;
+            if (VybraneUzly().Count > 0 && dlgExport.ShowDialog() == DialogResult.OK) Exportovat(dlgExport.FileName, false);
+        }
+
+        private void menuExportXML_Click(object sender, EventArgs e)
+        {
+            dlgExport.Filter = Texty.FilterXML;
+            if (VybraneUzly().Count > 0 && dlgExport.ShowDialog() == DialogResult.OK) Exportovat(dlgExport.FileName, true);
+        }
+
+        private void menuPridatUmisteni_Click(object sender, EventArgs e)
+        {
+            PridatUmisteni();
+        }
+
+        private void menuPridatSpotrebic_Click(object sender, EventArgs e)
+        {
+            if (VybraneUmisteniId() < 0) return;
+            // Bez sablon se prida spotrebic s vychozimi udaji (prazdna sablona).
+            if (XML.NactiXMLProfil().SeznamSablon.Count == 0)
+            {
+                PridatSpotrebic(new TSablona());
+                return;
+            }
+            using (frmTemplates sablony = new frmTemplates())
+            {
+                if (sablony.ShowDialog(this) == DialogResult.OK) PridatSpotrebic(sablony.VybranaSablona);
+            }
+        }
+
+        private void menuPridatMereni_Click(object sender, EventArgs e)
+        {
+            PridatMereni(false);
+        }
+
+        private void menuKopirovatMereni_Click(object sender, EventArgs e)
+        {
+            PridatMereni(true);
+        }
+
+        private void menuVytvoritSablonu_Click(object sender, EventArgs e)
+        {
+            VytvoritSablonu();
+        }
+
+        private void menuSmazat_Click(object sender, EventArgs e)
+        {
+            Smazat();
+        }
+
+        private void menuVyjmout_Click(object sender, EventArgs e)
+        {
+            Vyjmout();
+        }
+
+        private void menuVlozit_Click(object sender, EventArgs e)
+        {
+            Vlozit();
+        }
+
+        private void btnHledat_Click(object sender, EventArgs e)
+        {
+            if (SouborData.TempFile != "") Hledat(tbHledat.Text, HledatPodle[cbHledatPodle.SelectedIndex]);
         }
 
         private void treeView1_BeforeExpand(object sender, TreeViewCancelEventArgs e)

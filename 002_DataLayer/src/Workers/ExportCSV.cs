@@ -133,7 +133,7 @@ namespace DataLayer.Workers
                 if (this.ShowInfo)
                 {
                     string msg = string.Format("{0}\r\n\r\n{1}: {2} ({3})", Texty.MsgInfoExport, "Coding", Nastaveni.GetKodovani().WebName.ToUpper(), Nastaveni.GetKodovani().EncodingName);
-                    ZakladniFce.HlaseniMBoxInfo(msg, "CSV");
+                    ZakladniFce.HlaseniMBoxInfo(msg, counter.ToString());
                 }
             }
             catch (Exception ex)

@@ -98,7 +98,7 @@ namespace DataLayer.Workers
                 Logger.Inst().LogInfo("XML export - total " + counter.ToString() + " RECORDS");
                 if (this.ShowInfo)
                 {
-                    ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoExport, "XML");
+                    ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoExport, counter.ToString());
                 }
             }
             catch (Exception ex)
@@ -233,7 +233,7 @@ namespace DataLayer.Workers
             IdirPatR = row["IdirPatR"].ToString();
             IdirPatB = row["IdirPatB"].ToString();
             IdirW = row["IdirW"].ToString();
-            IdirWR = row["IdirW"].ToString();
+            IdirWR = row["IdirWR"].ToString();
 
             IaltEq = row["IaltEq"].ToString();
             IaltEqPE = row["IaltEqPE"].ToString();

@@ -164,7 +164,7 @@ namespace DataLayer.Workers
                 if (File.Exists(cestaRBK)) File.Delete(cestaRBK);
                 if (lstSpoDuplicit.Count > 0)
                 {
-                    ZakladniFce.HlaseniMBoxInfo(Texty.StrDuplicitniPolozkyVyskyt);
+                    ZakladniFce.HlaseniMBoxInfo(Texty.StrDuplicitniPolozkyVyskyt, lstSpoDuplicit.Count.ToString());
                     Logger.Inst().LogInfo(Texty.StrDuplicitniPolozky + ZakladniFce.VypisObjektu(lstSpoDuplicit, 20));
                 }
             }
