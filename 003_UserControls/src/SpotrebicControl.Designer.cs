@@ -165,6 +165,8 @@ namespace UserControls
             this.dtpLastRev.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpLastRev.Name = "dtpLastRev";
             this.dtpLastRev.Value = new System.DateTime(2011, 12, 1, 0, 0, 0, 0);
+            this.dtpLastRev.ValueChanged += new System.EventHandler(this.element_TextChanged);
+            this.dtpLastRev.ValueChanged += new System.EventHandler(this.numInterval_ValueChanged);
             // 
             // chbAutoRev
             // 
