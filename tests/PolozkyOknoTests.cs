@@ -49,6 +49,8 @@ namespace Tests
         [Fact]
         public void AddedItemsAppearSelectedInTheTree()
         {
+            // A fresh profile: the editors of windows that earlier tests closed still listen to the old one.
+            XML.NactiXMLProfil().ResetProfil();
             using (frmMain okno = OknoSeSpotrebicem())
             {
                 TreeNode umisteni = Koren(okno).Nodes[0];

@@ -46,6 +46,8 @@ namespace NortaTor
             btnHledat = new Button();
             splitContainer1 = new SplitContainer();
             treeView1 = new MWTreeView();
+            spotrebicControl1 = new UserControls.SpotrebicControl();
+            mereniControl1 = new UserControls.MereniControl();
             imageList1 = new ImageList(components);
             statusStrip1 = new StatusStrip();
             slbStav = new ToolStripStatusLabel();
@@ -56,6 +58,7 @@ namespace NortaTor
             menuStrip1.SuspendLayout();
             ((ISupportInitialize)splitContainer1).BeginInit();
             splitContainer1.Panel1.SuspendLayout();
+            splitContainer1.Panel2.SuspendLayout();
             splitContainer1.SuspendLayout();
             statusStrip1.SuspendLayout();
             SuspendLayout();
@@ -216,6 +219,8 @@ namespace NortaTor
             splitContainer1.FixedPanel = FixedPanel.Panel1;
             splitContainer1.Name = "splitContainer1";
             splitContainer1.Panel1.Controls.Add(treeView1);
+            splitContainer1.Panel2.Controls.Add(spotrebicControl1);
+            splitContainer1.Panel2.Controls.Add(mereniControl1);
             splitContainer1.Size = new Size(1000, 604);
             splitContainer1.SplitterDistance = 320;
             // 
@@ -225,6 +230,25 @@ namespace NortaTor
             treeView1.ImageList = imageList1;
             treeView1.Name = "treeView1";
             treeView1.BeforeExpand += treeView1_BeforeExpand;
+            treeView1.AfterSelect += treeView1_AfterSelect;
+            // 
+            // spotrebicControl1
+            // 
+            spotrebicControl1.Dock = DockStyle.Fill;
+            spotrebicControl1.Name = "spotrebicControl1";
+            spotrebicControl1.Visible = false;
+            spotrebicControl1.SpotrebicSaveClicked += spotrebicControl1_SpotrebicSaveClicked;
+            spotrebicControl1.SpotrebicEscapeClicked += ZavritEditor;
+            spotrebicControl1.SpotrebicUnikatniIdText += spotrebicControl1_SpotrebicUnikatniIdText;
+            spotrebicControl1.SpotrebicAddSequenceClicked += spotrebicControl1_SpotrebicAddSequenceClicked;
+            // 
+            // mereniControl1
+            // 
+            mereniControl1.Dock = DockStyle.Fill;
+            mereniControl1.Name = "mereniControl1";
+            mereniControl1.Visible = false;
+            mereniControl1.MereniSaveClicked += mereniControl1_MereniSaveClicked;
+            mereniControl1.MereniEscapeClicked += ZavritEditor;
             // 
             // imageList1
             // 
@@ -269,6 +293,7 @@ namespace NortaTor
             menuStrip1.ResumeLayout(false);
             menuStrip1.PerformLayout();
             splitContainer1.Panel1.ResumeLayout(false);
+            splitContainer1.Panel2.ResumeLayout(false);
             ((ISupportInitialize)splitContainer1).EndInit();
             splitContainer1.ResumeLayout(false);
             statusStrip1.ResumeLayout(false);
@@ -304,6 +329,8 @@ namespace NortaTor
         private ToolStripMenuItem menuKonec;
         private SplitContainer splitContainer1;
         internal MWTreeView treeView1;
+        internal UserControls.SpotrebicControl spotrebicControl1;
+        internal UserControls.MereniControl mereniControl1;
         private ImageList imageList1;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel slbStav;

@@ -61,6 +61,9 @@ namespace NortaTor
                 return;
             }
             Nastaveni.SetLastPathISD(Path.GetDirectoryName(cesta));
+            AutoCompleteStringCollection naseptavac = new AutoCompleteStringCollection();
+            naseptavac.AddRange(Sql.SelectSeznamPolozek().ToArray());
+            spotrebicControl1.Naseptavac = naseptavac;
             NacistStrom();
         }
 
@@ -112,6 +115,7 @@ namespace NortaTor
             SouborData.Zavrit(Sql);
             Sql = new SQL();
             treeView1.Nodes.Clear();
+            ZavritEditor();
             Text = "NortaTor";
             return true;
         }
@@ -397,6 +401,81 @@ namespace NortaTor
         private void btnHledat_Click(object sender, EventArgs e)
         {
             if (SouborData.TempFile != "") Hledat(tbHledat.Text, HledatPodle[cbHledatPodle.SelectedIndex]);
+        }
+
+        /// <summary>
+        /// Vybrany spotrebic nebo mereni se ukaze v editoru vpravo.
+        /// </summary>
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ZavritEditor();
+            if (Vybrany?.NodeType == NodeType.Spotrebic)
+            {
+                spotrebicControl1.Spotrebic = Sql.SelectSpotrebicId(Vybrany.NodeId);
+                spotrebicControl1.Visible = true;
+            }
+            else if (Vybrany?.NodeType == NodeType.Mereni)
+            {
+                mereniControl1.Mereni = Sql.SelectMereniId(new List<int> { Vybrany.NodeId }).First();
+                mereniControl1.Visible = true;
+            }
+        }
+
+        private void ZavritEditor()
+        {
+            spotrebicControl1.Visible = false;
+            mereniControl1.Visible = false;
+        }
+
+        /// <summary>
+        /// IdText je volny, kdyz ho nema zadny jiny spotrebic; jinak se ulozeni odmitne.
+        /// </summary>
+        private bool spotrebicControl1_SpotrebicUnikatniIdText(string idText, int id)
+        {
+            if (Sql.SelectSpotrebic().Any(s => s.Id != id && string.Equals(s.IdText, idText, StringComparison.OrdinalIgnoreCase)))
+            {
+                ZakladniFce.HlaseniMBoxError(Texty.MsgErrUnikatniID);
+                return false;
+            }
+            return true;
+        }
+
+        private void spotrebicControl1_SpotrebicSaveClicked(object sender, Spotrebic s)
+        {
+            Sql.UpdateSpotrebic(s, true);
+            TreeNode uzel = treeView1.SelNode;
+            Vybrat(NacistZnovu(uzel.Parent, uzel.Name));
+        }
+
+        private void mereniControl1_MereniSaveClicked(object sender, Mereni m)
+        {
+            Sql.UpdateMereni(m);
+            Sql.ZmenaHodnoceniSpotrebicePodleMereni(m.ParentId);
+            TreeNode uzelSpotrebice = treeView1.SelNode.Parent;
+            uzelSpotrebice = NacistZnovu(uzelSpotrebice.Parent, uzelSpotrebice.Name);
+            Vybrat(NacistZnovu(uzelSpotrebice, m.Id.ToString()));
+        }
+
+        private void spotrebicControl1_SpotrebicAddSequenceClicked(object sender, EventArgs e)
+        {
+            if (XML.NactiXMLProfil().SeznamPostupu.Count == 0)
+            {
+                ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoZadnePostupy);
+                return;
+            }
+            using (frmSequences postupy = new frmSequences())
+            {
+                if (postupy.ShowDialog(this) == DialogResult.OK) PridatPostup(postupy.VybranyPostup);
+            }
+        }
+
+        internal void PridatPostup(TPostup postup)
+        {
+            foreach (string polozka in postup.ItemsList)
+            {
+                spotrebicControl1.SequenceItemsAdd(polozka);
+            }
+            spotrebicControl1.UpravitEnable = true;
         }
 
         private void treeView1_BeforeExpand(object sender, TreeViewCancelEventArgs e)
