@@ -8,7 +8,6 @@ using DataLayer.Funkce;
 using DataLayer.Polozky;
 using System.IO.Compression;
 using Microsoft.Win32;
-using DataLayer.Cinnost;
 
 namespace Communication
 {
@@ -155,7 +154,7 @@ namespace Communication
                 }
             }
             catch (Exception) {
-                String[] Names = SerialPort.GetPortNames();
+                ret.AddRange(SerialPort.GetPortNames());
             }
             return ret;
         }

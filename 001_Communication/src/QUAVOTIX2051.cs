@@ -5,7 +5,6 @@ using DataLayer.Polozky;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using DataLayer.Cinnost;
 using System.Timers;
 
 namespace Communication
@@ -188,7 +187,7 @@ namespace Communication
                 // followed by text from byte 8. The text must contain at least three
                 // space-separated words, or split indexing throws.
                 case cmdLink:
-                    data = new byte[RxBuf[0] - 2];
+                    data = new byte[RxBuf[0] - 8];
                     datacnt = new byte[2] { 0, 1 };
 
                     RecordNext = BitConverter.ToUInt16(new byte[] { RxBuf[3], RxBuf[2] }, 0);

@@ -1016,9 +1016,9 @@ namespace Communication
         // reading all values stored in measurement equipment
         public bool ReadDB()
         {
-            // Short commands are length 2, command byte, then 0x100 minus the command as the
-            // checksum. For cmdGetDBStatus (35) that is 02 23 DD.
-            TxBuf = new byte[3] { 0x02, cmdGetDBStatus, 0x100 - cmdGetDBStatus };
+            // Short commands are length 2, command byte, then 0xFE minus the command as the
+            // checksum, so the frame sums to 0. For cmdGetDBStatus (35) that is 02 23 DB.
+            TxBuf = new byte[3] { 0x02, cmdGetDBStatus, 0xFE - cmdGetDBStatus };
             OdeslaniDat(TxBuf);
             if (!PrijemDat(2000, 5))
             {
@@ -1034,11 +1034,11 @@ namespace Communication
             // cmdEndDB clears PovolenoReadDB in DekodovaniPaketu.
             while (PovolenoReadDB)
             {
-                TxBuf = new byte[3] { 0x02, cmdReadDB, 0x100 - cmdReadDB };
+                TxBuf = new byte[3] { 0x02, cmdReadDB, 0xFE - cmdReadDB };
                 OdeslaniDat(TxBuf);
                 // TxBuf is replaced after sending, so a timeout retry inside PrijemDat sends
                 // cmdResendDBData rather than asking for the next block.
-                TxBuf = new byte[3] { 0x02, cmdResendDBData, 0x100 - cmdResendDBData };
+                TxBuf = new byte[3] { 0x02, cmdResendDBData, 0xFE - cmdResendDBData };
                 if (!PrijemDat(1500, 5))
                 {
                     LogREVEXmax("Error ReadDB / ResendDBData");
@@ -1059,7 +1059,7 @@ namespace Communication
             // With 120 one-second waits, the erase may take about two minutes before it is given
             // up. Only a cmdEraseDBDone reply sets PovolenoSendDB and ends the loop.
             int pom = 120;
-            TxBuf = new byte[3] { 0x02, cmdEraseDB, 0x100 - cmdEraseDB }; //erase maxima database
+            TxBuf = new byte[3] { 0x02, cmdEraseDB, 0xFE - cmdEraseDB }; //erase maxima database
             OdeslaniDat(TxBuf);
             // The first reply is the erase acknowledgement. Its result is ignored because
             // completion is signalled later by cmdEraseDBDone.
