@@ -1080,6 +1080,7 @@ namespace NortaTor
                     {
                         case 0: TextPass = "Failed"; break;
                         case 1: TextPass = "Passed"; break;
+                        case 2: TextPass = "N/A"; break;
                     }
                     switch (Z.ResultVisual)
                     {
@@ -1218,7 +1219,7 @@ namespace NortaTor
                 {
                     // The encoding used for the file is shown so the user knows how to open it.
                     ZakladniFce.HlaseniMBoxInfo(String.Format("{0}\r\n\r\n{1}: {2} ({3})", Texty.MsgInfoExport, "Coding",
-                        Nastaveni.GetKodovani().WebName.ToUpper(), Nastaveni.GetKodovani().EncodingName), "CSV");
+                        Nastaveni.GetKodovani().WebName.ToUpper(), Nastaveni.GetKodovani().EncodingName), SeznamMereni.Count.ToString());
                 }
                 else if (tm.Tag.ToString() == "sloucit")
                 {

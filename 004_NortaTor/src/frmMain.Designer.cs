@@ -32,6 +32,8 @@ namespace NortaTor
             menuExportXML = new ToolStripMenuItem();
             menuKonec = new ToolStripMenuItem();
             menuUpravy = new ToolStripMenuItem();
+            menuPristroj = new ToolStripMenuItem();
+            menuStahnoutData = new ToolStripMenuItem();
             menuPridatUmisteni = new ToolStripMenuItem();
             menuPridatSpotrebic = new ToolStripMenuItem();
             menuPridatMereni = new ToolStripMenuItem();
@@ -65,7 +67,7 @@ namespace NortaTor
             // 
             // menuStrip1
             // 
-            menuStrip1.Items.AddRange(new ToolStripItem[] { menuSoubor, menuUpravy });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { menuSoubor, menuUpravy, menuPristroj });
             menuStrip1.Name = "menuStrip1";
             // 
             // menuSoubor
@@ -178,6 +180,18 @@ namespace NortaTor
             menuVlozit.Name = "menuVlozit";
             menuVlozit.Text = "Vložit";
             menuVlozit.Click += menuVlozit_Click;
+            // 
+            // menuPristroj
+            // 
+            menuPristroj.DropDownItems.AddRange(new ToolStripItem[] { menuStahnoutData });
+            menuPristroj.Name = "menuPristroj";
+            menuPristroj.Text = "P&řístroj";
+            // 
+            // menuStahnoutData
+            // 
+            menuStahnoutData.Name = "menuStahnoutData";
+            menuStahnoutData.Text = "Stáhnout data z přístroje";
+            menuStahnoutData.Click += menuStahnoutData_Click;
             // 
             // panelHledat
             // 
@@ -308,6 +322,8 @@ namespace NortaTor
         private ToolStripMenuItem menuExportCSV;
         private ToolStripMenuItem menuExportXML;
         private ToolStripMenuItem menuUpravy;
+        private ToolStripMenuItem menuPristroj;
+        private ToolStripMenuItem menuStahnoutData;
         private ToolStripMenuItem menuPridatUmisteni;
         private ToolStripMenuItem menuPridatSpotrebic;
         private ToolStripMenuItem menuPridatMereni;

@@ -478,6 +478,14 @@ namespace NortaTor
             spotrebicControl1.UpravitEnable = true;
         }
 
+        private void menuStahnoutData_Click(object sender, EventArgs e)
+        {
+            using (frmDownloadData stazeni = new frmDownloadData())
+            {
+                stazeni.ShowDialog(this);
+            }
+        }
+
         private void treeView1_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
             NacistDeti(e.Node);

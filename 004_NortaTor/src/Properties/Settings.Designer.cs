@@ -63,7 +63,7 @@ namespace NortaTor.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1000, 700")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1024, 780")]
         public global::System.Drawing.Size DwnlWindowSize {
             get {
                 return ((global::System.Drawing.Size)(this["DwnlWindowSize"]));
