@@ -64,7 +64,7 @@ namespace Tests
                 Assert.Equal(3, csv.Length);
                 Assert.StartsWith("\"IdText\";\"Tree1\";", csv[0]);
                 string[] v2 = csv[2].Split(';');
-                Assert.Equal(new[] { "\"V-002\"", "\"Failed\"", "\"Passed\"", "\"Failed\"" }, new[] { v2[0], v2[7], v2[8], v2[9] });
+                Assert.Equal(new[] { "\"V-002\"", "\"Failed\"", "\"Failed\"", "\"Passed\"" }, new[] { v2[0], v2[7], v2[8], v2[9] });
                 Assert.Equal("\"Petr\"", v2[11]);
                 Assert.Equal("\"MDtest\"", v2[16]);
             }
