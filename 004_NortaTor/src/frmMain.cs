@@ -483,7 +483,20 @@ namespace NortaTor
             using (frmDownloadData stazeni = new frmDownloadData())
             {
                 stazeni.ShowDialog(this);
+                if (stazeni.TempCSV != "") SloucitData(stazeni.TempCSV);
             }
+        }
+
+        /// <summary>
+        /// Slouci stazena data (docasne CSV formulare frmDownloadData) s otevrenym souborem.
+        /// </summary>
+        internal void SloucitData(string cestaCSV)
+        {
+            if (SouborData.TempFile != "")
+            {
+                SpustitPraci(new ImportCSV(new frmCekejte(Texty.StrImportujiZaznam, Texty.StrImportujiZaznam + " {0} / {1}"), Sql, cestaCSV));
+            }
+            File.Delete(cestaCSV);
         }
 
         private void treeView1_BeforeExpand(object sender, TreeViewCancelEventArgs e)
