@@ -10,17 +10,7 @@ using DataLayer;
 using DataLayer.Funkce;
 using DataLayer.Polozky;
 using MWControls;
-using MWControls.Pomocne;
-using UserControls.Spotrebice;
-using DataLayer.MereniLib;
-using UserControls.Sendvice;
-using NortaTor.ReportsNew.Form;
-using DataLayer.Smlouvy;
 using System.Linq;
-using UserControls.MereniCtrls;
-using MWControls.Help;
-using MWControls.DataForms;
-using UserControls.Security;
 
 namespace NortaTor
 {
@@ -257,7 +247,7 @@ namespace NortaTor
             }
             DataLayer.Funkce.Logger.Inst().LogInfo(Texty.StrSmazanePolozky + ZakladniFce.VypisObjektu(seznamIdTextSmazaneSpotrebice, 20));
             //ušetřit rekurzivní volání a udělat to zde!
-            List<Mereni> seznamPotomku = Sql.SelectMereniParent(seznamIdSmazaneMereni, true);
+            List<Mereni> seznamPotomku = Sql.SelectMereniParent(seznamIdSmazaneMereni, true).ToList();
             foreach (Mereni Potomek in seznamPotomku)
             {
                 Sql.DeleteMereni(Potomek.Id);

@@ -1,7 +1,6 @@
 using DataLayer;
 using DataLayer.Funkce;
 using DataLayer.Polozky;
-using MWCommon.Funkce;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -615,7 +614,7 @@ namespace NortaTor
             // them.
             tabControlMain.Visible = false;
             tabControlSpotrebic.Visible = true;
-            SetPopisTextDokonceno(string.Format(Texty.StrDokoncenoZaznamyCnt, count.ToString()));
+            SetPopisTextDokonceno(string.Format(Texty.StrDokoncenoZaznamyCnt, count, tempIds.Count));
 
             // naplnění AutoCompleteStringCollection
             AutoCompleteStringCollection autoSource = new AutoCompleteStringCollection();
@@ -798,7 +797,7 @@ namespace NortaTor
             // zobrazení úprav
             tabControlMereni.Enabled = true;
             // The panel becomes usable only now that every control holds the merged values.
-            SetPopisTextDokonceno(string.Format(Texty.StrDokoncenoZaznamyCnt, count.ToString()));
+            SetPopisTextDokonceno(string.Format(Texty.StrDokoncenoZaznamyCnt, count, tempIds.Count));
         }
 
         /// <summary>

@@ -1,11 +1,6 @@
 using DataLayer;
 using DataLayer.Funkce;
 using DataLayer.Polozky;
-using DataLayer.SouborISS;
-using DataLayer.SouborTXT;
-using Export.Excel;
-using MWCommon.Funkce;
-using MWCommon.Funkce.IconPicker;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -573,7 +568,9 @@ namespace NortaTor
             }
             catch (Exception ex)
             {
-                // Any failure while loading or printing ends the loop and only shows its message.
+                // Any failure while loading or printing ends the loop, shows its message and
+                // enables the tabs again, so the form can still be closed.
+                tabControlMain.Enabled = true;
                 MessageBox.Show(ex.Message);
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DataLayer;
-using MWCommon;
 
 namespace NortaTor
 {
