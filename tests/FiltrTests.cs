@@ -47,7 +47,7 @@ namespace Tests
 
         static frmFilter Filtr(frmMain okno)
         {
-            frmFilter filtr = new frmFilter { Sql = okno.Sql, SouborData = okno.SouborData, IsDEMOVERSION = okno.IsDEMOVERSION };
+            frmFilter filtr = okno.OtevritFiltr();
             filtr.Show();
             Pockej(filtr);
             return filtr;
@@ -266,6 +266,10 @@ namespace Tests
             Assert.Single(okno.Sql.SelectMereniINT());
             Assert.Empty(dgvMereni.Rows.Cast<DataGridViewRow>());
             Assert.True(filtr.Zmena);
+            filtr.Close();
+            // The main window reloads its tree: the deleted appliance is gone.
+            okno.treeView1.Nodes[0].ExpandAll();
+            Assert.Equal(new[] { "[0001] Vrtačka", "[0003] Vrtačka stará" }, okno.treeView1.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
             Zavrit(okno, filtr);
         }
     }

@@ -32,11 +32,11 @@ namespace Tests
         /// <summary>Downloads the records from a simulated MDtest over USB, as a user does in the form.</summary>
         public static frmDownloadData Stahnout(string zaznamy)
         {
+            // The form lists the profile's technicians; the test makes the list itself.
+            XML.NactiXMLProfil().ResetProfil();
             XML profil = XML.NactiXMLProfil();
-            if (profil.SeznamTechniku.Count == 0)
-            {
-                profil.SeznamTechniku.Add(new TTechnik { Name = "Petr", Surname = "Revizní", Licence = "EV-9", Phone = "600", Email = "p@r.cz" });
-            }
+            profil.SeznamTechniku.Clear();
+            profil.SeznamTechniku.Add(new TTechnik { Name = "Petr", Surname = "Revizní", Licence = "EV-9", Phone = "600", Email = "p@r.cz" });
             frmDownloadData stazeni = new frmDownloadData();
             stazeni.Show();
             Prvek<ComboBox>(stazeni, "cbVyberPristroje").Text = "MDtest";

@@ -42,6 +42,7 @@ namespace NortaTor
             menuSmazat = new ToolStripMenuItem();
             menuVyjmout = new ToolStripMenuItem();
             menuVlozit = new ToolStripMenuItem();
+            menuFiltr = new ToolStripMenuItem();
             panelHledat = new Panel();
             cbHledatPodle = new ComboBox();
             tbHledat = new TextBox();
@@ -129,7 +130,7 @@ namespace NortaTor
             // 
             // menuUpravy
             // 
-            menuUpravy.DropDownItems.AddRange(new ToolStripItem[] { menuPridatUmisteni, menuPridatSpotrebic, menuPridatMereni, menuKopirovatMereni, menuVytvoritSablonu, menuSmazat, menuVyjmout, menuVlozit });
+            menuUpravy.DropDownItems.AddRange(new ToolStripItem[] { menuPridatUmisteni, menuPridatSpotrebic, menuPridatMereni, menuKopirovatMereni, menuVytvoritSablonu, menuSmazat, menuVyjmout, menuVlozit, menuFiltr });
             menuUpravy.Name = "menuUpravy";
             menuUpravy.Text = "Ú&pravy";
             // 
@@ -180,6 +181,12 @@ namespace NortaTor
             menuVlozit.Name = "menuVlozit";
             menuVlozit.Text = "Vložit";
             menuVlozit.Click += menuVlozit_Click;
+            // 
+            // menuFiltr
+            // 
+            menuFiltr.Name = "menuFiltr";
+            menuFiltr.Text = "Filtr a hromadné úpravy";
+            menuFiltr.Click += menuFiltr_Click;
             // 
             // menuPristroj
             // 
@@ -332,6 +339,7 @@ namespace NortaTor
         private ToolStripMenuItem menuSmazat;
         private ToolStripMenuItem menuVyjmout;
         private ToolStripMenuItem menuVlozit;
+        private ToolStripMenuItem menuFiltr;
         private Panel panelHledat;
         private ComboBox cbHledatPodle;
         private TextBox tbHledat;

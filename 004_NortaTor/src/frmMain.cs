@@ -478,6 +478,24 @@ namespace NortaTor
             spotrebicControl1.UpravitEnable = true;
         }
 
+        private void menuFiltr_Click(object sender, EventArgs e)
+        {
+            if (SouborData.TempFile != "") OtevritFiltr().ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Filtr nad otevrenym souborem; po zavreni se zmeny projevi ve strome.
+        /// </summary>
+        internal frmFilter OtevritFiltr()
+        {
+            frmFilter filtr = new frmFilter { Sql = Sql, SouborData = SouborData, IsDEMOVERSION = IsDEMOVERSION };
+            filtr.FormClosed += (s, e) =>
+            {
+                if (filtr.Zmena) NacistStrom();
+            };
+            return filtr;
+        }
+
         private void menuStahnoutData_Click(object sender, EventArgs e)
         {
             using (frmDownloadData stazeni = new frmDownloadData())
