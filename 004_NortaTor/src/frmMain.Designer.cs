@@ -40,6 +40,7 @@ namespace NortaTor
             menuSmazat = new ToolStripMenuItem();
             menuVyjmout = new ToolStripMenuItem();
             menuVlozit = new ToolStripMenuItem();
+            menuProsleRevize = new ToolStripMenuItem();
             panelHledat = new Panel();
             cbHledatPodle = new ComboBox();
             tbHledat = new TextBox();
@@ -179,6 +180,13 @@ namespace NortaTor
             menuVlozit.Text = "Vložit";
             menuVlozit.Click += menuVlozit_Click;
             // 
+            // menuProsleRevize
+            // 
+            menuProsleRevize.Name = "menuProsleRevize";
+            menuProsleRevize.Text = "Prošlé revize";
+            menuProsleRevize.Click += menuProsleRevize_Click;
+            menuUpravy.DropDownItems.Add(menuProsleRevize);
+            // 
             // panelHledat
             // 
             panelHledat.Controls.Add(cbHledatPodle);
@@ -316,6 +324,7 @@ namespace NortaTor
         private ToolStripMenuItem menuSmazat;
         private ToolStripMenuItem menuVyjmout;
         private ToolStripMenuItem menuVlozit;
+        private ToolStripMenuItem menuProsleRevize;
         private Panel panelHledat;
         private ComboBox cbHledatPodle;
         private TextBox tbHledat;

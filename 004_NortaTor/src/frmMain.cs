@@ -65,6 +65,7 @@ namespace NortaTor
             naseptavac.AddRange(Sql.SelectSeznamPolozek().ToArray());
             spotrebicControl1.Naseptavac = naseptavac;
             NacistStrom();
+            if (XML.NactiXMLProfil().AutomaticExpRev) ProsleRevize(true);
         }
 
         /// <summary>
@@ -516,6 +517,22 @@ namespace NortaTor
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!ZavritSoubor()) e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Okno proslych revizi nad otevrenym souborem nebo vybranymi soubory; automaticky hned hleda.
+        /// </summary>
+        internal void ProsleRevize(bool automaticky)
+        {
+            using (frmProsleZkousky okno = new frmProsleZkousky { Sql = Sql, SouborData = SouborData, AutomatickyStart = automaticky })
+            {
+                okno.ShowDialog(this);
+            }
+        }
+
+        private void menuProsleRevize_Click(object sender, EventArgs e)
+        {
+            ProsleRevize(false);
         }
     }
 }

@@ -233,7 +233,7 @@ namespace NortaTor
                     if (((cnt + 1) % 100) == 0)
                     {
                         lbPracujiPopis.Text = String.Format(Texty.StrNacitamSouborSpotrebic,
-                            prac, lboxSeznamSouboru.Items.Count, cnt + 1, Sql.DT.Rows.Count);
+                            prac, lboxSeznamSouboru.Items.Count, cnt + 1, sqlOrig.DT.Rows.Count);
                         lbPracujiPopis.Update();
                     }
 
@@ -342,7 +342,7 @@ namespace NortaTor
             }
 
             dgvTabulka.Update();
-            lbPracujiPopis.Text = String.Format(Texty.StrDokoncenoZaznamyCnt, radku.ToString());
+            lbPracujiPopis.Text = String.Format(Texty.StrDokoncenoZaznamyCnt, radku.ToString(), cnt.ToString());
 
             btnExportCSVRev.Enabled = true;
             dtpOdData.Enabled = true;
@@ -496,7 +496,7 @@ namespace NortaTor
                     }
 
                     soubor.Close();
-                    ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoExport,"CSV");
+                    ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoExport, dsProsleZkousky.EQUIPMENT.Rows.Count.ToString());
                 }
                 catch
                 {
