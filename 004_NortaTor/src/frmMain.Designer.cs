@@ -43,6 +43,7 @@ namespace NortaTor
             menuVyjmout = new ToolStripMenuItem();
             menuVlozit = new ToolStripMenuItem();
             menuFiltr = new ToolStripMenuItem();
+            menuProsleRevize = new ToolStripMenuItem();
             panelHledat = new Panel();
             cbHledatPodle = new ComboBox();
             tbHledat = new TextBox();
@@ -200,6 +201,13 @@ namespace NortaTor
             menuStahnoutData.Text = "Stáhnout data z přístroje";
             menuStahnoutData.Click += menuStahnoutData_Click;
             // 
+            // menuProsleRevize
+            // 
+            menuProsleRevize.Name = "menuProsleRevize";
+            menuProsleRevize.Text = "Prošlé revize";
+            menuProsleRevize.Click += menuProsleRevize_Click;
+            menuUpravy.DropDownItems.Add(menuProsleRevize);
+            // 
             // panelHledat
             // 
             panelHledat.Controls.Add(cbHledatPodle);
@@ -340,6 +348,7 @@ namespace NortaTor
         private ToolStripMenuItem menuVyjmout;
         private ToolStripMenuItem menuVlozit;
         private ToolStripMenuItem menuFiltr;
+        private ToolStripMenuItem menuProsleRevize;
         private Panel panelHledat;
         private ComboBox cbHledatPodle;
         private TextBox tbHledat;
