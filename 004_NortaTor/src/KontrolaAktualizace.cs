@@ -51,7 +51,7 @@ public class KontrolaAktualizace
             $"?hdd={VlastnikProgramu[0]}&firma={VlastnikProgramu[1].Replace("&", "%26")}&ico={VlastnikProgramu[2]}&licence={VlastnikProgramu[3]}&verze={new Version(VerzeTxt).Major + "." + new Version(VerzeTxt).Minor}";
         try
         {
-            str = updateurl.DownloadString("http://www.vendor.example/update_info/studio.dat" + str);
+            str = updateurl.DownloadString(Properties.Settings.Default.UpdateUrl + str);
         }
         catch (WebException)
         {

@@ -179,6 +179,28 @@ namespace NortaTor
             menuVlozit.Text = "Vložit";
             menuVlozit.Click += menuVlozit_Click;
             // 
+            // menuNapoveda
+            // 
+            menuNapoveda = new ToolStripMenuItem();
+            menuAktivace = new ToolStripMenuItem();
+            menuOProgramu = new ToolStripMenuItem();
+            menuStrip1.Items.Add(menuNapoveda);
+            menuNapoveda.DropDownItems.AddRange(new ToolStripItem[] { menuAktivace, menuOProgramu });
+            menuNapoveda.Name = "menuNapoveda";
+            menuNapoveda.Text = "&Nápověda";
+            // 
+            // menuAktivace
+            // 
+            menuAktivace.Name = "menuAktivace";
+            menuAktivace.Text = "Aktivace";
+            menuAktivace.Click += menuAktivace_Click;
+            // 
+            // menuOProgramu
+            // 
+            menuOProgramu.Name = "menuOProgramu";
+            menuOProgramu.Text = "O programu";
+            menuOProgramu.Click += menuOProgramu_Click;
+            // 
             // panelHledat
             // 
             panelHledat.Controls.Add(cbHledatPodle);
@@ -336,5 +358,8 @@ namespace NortaTor
         private ToolStripStatusLabel slbStav;
         private OpenFileDialog dlgOtevrit;
         private SaveFileDialog dlgNovy;
+        private ToolStripMenuItem menuNapoveda;
+        private ToolStripMenuItem menuAktivace;
+        private ToolStripMenuItem menuOProgramu;
     }
 }

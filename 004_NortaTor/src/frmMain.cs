@@ -46,6 +46,7 @@ namespace NortaTor
 
             IsDEMOVERSION = new Security().ReadLicence().Count == 0;
             slbStav.Text = IsDEMOVERSION ? Texty.StrDemoVersion : "";
+            SpustitKontroluAktualizace();
         }
 
         /// <summary>
@@ -516,6 +517,43 @@ namespace NortaTor
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!ZavritSoubor()) e.Cancel = true;
+        }
+
+        // Napoveda: aktivace, o programu a kontrola aktualizace.
+
+        private void menuAktivace_Click(object sender, EventArgs e)
+        {
+            using (frmAktivace aktivace = new frmAktivace())
+            {
+                aktivace.ShowDialog(this);
+            }
+            IsDEMOVERSION = new Security().ReadLicence().Count == 0;
+            slbStav.Text = IsDEMOVERSION ? Texty.StrDemoVersion : "";
+        }
+
+        private void menuOProgramu_Click(object sender, EventArgs e)
+        {
+            using (frmAbout about = new frmAbout(new Security().ReadLicence()))
+            {
+                about.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Zjisti na webu vyrobce (adresa v nastaveni UpdateUrl), zda je nova verze programu.
+        /// </summary>
+        private void SpustitKontroluAktualizace()
+        {
+            new KontrolaAktualizace(new Security().ReadLicence(), Application.ProductVersion).NewVersion += KontrolaAktualizace_NewVersion;
+        }
+
+        /// <summary>
+        /// Vola se z vlakna kontroly; verze 0.0 znamena, ze se nic nenaslo. Hlaseni ukaze vlakno okna.
+        /// </summary>
+        private void KontrolaAktualizace_NewVersion(Version verzeWWW)
+        {
+            if (verzeWWW <= new Version(Application.ProductVersion) || IsDisposed || !IsHandleCreated) return;
+            BeginInvoke(new Action(() => ZakladniFce.HlaseniMBoxInfo(Texty.StrNovaVerzeNaWWW + "\n" + Texty.StrAktualizovatNaVerzi + " " + verzeWWW)));
         }
     }
 }
