@@ -34,6 +34,9 @@ namespace NortaTor
             menuUpravy = new ToolStripMenuItem();
             menuPristroj = new ToolStripMenuItem();
             menuStahnoutData = new ToolStripMenuItem();
+            menuNapoveda = new ToolStripMenuItem();
+            menuAktivace = new ToolStripMenuItem();
+            menuOProgramu = new ToolStripMenuItem();
             menuPridatUmisteni = new ToolStripMenuItem();
             menuPridatSpotrebic = new ToolStripMenuItem();
             menuPridatMereni = new ToolStripMenuItem();
@@ -69,7 +72,7 @@ namespace NortaTor
             // 
             // menuStrip1
             // 
-            menuStrip1.Items.AddRange(new ToolStripItem[] { menuSoubor, menuUpravy, menuPristroj });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { menuSoubor, menuUpravy, menuPristroj, menuNapoveda });
             menuStrip1.Name = "menuStrip1";
             // 
             // menuSoubor
@@ -131,7 +134,7 @@ namespace NortaTor
             // 
             // menuUpravy
             // 
-            menuUpravy.DropDownItems.AddRange(new ToolStripItem[] { menuPridatUmisteni, menuPridatSpotrebic, menuPridatMereni, menuKopirovatMereni, menuVytvoritSablonu, menuSmazat, menuVyjmout, menuVlozit, menuFiltr });
+            menuUpravy.DropDownItems.AddRange(new ToolStripItem[] { menuPridatUmisteni, menuPridatSpotrebic, menuPridatMereni, menuKopirovatMereni, menuVytvoritSablonu, menuSmazat, menuVyjmout, menuVlozit, menuFiltr, menuProsleRevize });
             menuUpravy.Name = "menuUpravy";
             menuUpravy.Text = "Ú&pravy";
             // 
@@ -206,7 +209,24 @@ namespace NortaTor
             menuProsleRevize.Name = "menuProsleRevize";
             menuProsleRevize.Text = "Prošlé revize";
             menuProsleRevize.Click += menuProsleRevize_Click;
-            menuUpravy.DropDownItems.Add(menuProsleRevize);
+            // 
+            // menuNapoveda
+            // 
+            menuNapoveda.DropDownItems.AddRange(new ToolStripItem[] { menuAktivace, menuOProgramu });
+            menuNapoveda.Name = "menuNapoveda";
+            menuNapoveda.Text = "&Nápověda";
+            // 
+            // menuAktivace
+            // 
+            menuAktivace.Name = "menuAktivace";
+            menuAktivace.Text = "Aktivace";
+            menuAktivace.Click += menuAktivace_Click;
+            // 
+            // menuOProgramu
+            // 
+            menuOProgramu.Name = "menuOProgramu";
+            menuOProgramu.Text = "O programu";
+            menuOProgramu.Click += menuOProgramu_Click;
             // 
             // panelHledat
             // 
@@ -369,5 +389,8 @@ namespace NortaTor
         private ToolStripStatusLabel slbStav;
         private OpenFileDialog dlgOtevrit;
         private SaveFileDialog dlgNovy;
+        private ToolStripMenuItem menuNapoveda;
+        private ToolStripMenuItem menuAktivace;
+        private ToolStripMenuItem menuOProgramu;
     }
 }
