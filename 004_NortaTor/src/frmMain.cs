@@ -44,9 +44,17 @@ namespace NortaTor
                 imageList1.Images.Add(new Bitmap(16, 16));
             }
 
+            NacistLicenci();
+            SpustitKontroluAktualizace();
+        }
+
+        /// <summary>
+        /// Bez licence bezi program jako demoverze.
+        /// </summary>
+        private void NacistLicenci()
+        {
             IsDEMOVERSION = new Security().ReadLicence().Count == 0;
             slbStav.Text = IsDEMOVERSION ? Texty.StrDemoVersion : "";
-            SpustitKontroluAktualizace();
         }
 
         /// <summary>
@@ -583,8 +591,7 @@ namespace NortaTor
             {
                 aktivace.ShowDialog(this);
             }
-            IsDEMOVERSION = new Security().ReadLicence().Count == 0;
-            slbStav.Text = IsDEMOVERSION ? Texty.StrDemoVersion : "";
+            NacistLicenci();
         }
 
         private void menuOProgramu_Click(object sender, EventArgs e)
