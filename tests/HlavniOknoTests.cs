@@ -36,7 +36,7 @@ namespace Tests
                 Assert.Equal(cesta, okno.SouborData.ISD_ISVFile);
                 TreeNode zakaznik = Assert.Single(okno.treeView1.Nodes.Cast<TreeNode>());
                 Assert.Equal("Elektro Novák", zakaznik.Text);
-                Assert.Equal(new[] { Texty.StrUmisteni + " 1", Texty.StrUmisteni + " 3" }, zakaznik.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                Assert.Equal(new[] { Texty.StrUmisteni + " 1", Texty.StrUmisteni + " 2" }, zakaznik.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
                 Assert.Equal(s.NodeText, Assert.Single(zakaznik.Nodes[0].Nodes.Cast<TreeNode>()).Text);
                 Assert.Empty(zakaznik.Nodes[1].Nodes);
                 Assert.True(okno.ZavritSoubor());

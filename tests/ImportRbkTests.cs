@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DataLayer;
@@ -43,8 +44,7 @@ namespace Tests
             return okno;
         }
 
-        [Fact]
-        public void Rbk16CustomerIsImportedWithDuplicateIdsRenamed()
+        static string Rbk16()
         {
             byte[] db = Databaze(@"
 CREATE TABLE ZAKAZNIK (zakId int, zakIDText, zakFirma, zakUlice, zakMesto, zakPsc, zakIco, zakDic, zakJmeno, zakPrijmeni, zakTel1, zakTel2, zakTel3, zakTel4, zakTel5, zakFax, zakEmail1, zakEmail2, zakEmail3, zakPozn);
@@ -69,11 +69,15 @@ CREATE TABLE MERENI (merId int, merSpotrebicID int, merDodavatelID int, merTechn
   merDone1 bit, merDone2 bit, merDone3 bit, merOk1 bit, merOk2 bit, merOk3 bit, merOk4 bit, merPExt bit, merPC, merPZ, merIpeExt bit, merIpe, merIrozExt bit, merIroz,
   merFlagUriso, merRizol, merRp, merRp10a, merDu10a, merIna, merIpeInv, merIpeDotyk, merIrozInv, merIrozDotyk, merIP);
 INSERT INTO MERENI VALUES (5, 1, 1, 1, 1, '2024-03-01', 'a', '', '', '', 1, 0, 1, 1, 0, 0, 0, 0, '100', '110', 0, '0,2', 0, '0,3', '250', '>100', '0,05', '', '', '', '', '', '', '', '');");
-            byte[] soubor = Encoding.ASCII.GetBytes("1.6.0.0   ").Concat(db).ToArray();
+            return Zabalene(Encoding.ASCII.GetBytes("1.6.0.0   ").Concat(db).ToArray());
+        }
 
+        [Fact]
+        public void Rbk16CustomerIsImportedWithDuplicateIdsRenamed()
+        {
             using (frmMain okno = NoveOkno())
             {
-                ImportRBKVer16 import = new ImportRBKVer16(new frmCekejte(Texty.StrImportujiSpotrebic, "{0}"), okno.Sql, Zabalene(soubor));
+                ImportRBKVer16 import = new ImportRBKVer16(new frmCekejte(Texty.StrImportujiSpotrebic, "{0}"), okno.Sql, Rbk16());
                 Assert.Equal(new[] { "A (Elektro Novák)", "B (Druhá s.r.o.)" }, import.SeznamZakaznikuRBK());
                 import.ZakIdx = 0;
                 using (Zpravy zpravy = new Zpravy())
@@ -91,6 +95,53 @@ INSERT INTO MERENI VALUES (5, 1, 1, 1, 1, '2024-03-01', 'a', '', '', '', 1, 0, 1
                 Mereni m = okno.Sql.SelectMereniParent(1).Single();
                 Assert.Equal((1, 2, 0, 0), (m.ResultMeas, m.ResultVisual, m.ResultFunct, m.ResultTotal));
                 Assert.Equal(("Petr", "M-1", ">100", "", "100", "0,2"), (m.TechName, m.DevSerialNumber, m.RisoM_PE250, m.RisoM_PE, m.P, m.IdirEq));
+                using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
+            }
+        }
+
+        /// <summary>
+        /// Soubor → Import RBK 1.6 as the user runs it: the file is chosen in the dialog, the first
+        /// customer in the list.
+        /// </summary>
+        static void ImportovatZMenu(frmMain okno, string soubor)
+        {
+            FileDialog dialog = (FileDialog)typeof(frmMain).GetField("dlgImport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        if (f is frmVyber) f.DialogResult = DialogResult.OK;
+                        if (f.GetType().Name != "DialogForm") continue;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = soubor;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    }
+                };
+                timer.Start();
+                okno.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).Single(m => m.Text.Contains("RBK 1.6")).PerformClick();
+            }
+        }
+
+        [Fact]
+        public void ImportThatFailsReportsTheErrorAndKeepsTheProgramOpen()
+        {
+            string soubor = Rbk16();
+            using (frmMain okno = NoveOkno())
+            {
+                using (Zpravy zpravy = new Zpravy())
+                {
+                    ImportovatZMenu(okno, soubor);
+                    // The same customer again: its locations clash with the ones just imported.
+                    ImportovatZMenu(okno, soubor);
+                    Assert.Equal(Texty.MsgErrImportRBK, zpravy.Texty.Last());
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmCekejte);
+
+                    File.WriteAllText(soubor, "no RBK");
+                    ImportovatZMenu(okno, soubor);
+                    Assert.Equal(new[] { Texty.MsgErrImportRBK, Texty.MsgErrImportRBK }, zpravy.Texty.Skip(1));
+                }
+                Assert.Equal(new[] { "Dílna", "Sklad" }, okno.treeView1.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
                 using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
             }
         }

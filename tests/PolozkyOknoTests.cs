@@ -32,7 +32,7 @@ namespace Tests
             foreach (TreeNode uzel in uzly.Skip(1)) okno.treeView1.SelectNode(uzel, false);
         }
 
-        /// <summary>Customer → Umístění 1 → [0001] Vrtačka with one measurement, and an empty Umístění 3.</summary>
+        /// <summary>Customer → Umístění 1 → [0001] Vrtačka with one measurement, and an empty Umístění 2.</summary>
         static frmMain OknoSeSpotrebicem()
         {
             frmMain okno = NoveOkno();
@@ -122,7 +122,7 @@ namespace Tests
                 Vyber(okno, Koren(okno).Nodes[0]);
                 using (new Zpravy(DialogResult.Yes)) okno.Smazat();
                 Assert.Empty(okno.Sql.SelectSpotrebic());
-                Assert.Equal(new[] { Texty.StrUmisteni + " 3" }, Koren(okno).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                Assert.Equal(new[] { Texty.StrUmisteni + " 2" }, Koren(okno).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
                 using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
             }
         }
@@ -132,7 +132,7 @@ namespace Tests
         {
             using (frmMain okno = OknoSeSpotrebicem())
             {
-                // Umístění 3 gets a sub-location, so it may not take the appliance.
+                // Umístění 2 gets a sub-location, so it may not take the appliance.
                 Vyber(okno, Koren(okno).Nodes[1]);
                 okno.PridatUmisteni();
                 Vyber(okno, Koren(okno).Nodes[0].Nodes[0]);
@@ -155,6 +155,35 @@ namespace Tests
                     okno.Vlozit();
                     Assert.Equal(new[] { Texty.MsgInfoEmptySeznamMove }, zpravy.Texty);
                 }
+                using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
+            }
+        }
+
+        [Fact]
+        public void NewLocationsTakeTheSmallestFreeNumber()
+        {
+            using (frmMain okno = NoveOkno())
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    Vyber(okno, Koren(okno));
+                    okno.PridatUmisteni();
+                }
+                Assert.Equal(new[] { " 1", " 2" }.Select(c => Texty.StrUmisteni + c), Koren(okno).Nodes.Cast<TreeNode>().Select(n => n.Text));
+                using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
+            }
+        }
+
+        [Fact]
+        public void FindSelectsAnApplianceThatSitsUnderTheCustomer()
+        {
+            using (frmMain okno = NoveOkno())
+            {
+                Vyber(okno, Koren(okno));
+                okno.PridatSpotrebic(new TSablona { Name = "Lampa" });
+                okno.NacistStrom();
+                using (new Zpravy()) okno.Hledat("0001", "idtext");
+                Assert.Equal("[0001] Lampa", okno.treeView1.SelNode?.Text);
                 using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
             }
         }
@@ -204,6 +233,22 @@ namespace Tests
                 string xml = File.ReadAllText(Path.Combine(slozka, "e.xml"));
                 Assert.Contains("<IdirW>1,1</IdirW>", xml);
                 Assert.Contains("<IdirWR>2,2</IdirWR>", xml);
+                using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
+            }
+        }
+
+        [Fact]
+        public void DemoCsvExportKeepsTheDemoLimit()
+        {
+            using (frmMain okno = OknoSeSpotrebicem())
+            {
+                int prazdne = ((Umisteni)Koren(okno).Nodes[1].Tag).Id;
+                for (int i = 0; i < 21; i++) PridatPolozku.AddSpotrebicZeSablony(okno.Sql, prazdne, new TSablona { Name = "Lampa" });
+                string cesta = Path.Combine(Pomocnik.NovaSlozka(), "e.csv");
+                Vyber(okno, Koren(okno).Nodes[1]);
+                using (new Zpravy()) okno.Exportovat(cesta, false);
+                // The header and the 20 appliances that the demo version may export.
+                Assert.Equal(21, File.ReadAllLines(cesta).Length);
                 using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
             }
         }

@@ -59,8 +59,8 @@ namespace NortaTor
 
         public void SetFinished()
         {
-            // Queued to the UI thread, so a worker thread may call this.
-            BeginInvoke(new Action(Close));
+            // Queued to the UI thread once the window has its handle, so a worker thread may call this.
+            Akce(new Action(Close));
         }
 
         public void Start()

@@ -27,9 +27,10 @@ namespace NortaTor
 
         public frmMain()
         {
+            // Slozky napred: editory v InitializeComponent ctou profil, ktery se kopiruje do nastaveni.
+            ZakladniFce.KontrolaAdresaru();
             InitializeComponent();
             Font = SystemFonts.IconTitleFont;
-            ZakladniFce.KontrolaAdresaru();
             KontrolaVelikostiZaloh.Make();
             cbHledatPodle.SelectedIndex = 0;
 
@@ -139,6 +140,7 @@ namespace NortaTor
             Vyjmute.Clear();
             treeView1.BeginUpdate();
             treeView1.Nodes.Clear();
+            treeView1.ClearSelNodes();
             TreeNode zakaznik = new Uzly(Sql).NactiZakaznika();
             treeView1.Nodes.Add(zakaznik);
             NacistDeti(zakaznik);
@@ -318,10 +320,13 @@ namespace NortaTor
         }
 
         /// <summary>
-        /// Zakaznik souboru RBK, ktery se ma importovat; -1 kdyz zadny.
+        /// Zakaznik souboru RBK, ktery se ma importovat; -1 kdyz zadny (soubor bez zakaznika je chyba
+        /// importu). Chybu prace ohlasi obsluha importu az po zavreni okna prubehu: zavreni okna
+        /// behem hlaseni Mono neprovede.
         /// </summary>
         private int VybratZakaznika(List<string> zakaznici)
         {
+            if (zakaznici.Count == 0) ZakladniFce.HlaseniMBoxError(Texty.MsgErrImportRBK);
             using (frmVyber vyber = new frmVyber(Texty.StrCustomer, zakaznici))
             {
                 return zakaznici.Count > 0 && vyber.ShowDialog(this) == DialogResult.OK ? vyber.VybranyIndex : -1;
@@ -334,16 +339,22 @@ namespace NortaTor
         {
             if (SouborData.TempFile == "" || dlgImport.ShowDialog() != DialogResult.OK) return;
             ImportRBKVer16 import = new ImportRBKVer16(OknoImportu(), Sql, dlgImport.FileName);
+            bool chyba = false;
+            import.OnError += () => chyba = true;
             import.ZakIdx = VybratZakaznika(import.SeznamZakaznikuRBK());
             if (import.ZakIdx >= 0) SpustitPraci(import);
+            if (chyba) ZakladniFce.HlaseniMBoxError(Texty.MsgErrImportRBK);
         }
 
         private void menuImportRBK20_Click(object sender, EventArgs e)
         {
             if (SouborData.TempFile == "" || dlgImport.ShowDialog() != DialogResult.OK) return;
             ImportRBKVer20 import = new ImportRBKVer20(OknoImportu(), Sql, dlgImport.FileName);
+            bool chyba = false;
+            import.OnError += () => chyba = true;
             import.ZakIdx = VybratZakaznika(import.SeznamZakaznikuRBK2());
             if (import.ZakIdx >= 0) SpustitPraci(import);
+            if (chyba) ZakladniFce.HlaseniMBoxError(Texty.MsgErrImportRBK);
         }
 
         private void menuExportCSV_Click(object sender, EventArgs e)

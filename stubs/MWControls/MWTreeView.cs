@@ -60,7 +60,7 @@ namespace MWControls
             node.ForeColor = SystemColors.HighlightText;
         }
 
-        void ClearSelNodes()
+        public void ClearSelNodes()
         {
             foreach (TreeNode node in SelNodes.Keys)
             {

@@ -5,8 +5,8 @@ namespace DataLayer.Funkce {
     public class HledatSpotrebic {
         /// <summary>
         /// Returns the path root side first: the topmost location, then the nested locations, with
-        /// the appliance last. Returns an empty list when nothing is found or when the appliance
-        /// has ParentId 0.
+        /// the appliance last. An appliance with ParentId 0 sits directly under the customer, so its
+        /// path is the appliance alone. Returns an empty list when nothing is found.
         /// </summary>
         public static List<INode> Hledat(SQL sql, string text, string parametr) {
             //metoda vrací seznam nodů (od spotřebiče až ke kořenu) nebo prázdný list - není nenalezeno
@@ -18,7 +18,7 @@ namespace DataLayer.Funkce {
             final.Add(s);                   //přidání spotřebiče
 
             int p = s.ParentId;             //id rodiče
-            if (p == 0) return new List<INode>(); //narazil se na kořen: vrátí se prázdný list, nemělo by nastat, protože spotřebič nemůže mít vedle umístění
+            if (p == 0) return final;       //spotřebič přímo pod zákazníkem: cesta je jen spotřebič
 
             List<INode> output;             //deklarace proměnné, která bude výstup
             // The walk ends only at a location with ParentId 0, so the parent chain must not

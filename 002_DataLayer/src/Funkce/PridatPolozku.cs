@@ -22,8 +22,8 @@ namespace DataLayer.Funkce {
                 if (i != seznamId[i - 1]) return i;
             }
 
-            //pokud se projede celý list a nevrátí se nic, vrací se číslo vyšší než nejvyšší
-            return i + 1;
+            //pokud se projede celý list a nevrátí se nic, vrací se číslo o jedna vyšší než nejvyšší
+            return i;
         }
         #endregion
 

@@ -33,9 +33,7 @@ namespace DataLayer.Workers
         {
             try
             {
-                // The last argument is false here, while the XML export passes IsDEMOVERSION at
-                // the same position.
-                VybranePolozky v = new VybranePolozky(SeznamNode, Sql, ParMeasAll, true, false, false);
+                VybranePolozky v = new VybranePolozky(SeznamNode, Sql, ParMeasAll, true, false, IsDEMOVERSION);
 
 
                 #region Rozřízení na měření a Spotřebiče
@@ -59,8 +57,7 @@ namespace DataLayer.Workers
                 #endregion
 
                 #region DEMOVERZE - omezení
-                // The demo limit applies only to the measurement ids. The appliance list is passed
-                // through unchanged.
+                // The demo limit applies only to the measurement ids here.
                 List<int> UkazatExport = new List<int>((List<int>)ZakladniFce.OmezeniSeznamuDemoVerze(seznamMReci, this.IsDEMOVERSION));
                 #endregion
 

@@ -31,7 +31,6 @@ namespace DataLayer.Workers
         {
             try
             {
-                // Unlike the CSV export, the demo flag is also passed to VybranePolozky here.
                 VybranePolozky v = new VybranePolozky(SeznamNode, Sql, ParMeasAll, true, false,IsDEMOVERSION);
 
 

@@ -43,14 +43,12 @@ namespace DataLayer.Workers
             StatusWindow.SetFinished();
         }
         /// <summary>
-        /// Call from a catch: it raises OnError and then OnFinish. Once DoAction returns,
-        /// ActionWork raises OnFinish and finishes the window a second time.
+        /// Call from a catch: it raises OnError. Once DoAction returns, ActionWork raises OnFinish
+        /// and finishes the window.
         /// </summary>
         protected void SetError()
         {
             if (OnError != null) StatusWindow.Akce(OnError);
-            if (OnFinish != null) StatusWindow.Akce(OnFinish);
-            StatusWindow.SetFinished();
         }
         void StatusWindow_CancelClick(object sender, EventArgs e)
         {
