@@ -265,12 +265,17 @@ namespace NortaTor
         }
 
         /// <summary>
-        /// Spusti praci (okno frmCekejte ukazuje prubeh) a pak znovu nacte strom.
+        /// Spusti praci (okno frmCekejte ukazuje prubeh) a pak znovu nacte strom. Vrati false, kdyz
+        /// prace ohlasila chybu; volajici ji ohlasi az po zavreni okna prubehu, protoze zavreni okna
+        /// behem hlaseni Mono neprovede.
         /// </summary>
-        internal void SpustitPraci(MyWorker prace)
+        internal bool SpustitPraci(MyWorker prace)
         {
+            bool chyba = false;
+            prace.OnError += () => chyba = true;
             prace.Start();
             NacistStrom();
+            return !chyba;
         }
 
         internal void Vyjmout()
@@ -321,8 +326,7 @@ namespace NortaTor
 
         /// <summary>
         /// Zakaznik souboru RBK, ktery se ma importovat; -1 kdyz zadny (soubor bez zakaznika je chyba
-        /// importu). Chybu prace ohlasi obsluha importu az po zavreni okna prubehu: zavreni okna
-        /// behem hlaseni Mono neprovede.
+        /// importu).
         /// </summary>
         private int VybratZakaznika(List<string> zakaznici)
         {
@@ -339,22 +343,16 @@ namespace NortaTor
         {
             if (SouborData.TempFile == "" || dlgImport.ShowDialog() != DialogResult.OK) return;
             ImportRBKVer16 import = new ImportRBKVer16(OknoImportu(), Sql, dlgImport.FileName);
-            bool chyba = false;
-            import.OnError += () => chyba = true;
             import.ZakIdx = VybratZakaznika(import.SeznamZakaznikuRBK());
-            if (import.ZakIdx >= 0) SpustitPraci(import);
-            if (chyba) ZakladniFce.HlaseniMBoxError(Texty.MsgErrImportRBK);
+            if (import.ZakIdx >= 0 && !SpustitPraci(import)) ZakladniFce.HlaseniMBoxError(Texty.MsgErrImportRBK);
         }
 
         private void menuImportRBK20_Click(object sender, EventArgs e)
         {
             if (SouborData.TempFile == "" || dlgImport.ShowDialog() != DialogResult.OK) return;
             ImportRBKVer20 import = new ImportRBKVer20(OknoImportu(), Sql, dlgImport.FileName);
-            bool chyba = false;
-            import.OnError += () => chyba = true;
             import.ZakIdx = VybratZakaznika(import.SeznamZakaznikuRBK2());
-            if (import.ZakIdx >= 0) SpustitPraci(import);
-            if (chyba) ZakladniFce.HlaseniMBoxError(Texty.MsgErrImportRBK);
+            if (import.ZakIdx >= 0 && !SpustitPraci(import)) ZakladniFce.HlaseniMBoxError(Texty.MsgErrImportRBK);
         }
 
         private void menuExportCSV_Click(object sender, EventArgs e)
