@@ -78,9 +78,9 @@ namespace Tests
         }
 
         [Fact]
-        public void MDtestDownloadOverComAfterALostReply()
+        public void MDtestDownloadOverComAfterALostAndADoubledReply()
         {
-            using (Simulator sim = new Simulator("mdtest", Zaznamy, "--ztratit 2"))
+            using (Simulator sim = new Simulator("mdtest", Zaznamy, "--ztratit 2 --dvakrat 1"))
             {
                 MDtest pristroj = new MDtest();
                 OveritZaznamy(Stahnout(pristroj, sim.Port), "0.12", "25.5", 0);
@@ -96,9 +96,9 @@ namespace Tests
         }
 
         [Fact]
-        public void REVEXmaxDownloadOverComAfterALostReply()
+        public void REVEXmaxDownloadOverComAfterALostAndADoubledReply()
         {
-            using (Simulator sim = new Simulator("revexmax", Zaznamy, "--ztratit 2"))
+            using (Simulator sim = new Simulator("revexmax", Zaznamy, "--ztratit 2 --dvakrat 1"))
             {
                 REVEXmax pristroj = new REVEXmax();
                 OveritZaznamy(Stahnout(pristroj, sim.Port), "0.12", "25.5", 0);
@@ -114,9 +114,9 @@ namespace Tests
         }
 
         [Fact]
-        public void REVEXprofiDownloadOverComAfterALostReply()
+        public void REVEXprofiDownloadOverComAfterALostAndADoubledReply()
         {
-            using (Simulator sim = new Simulator("revexprofi", Zaznamy, "--ztratit 2"))
+            using (Simulator sim = new Simulator("revexprofi", Zaznamy, "--ztratit 2 --dvakrat 1"))
             {
                 REVEXprofi pristroj = new REVEXprofi();
                 OveritZaznamy(Stahnout(pristroj, sim.Port), "0.12", "25.5", 0);
@@ -230,6 +230,21 @@ namespace Tests
         {
             using (Simulator sim = new Simulator("revexprofi", Zaznamy))
                 OdeslatAPrecist(() => new REVEXprofi(), sim.Port);
+        }
+
+        [Fact]
+        public void REVEXprofiSendsAnApplianceWithoutIdAndItsWholeSequence()
+        {
+            using (Simulator sim = new Simulator("revexprofi", Zaznamy))
+            {
+                REVEXprofi pristroj = new REVEXprofi();
+                Assert.True(pristroj.Pripojit(sim.Port));
+                Assert.True(pristroj.Link());
+                pristroj.SendSeznamSpotrebicu = new List<Spotrebic> { new Spotrebic { IdText = "", Sequence = "Rpe, IdirEq, IdifEqR, IdirTouch" } };
+                Assert.True(pristroj.SendDB("Elektro Novák", "Dílna"));
+                ZaznamDownl zaznam = Stahnout(new REVEXprofi(), sim.Port).Single();
+                Assert.Equal(new[] { "", "Rpe,IdirEq,IdifEqR,IdirTouch" }, new[] { zaznam.IdText, zaznam.Sequence });
+            }
         }
 
         [Fact]

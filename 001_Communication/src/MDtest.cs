@@ -309,11 +309,10 @@ namespace Communication
 			MemoryEmpty = false;
 			SeznamPaketu = new List<byte[]>(); 
 
-			COMPortNameGlobal = COMportName;
-
 			// Any previous connection is closed first, so calling Pripojit twice does not leave a
 			// handle open.
 			Odpojit();
+			COMPortNameGlobal = COMportName;
 			if (SearchAndConnectMDtest())
 			{
 				SetParamUSB();
@@ -576,6 +575,7 @@ namespace Communication
 				{
 					currentTime = DateTime.Now.Ticks;
 
+					BytesRead = Math.Min(BytesRead, (UInt32)(RxBuf.Length - RxBytes));
 					Array.Copy(RxBuff, 0, RxBuf, RxBytes, BytesRead);
 					RxBytes += BytesRead;
 					// A frame is complete once length + 1 bytes have arrived. For a length byte of
@@ -709,7 +709,7 @@ namespace Communication
 					return false;
 				}
 
-				if (cnt == 0)
+				if (!err && cnt == 0)
 				{
 					return false;
 				}
@@ -998,12 +998,13 @@ namespace Communication
 					ChangeProgress(k + 1, SeznamPaketu.Count);
 				}
 
+				Resend = true;
 				if (!PrijemDat(2000, 3))
 				{
 					return false;
 				}
 
-				// A packet is retried while Resend is set. The counter is reset to 5 for each new
+				// A packet is retried while Resend is set (any reply but the write acknowledgement). The counter is reset to 5 for each new
 				// packet, so each packet gets up to 5 tries before the upload is abandoned.
 				if (Resend)
 				{

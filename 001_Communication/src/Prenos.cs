@@ -136,20 +136,21 @@ namespace Communication
             try {
                 // Port names are read from the registry's serial device map. Only entries whose
                 // value name contains \Device\ are kept.
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey("HARDWARE").OpenSubKey("DEVICEMAP").OpenSubKey("SERIALCOMM");
-                foreach (String s in rk.GetValueNames()) {
-                    if (s.Contains("\\Device\\")) {
-                        String value = rk.GetValue(s).ToString();
-                        String portname = "COM";
+                using (RegistryKey rk = Registry.LocalMachine.OpenSubKey("HARDWARE\\DEVICEMAP\\SERIALCOMM")) {
+                    foreach (String s in rk.GetValueNames()) {
+                        if (s.Contains("\\Device\\")) {
+                            String value = rk.GetValue(s).ToString();
+                            String portname = "COM";
 
-                        // Builds COM plus the digits found after the first three characters. For
-                        // example, COM12 becomes COM12.
-                        foreach (char c in value.Substring(3).ToCharArray()) {
-                            if (Char.IsDigit(c)) {
-                                portname += c.ToString();
+                            // Builds COM plus the digits found after the first three characters. For
+                            // example, COM12 becomes COM12.
+                            foreach (char c in value.Substring(3).ToCharArray()) {
+                                if (Char.IsDigit(c)) {
+                                    portname += c.ToString();
+                                }
                             }
+                            ret.Add(portname);
                         }
-                        ret.Add(portname);
                     }
                 }
             }

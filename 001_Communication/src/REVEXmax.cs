@@ -652,10 +652,10 @@ namespace Communication
             MemoryOverflow = false;
             MemoryEmpty = false;
             SeznamPaketu = new List<byte[]>();
-            COMPortNameGlobal = COMportName;
             // Any open connection is closed first, so calling Pripojit again starts from a fresh
             // port or handle.
             Odpojit();
+            COMPortNameGlobal = COMportName;
             if (SearchAndConnectREVEXmax())
             {
                 SetParamUSB();
@@ -829,8 +829,8 @@ namespace Communication
         // receiving data
         public unsafe bool PrijemDat(int timeout, int repeat)
         {
-            // RxBuf holds 256 bytes: one length byte, then at most 255 more. A reply longer than
-            // that would overflow the Array.Copy below.
+            // RxBuf holds 256 bytes: one length byte, then at most 255 more. Bytes of a read that
+            // go past that are dropped.
             RxBuf = new byte[256];
             UInt32 ReadBytes = 0;
             int RxDataCnt = 0;
@@ -881,6 +881,7 @@ namespace Communication
                 if (ReadBytes > 0)
                 {
                     Tick = DateTime.Now.Ticks;  //reset watchdog
+                    ReadBytes = Math.Min(ReadBytes, (UInt32)(RxBuf.Length - RxDataCnt));
                     Array.Copy(DataReceived, 0, RxBuf, RxDataCnt, ReadBytes);  //copy received data to Rx pole
                     RxDataCnt += (int)ReadBytes;
                     // A packet is complete once the count reaches the length byte plus one, so a
@@ -1008,7 +1009,7 @@ namespace Communication
                 else
                     return false;
 
-                if (pom == 0)
+                if (!x && pom == 0)
                     return false;
             }
             return true;
@@ -1245,11 +1246,12 @@ namespace Communication
                 OdeslaniDat(TxBuf);
                 if (ChangeProgress != null)
                     ChangeProgress(cnt + 1, SeznamPaketu.Count);
+                Resend = true;
                 if (!PrijemDat(2000, 3))
                     return false;
 
-                // Resend is read here but only ever set to false by the cmdWriteDB reply, so the
-                // retry counter pom counts down only if Resend is true.
+                // Only the cmdWriteDB reply clears Resend, so any other reply sends the packet
+                // again and counts down the retry counter pom.
                 if (Resend)
                 {
                     pom--;

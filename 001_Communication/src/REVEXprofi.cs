@@ -374,10 +374,10 @@ namespace Communication
             MemoryOverflow = false;
             MemoryEmpty = false;
             SeznamPaketu = new List<byte[]>();
-            COMPortNameGlobal = COMportName;
             // Any open port or handle is closed before the search, so a repeated connect starts
             // from a clean state.
             Odpojit();
+            COMPortNameGlobal = COMportName;
             if (SearchAndConnectREVEXprofi())
             {
                 // Each session starts at 57600. A REVEXprofi2 switches to high speed only for bulk
@@ -667,6 +667,7 @@ namespace Communication
                 if (numBytesRead > 0)
                 {
                     actTimeStamp = DateTime.Now.Ticks;
+                    numBytesRead = Math.Min(numBytesRead, (UInt32)RxBuf.Length - RecCntByte);
                     Array.Copy(USBRxBuf, 0, RxBuf, RecCntByte, numBytesRead);
                     RecCntByte += numBytesRead;
                     if (RecCntByte >= 2)
@@ -1129,7 +1130,7 @@ namespace Communication
                     return false;
                 }
 
-                if (ZbyvaRepeat == 0)
+                if (!Ok && ZbyvaRepeat == 0)
                 {
                     return false;
                 }
@@ -1232,6 +1233,7 @@ namespace Communication
 
                     if (PrijemDat(1500, 5) == false)
                     {
+                        PrepnoutNormalSpeedRP2();
                         return false;
                     }
 
@@ -1370,7 +1372,7 @@ namespace Communication
                 // An IdText starting with character 24 marks a template appliance. Its ID, minus
                 // that marker and cut to 17 characters, becomes a named global sequence. A
                 // repeated ID is renamed "Duplicity-n", with n the number of IDs collected so far.
-                if (spotrebic.IdText[0] == '\u0018')
+                if (spotrebic.IdText.FirstOrDefault() == '\u0018')
                 {
                     ID = spotrebic.IdText.Remove(0, 1);
                     if (ID.Length > 17)
@@ -1458,7 +1460,7 @@ namespace Communication
                 spotrebic = (Spotrebic)SendSeznamSpotrebicu[posunModuly];
                 spotrebic.Sequence = spotrebic.Sequence.Replace(" ", "");
 
-                if (spotrebic.IdText[0] != '\u0018')
+                if (spotrebic.IdText.FirstOrDefault() != '\u0018')
                 {
                     // Name used when this mask becomes a new module, numbered after the global
                     // ones. Example: with 2 global sequences the first new one is " Default
@@ -1631,7 +1633,7 @@ namespace Communication
             foreach (Spotrebic spot in SendSeznamSpotrebicu)
             {
                 ID = spot.IdText;
-                if (ID[0] != '\u0018')
+                if (ID.FirstOrDefault() != '\u0018')
                 {
                     if (ID.Length > 17)
                         ID = ID.Remove(17);
@@ -2469,10 +2471,12 @@ namespace Communication
                 if ((modul.Mask & (1 << 4)) != 0) strMeasVal += "U10A,";
                 if ((modul.Mask & (1 << 5)) != 0) strMeasVal += "RisoM_PE,";
                 if ((modul.Mask & (1 << 6)) != 0) strMeasVal += "IaltEq,";
-                if ((modul.Mask & (1 << 8)) != 0) strMeasVal += "IdirEq,";
-                if ((modul.Mask & (1 << 9)) != 0) strMeasVal += "IdirEqR,";
-                if ((modul.Mask & (1 << 10)) != 0) strMeasVal += "IdifEq,";
-                if ((modul.Mask & (1 << 11)) != 0) strMeasVal += "IdifEqR,";
+                if ((modul.Mask & (1 << 7)) != 0) strMeasVal += "IdirEq,";
+                if ((modul.Mask & (1 << 8)) != 0) strMeasVal += "IdirEqR,";
+                if ((modul.Mask & (1 << 9)) != 0) strMeasVal += "IdifEq,";
+                if ((modul.Mask & (1 << 10)) != 0) strMeasVal += "IdifEqR,";
+                if ((modul.Mask & (1 << 12)) != 0) strMeasVal += "IdirTouch,";
+                if ((modul.Mask & (1 << 13)) != 0) strMeasVal += "IdifTouch,";
                 if ((modul.Mask & (1 << 14)) != 0) strMeasVal += "IdirExt,";
                 if ((modul.Mask & (1 << 15)) != 0) strMeasVal += "IdifExt,";
                 if ((modul.Mask & (1 << 16)) != 0) strMeasVal += "IEq,";

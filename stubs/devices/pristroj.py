@@ -7,7 +7,7 @@ FTD2XX stand-in (USB path). The records it holds are read from a text file and e
 a SendDB sends replaces them, so a later download returns the sent appliances.
 
     python3 pristroj.py {quavotix2051|mdtest|revexmax|revexprofi|revexprofi2} ZAZNAMY
-                        [--port /dev/ttyUSBnn] [--ztratit N] [--stdin]
+                        [--port /dev/ttyUSBnn] [--ztratit N] [--dvakrat N] [--stdin]
 
 ZAZNAMY: one appliance a line, "IdText; datum; výsledky; hodnoty", e.g.
     V-001; 2024-05-17 10:30; 1 1 1; Rpe=0.12 RisoM_PE=25.50
@@ -16,6 +16,7 @@ datum "YYYY-MM-DD HH:MM" or "-" (not tested); výsledky prohlídka, funkce, mě�
 written). Empty lines and lines starting with # are skipped; an empty file is an empty memory.
 QUAVOTIX 2051 needs digits as IdText (at most 10).
 --ztratit N: the N-th data reply of a download is lost once (the class must ask again).
+--dvakrat N: the N-th data reply of a download comes twice in one write (a late repeat).
 --stdin: end when standard input closes (for tests); otherwise end by Ctrl+C or SIGTERM.
 Prints "PORT <name>" once ready.
 """
@@ -87,8 +88,8 @@ def text(t, delka, kodovani):
 class Pristroj:
     popis = None            # popis zařízení FTDI (None: jen COM)
 
-    def __init__(self, zaznamy, ztratit):
-        self.ztratit, self.odeslano, self.posledni, self.vysoka = ztratit, 0, b"", False
+    def __init__(self, zaznamy, ztratit, dvakrat=0):
+        self.ztratit, self.dvakrat, self.odeslano, self.posledni, self.vysoka = ztratit, dvakrat, 0, b"", False
         self.bloky, self.prijato, self.cteni = [], b"", 0
         self.zaznamy = zaznamy
         self.pamet = self.zakoduj(zaznamy)
@@ -105,7 +106,7 @@ class Pristroj:
         """Odpověď s daty stahování; N-tá se jednou ztratí."""
         self.posledni = odpoved
         self.odeslano += 1
-        return b"" if self.odeslano == self.ztratit else odpoved
+        return b"" if self.odeslano == self.ztratit else odpoved * (2 if self.odeslano == self.dvakrat else 1)
 
 
 class MDtest(Pristroj):
@@ -234,8 +235,9 @@ class REVEXprofi(Pristroj):
             "RisoM_PE100": (4, 32), "IaltEq": (5, 0), "IdirEq": (6, 0), "IdirExt": (6, 16), "IdirEqR": (7, 0),
             "IdifEq": (8, 0), "IdifExt": (8, 16), "IdifEqR": (9, 0), "S": (13, 0), "P": (14, 0),
             "IEqExt": (15, 0), "IdirW": (16, 0), "IdirWR": (17, 0), "Uo_Vrms": (20, 0), "Uo_Vpp": (21, 0)}
-    bity = {"Rpe": 2, "Rpe10A": 3, "U10A": 4, "RisoM_PE": 5, "IaltEq": 6, "IdirEq": 8, "IdirEqR": 9,
-            "IdifEq": 10, "IdifEqR": 11, "IdirExt": 14, "IdifExt": 15, "IEq": 16, "P": 17, "S": 17}
+    bity = {"Rpe": 2, "Rpe10A": 3, "U10A": 4, "RisoM_PE": 5, "IaltEq": 6, "IdirEq": 7, "IdirEqR": 8,
+            "IdifEq": 9, "IdifEqR": 10, "IdirTouch": 12, "IdifTouch": 13, "IdirExt": 14, "IdifExt": 15,
+            "IEq": 16, "P": 17, "S": 17}
 
     def zakoduj(self, zaznamy):
         nic, n = 8191, len(zaznamy)
@@ -381,11 +383,12 @@ def main():
     volby.add_argument("zaznamy")
     volby.add_argument("--port")
     volby.add_argument("--ztratit", type=int, default=0)
+    volby.add_argument("--dvakrat", type=int, default=0)
     volby.add_argument("--stdin", action="store_true")
     volby = volby.parse_args()
     trida = {"quavotix2051": QUAVOTIX2051, "mdtest": MDtest, "revexmax": REVEXmax,
              "revexprofi": REVEXprofi, "revexprofi2": REVEXprofi2}[volby.pristroj]
-    pristroj = trida(nacti(volby.zaznamy), volby.ztratit)
+    pristroj = trida(nacti(volby.zaznamy), volby.ztratit, volby.dvakrat)
     master, slave = os.openpty()
     tty.setraw(slave)       # slave zůstává otevřený: master tak nehlásí zavření klientem
     odkazy = [zaregistruj(os.ttyname(slave), [volby.port] if volby.port
