@@ -159,6 +159,7 @@ CREATE TABLE Equipment (id int, place_id int, id_text, name, serial_number, inve
   revision_interval, cord_length, note, sorting_key, archive bit, use_as_wizard bit);
 INSERT INTO Equipment VALUES (30, 21, 'Z-1', 'Monitor', 'SN', 'INV', 'kat', 'tř', 'pohyblivý', 'I', 'B', '24', '2', '', '', 0, 1);
 CREATE TABLE Equipment_values (equipment_id int, name, value);
+INSERT INTO Equipment_values VALUES (30, 'Výrobce', 'ACME');
 CREATE TABLE Equipment_measured_values (equipment_id int, position int, valuetype_id);
 INSERT INTO Equipment_measured_values VALUES (30, 2, 'U10A');
 INSERT INTO Equipment_measured_values VALUES (30, 1, 'Rpe200mA');
@@ -188,6 +189,7 @@ INSERT INTO Measurement_values VALUES (40, 'Rpe200mA', '<', '0,1');");
                 Assert.Equal(("Pavilon A", "Ambulance"), (pavilon.Text, pavilon.Nodes[0].Text));
                 Spotrebic s = okno.Sql.SelectSpotrebicId(30);
                 Assert.Equal(("Z-1", 21, "Rpe,U10A", 1, 24M), (s.IdText, s.ParentId, s.Sequence, s.Result, s.Interval));
+                Assert.Equal(("Výrobce", "ACME", ""), (s.CustName1, s.CustValue1, s.CustName2));
                 Mereni m = okno.Sql.SelectMereniParent(30).Single();
                 Assert.Equal((1, 1, 2, 1, "<0,1", "Měřák"), (m.ResultTotal, m.ResultVisual, m.ResultFunct, m.ResultMeas, m.Rpe, m.DevName));
                 using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();

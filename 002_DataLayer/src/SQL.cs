@@ -45,8 +45,8 @@ namespace DataLayer
             {
                 // The upgrade runs on the closed file, before Open, because SqlCeEngine needs the
                 // database free while it rewrites the file into the current engine format.
-                SqlCeEngine en = new SqlCeEngine(Pripojeni.ConnectionString);
-                en.Upgrade();
+                using (SqlCeEngine en = new SqlCeEngine(Pripojeni.ConnectionString))
+                    en.Upgrade();
             }
             // The connection stays open for the life of this object. Every later Read and Write
             // reuses it and only reopens it when it has been closed.
@@ -174,8 +174,8 @@ namespace DataLayer
         {
             // The source file is opened without a password. Compact writes a new file at the
             // destination with the password set, and the source is left unchanged.
-            SqlCeEngine en = new SqlCeEngine("Data Source = " + puvodni);
-            en.Compact("Data Source = " + nova + "; Password='<DATABASE_PASSWORD>'");
+            using (SqlCeEngine en = new SqlCeEngine("Data Source = " + puvodni))
+                en.Compact("Data Source = " + nova + "; Password='<DATABASE_PASSWORD>'");
         }
 
         /// <summary>
@@ -1458,10 +1458,10 @@ namespace DataLayer
                 // 99.
                 decimal.TryParse(dr["spoInterval"].ToString(), out temp.Interval);
                 if (temp.Interval > 99) { temp.Interval = 99; }
-                // The unit "m" is removed and a dot is turned into a comma before parsing with the
-                // current culture, so "1.5m" is read as 1.5 where the comma is the decimal
-                // separator. A parse failure leaves 0, and the result is capped at 99.
-                decimal.TryParse(dr["spoDelkasnury"].ToString().Replace("m", "").Replace('.', ','), out temp.CableLen);
+                // The unit "m" is removed and a comma is turned into a dot before parsing with the
+                // invariant culture, so "1.5m" and "1,5m" are read as 1.5 whatever the current
+                // culture. A parse failure leaves 0, and the result is capped at 99.
+                decimal.TryParse(dr["spoDelkasnury"].ToString().Replace("m", "").Replace(',', '.'), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp.CableLen);
                 if (temp.CableLen > 99) { temp.CableLen = 99; }
                 temp.AutoRev = true;
                 temp.Note = dr["spoPozn"].ToString();
@@ -1675,20 +1675,20 @@ namespace DataLayer
                 cmd = new SqlCeCommand("SELECT * FROM Equipment_values WHERE equipment_id = @id", Pripojeni);
                 cmd.Parameters.Add(new SqlCeParameter("@id", temp.Id));
                 Read(cmd);
-                // When any value rows exist, rows 0 to 4 are read as custom pairs 1 to 5, so at
-                // least five rows are expected. Fewer than five throws.
+                // Rows 0 to 4 are read as custom pairs 1 to 5. A pair without a row stays empty.
+                Func<int, string, string> pole = (radek, sloupec) => radek < DT.Rows.Count ? DT.Rows[radek][sloupec].ToString() : "";
                 if (DT.Rows.Count > 0)
                 {
-                    temp.CustName1 = DT.Rows[0]["name"].ToString();
-                    temp.CustName2 = DT.Rows[1]["name"].ToString();
-                    temp.CustName3 = DT.Rows[2]["name"].ToString();
-                    temp.CustName4 = DT.Rows[3]["name"].ToString();
-                    temp.CustName5 = DT.Rows[4]["name"].ToString();
-                    temp.CustValue1 = DT.Rows[0]["value"].ToString();
-                    temp.CustValue2 = DT.Rows[1]["value"].ToString();
-                    temp.CustValue3 = DT.Rows[2]["value"].ToString();
-                    temp.CustValue4 = DT.Rows[3]["value"].ToString();
-                    temp.CustValue5 = DT.Rows[4]["value"].ToString();
+                    temp.CustName1 = pole(0, "name");
+                    temp.CustName2 = pole(1, "name");
+                    temp.CustName3 = pole(2, "name");
+                    temp.CustName4 = pole(3, "name");
+                    temp.CustName5 = pole(4, "name");
+                    temp.CustValue1 = pole(0, "value");
+                    temp.CustValue2 = pole(1, "value");
+                    temp.CustValue3 = pole(2, "value");
+                    temp.CustValue4 = pole(3, "value");
+                    temp.CustValue5 = pole(4, "value");
                 }
 
                 //seq

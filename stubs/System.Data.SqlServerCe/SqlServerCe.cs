@@ -127,7 +127,7 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    public class SqlCeEngine
+    public class SqlCeEngine : IDisposable
     {
         readonly string connectionString;
 
@@ -151,6 +151,11 @@ namespace System.Data.SqlServerCe
         public void Compact(string destinationConnectionString)
         {
             File.Copy(SqlCeConnection.DataSource(connectionString), SqlCeConnection.DataSource(destinationConnectionString), true);
+        }
+
+        /// <summary>The engine holds nothing open between calls.</summary>
+        public void Dispose()
+        {
         }
     }
 }

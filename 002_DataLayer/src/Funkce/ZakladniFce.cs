@@ -91,7 +91,9 @@ namespace DataLayer.Funkce
                 stream = new MemoryStream();
                 img.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
                 byteList.Add(stream.ToArray());
+                img.Dispose();
             }
+            imageList.Dispose();
 
             return byteList;
         }
@@ -359,14 +361,14 @@ namespace DataLayer.Funkce
 
             StringBuilder tmp = new StringBuilder();
             tmp.Append("\r\n        ");
-            int cnt = 0;
+            int cnt = 0, poradi = 0;
 
             foreach (string item in seznam)
             {
                 tmp.Append(item);
-                // The check compares by value, so an item equal to the last one gets no separator
-                // either, even in the middle of the list.
-                if (item != seznam.Last())
+                poradi++;
+                // Only the last item in the list gets no separator.
+                if (poradi < seznam.Count)
                 {
                     tmp.Append("  ,  ");
                 }
@@ -379,7 +381,7 @@ namespace DataLayer.Funkce
                 {
                     cnt = 0;
 
-                    if (item != seznam.Last())
+                    if (poradi < seznam.Count)
                     {
                         tmp.Append("\r\n        ");
                     }
@@ -395,9 +397,10 @@ namespace DataLayer.Funkce
         /// <param name="promenna">Hlaseni uzivateli.</param>
         public static void HlaseniMBoxError(string promenna)
         {
-            // The TopMost owner form keeps the box in front of other windows. The form is never
-            // shown or disposed here.
-            MessageBox.Show(new Form() { TopMost = true }, promenna, "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            // The TopMost owner form keeps the box in front of other windows. It is never shown,
+            // and is disposed once the box closes.
+            using (Form vlastnik = new Form() { TopMost = true })
+                MessageBox.Show(vlastnik, promenna, "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
@@ -408,7 +411,8 @@ namespace DataLayer.Funkce
         {
             // promenna is a format string with {0}; braces of any other kind in it make
             // string.Format throw.
-            MessageBox.Show(new Form() { TopMost = true }, string.Format(promenna, par1), "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            using (Form vlastnik = new Form() { TopMost = true })
+                MessageBox.Show(vlastnik, string.Format(promenna, par1), "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
 
@@ -418,7 +422,8 @@ namespace DataLayer.Funkce
         /// <param name="promenna">Hlaseni uzivateli.</param>
         public static void HlaseniMBoxError(string promenna, string par1, string par2)
         {
-            MessageBox.Show(new Form() { TopMost = true }, string.Format(promenna, par1, par2), "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            using (Form vlastnik = new Form() { TopMost = true })
+                MessageBox.Show(vlastnik, string.Format(promenna, par1, par2), "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
@@ -427,7 +432,8 @@ namespace DataLayer.Funkce
         /// <param name="promenna">Hlaseni uzivateli.</param>
         public static void HlaseniMBoxInfo(string promenna)
         {
-            MessageBox.Show(new Form() { TopMost = true }, promenna, "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            using (Form vlastnik = new Form() { TopMost = true })
+                MessageBox.Show(vlastnik, promenna, "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -436,7 +442,8 @@ namespace DataLayer.Funkce
         /// <param name="promenna">Hlaseni uzivateli.</param>
         public static void HlaseniMBoxInfo(string promenna, string par1)
         {
-            MessageBox.Show(new Form() { TopMost = true }, string.Format(promenna, par1), "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            using (Form vlastnik = new Form() { TopMost = true })
+                MessageBox.Show(vlastnik, string.Format(promenna, par1), "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -445,7 +452,8 @@ namespace DataLayer.Funkce
         /// <param name="promenna">Hlaseni uzivateli.</param>
         public static void HlaseniMBoxInfo(string promenna, string par1, string par2)
         {
-            MessageBox.Show(new Form() { TopMost = true }, string.Format(promenna, par1, par2), "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            using (Form vlastnik = new Form() { TopMost = true })
+                MessageBox.Show(vlastnik, string.Format(promenna, par1, par2), "FENTEDOR Studio", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -454,7 +462,8 @@ namespace DataLayer.Funkce
         /// <param name="promenna">Hlaseni uzivateli.</param>
         public static DialogResult HlaseniMBoxQuestion(MessageBoxButtons tlacitka, string promenna)
         {
-            return MessageBox.Show(new Form() { TopMost = true }, promenna, "FENTEDOR Studio", tlacitka, MessageBoxIcon.Question);
+            using (Form vlastnik = new Form() { TopMost = true })
+                return MessageBox.Show(vlastnik, promenna, "FENTEDOR Studio", tlacitka, MessageBoxIcon.Question);
         }
 
         /// <summary>
@@ -463,7 +472,8 @@ namespace DataLayer.Funkce
         /// <param name="promenna">Hlaseni uzivateli.</param>
         public static DialogResult HlaseniMBoxQuestion(MessageBoxButtons tlacitka, string promenna, string par1)
         {
-            return MessageBox.Show(new Form() { TopMost = true }, string.Format(promenna, par1), "FENTEDOR Studio", tlacitka, MessageBoxIcon.Question);
+            using (Form vlastnik = new Form() { TopMost = true })
+                return MessageBox.Show(vlastnik, string.Format(promenna, par1), "FENTEDOR Studio", tlacitka, MessageBoxIcon.Question);
         }
     }
 }

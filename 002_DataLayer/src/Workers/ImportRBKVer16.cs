@@ -97,14 +97,18 @@ namespace DataLayer.Workers
         {
             List<string> lst = new List<string>();
             string cestaRBK = "";
+            SQL sql = null;
             try
             {
                 cestaRBK = RozbalitRBK(this.CestaRBK);
-                SQL sql = new SQL(cestaRBK, "");
+                sql = new SQL(cestaRBK, "");
                 lst = sql.SelectZakaznikRBK();
-                sql.CloseAndCancel();
             }
             catch { }
+            finally
+            {
+                if (sql != null) sql.CloseAndCancel();
+            }
             try
             {
                 if (File.Exists(cestaRBK)) File.Delete(cestaRBK);
@@ -115,10 +119,11 @@ namespace DataLayer.Workers
         protected override void DoAction()
         {
             string cestaRBK = "";
+            SQL sqlRBK = null;
             try
             {
                 cestaRBK = RozbalitRBK(this.CestaRBK);
-                SQL sqlRBK = new SQL(cestaRBK, "");
+                sqlRBK = new SQL(cestaRBK, "");
                 DataLayer.Polozky.Zakaznik zakaznik = sqlRBK.SelectZakaznikRBK(this.ZakIdx);
                 // Order matters: the export's own customer Id must be captured before it is
                 // zeroed, because the locations are selected by it.
@@ -158,7 +163,9 @@ namespace DataLayer.Workers
                         // beforehand.
                         SetState(imp, 0);
                         imp++;
+                        if (IsCanceled) break;
                     }
+                    if (IsCanceled) break;
                 }
                 sqlRBK.CloseAndCancel();
                 if (File.Exists(cestaRBK)) File.Delete(cestaRBK);
@@ -168,7 +175,12 @@ namespace DataLayer.Workers
                     Logger.Inst().LogInfo(Texty.StrDuplicitniPolozky + ZakladniFce.VypisObjektu(lstSpoDuplicit, 20));
                 }
             }
-            catch { SetError(); }
+            catch
+            {
+                if (sqlRBK != null) sqlRBK.CloseAndCancel();
+                if (File.Exists(cestaRBK)) File.Delete(cestaRBK);
+                SetError();
+            }
         }
     }
 }

@@ -85,24 +85,29 @@ namespace DataLayer.Workers
         {
             List<string> lst = new List<string>();
             string cestaRBK2 = "";
+            SQL sql = null;
             try
             {
                 cestaRBK2 = RozbalitRBK2(this.CestaRBK2);
-                SQL sql = new SQL(cestaRBK2, "");
+                sql = new SQL(cestaRBK2, "");
                 lst = sql.SelectZakaznikRBK2();
-                sql.CloseAndCancel();
             }
             catch { }
+            finally
+            {
+                if (sql != null) sql.CloseAndCancel();
+            }
             if (File.Exists(cestaRBK2)) File.Delete(cestaRBK2);
             return lst;
         }
         protected override void DoAction()
         {
             string cestaRBK2 = "";
+            SQL sqlRBK2 = null;
             try
             {
                 cestaRBK2 = RozbalitRBK2(this.CestaRBK2);
-                SQL sqlRBK2 = new SQL(cestaRBK2, "");
+                sqlRBK2 = new SQL(cestaRBK2, "");
                 DataLayer.Polozky.Zakaznik zakaznik = sqlRBK2.SelectZakaznikRBK2(this.ZakIdx);
                 // The export's customer Id has to be read before it is cleared, since the
                 // locations are selected by it.
@@ -125,12 +130,19 @@ namespace DataLayer.Workers
                         Sql.ZmenaHodnoceniSpotrebicePodleMereni(spotrebic.Id);
                         SetState(imp, 0);
                         imp++;
+                        if (IsCanceled) break;
                     }
+                    if (IsCanceled) break;
                 }
                 sqlRBK2.CloseAndCancel();
                 if (File.Exists(cestaRBK2)) File.Delete(cestaRBK2);
             }
-            catch { SetError(); }
+            catch
+            {
+                if (sqlRBK2 != null) sqlRBK2.CloseAndCancel();
+                if (File.Exists(cestaRBK2)) File.Delete(cestaRBK2);
+                SetError();
+            }
         }
     }
 }

@@ -37,9 +37,9 @@ namespace DataLayer.Workers
                 foreach (var item in vyP.SeznamMereni)
                 {
                     Sql.DeleteMereni(item.Id);
-                    // The appliance rating is recomputed only when no appliances are being
-                    // deleted, so no rating is computed for an appliance that may already be gone.
-                    if (vyP.SeznamSpotrebicu.Count == 0)
+                    // The appliance rating is recomputed unless the appliance itself was deleted
+                    // above.
+                    if (!vyP.SeznamSpotrebicu.Exists(s => s.Id == item.ParentId))
                     {
                         Sql.ZmenaHodnoceniSpotrebicePodleMereni(item.ParentId);
                     }
