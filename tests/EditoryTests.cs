@@ -52,9 +52,12 @@ namespace Tests
                 nazev.Text = "Jiná";
                 using (Zpravy zpravy = new Zpravy())
                 {
-                    okno.spotrebicControl1.btnSave_Click(null, EventArgs.Empty);
+                    // F12 saves and closes the editor; a refused save keeps it open with the edits.
+                    object[] f12 = { new Message(), Keys.F12 };
+                    typeof(UserControls.SpotrebicControl).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(okno.spotrebicControl1, f12);
                     Assert.Equal(new[] { Texty.MsgErrUnikatniID }, zpravy.Texty);
                 }
+                Assert.Equal((true, "Jiná"), (okno.spotrebicControl1.Visible, nazev.Text));
                 Assert.Equal(("L-7", "Stolní lampa"), (okno.Sql.SelectSpotrebicId(id).IdText, okno.Sql.SelectSpotrebicId(id).Name));
                 using (new Zpravy(DialogResult.No)) okno.ZavritSoubor();
             }

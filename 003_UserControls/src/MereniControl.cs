@@ -407,6 +407,7 @@ namespace UserControls
                 }
             }
             combo.DropDownWidth = width;
+            g.Dispose();
         }
 
         /////////////////////////////////////////////////////////////////////////

@@ -328,14 +328,14 @@ namespace UserControls
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // F12 is ignored while Save is disabled. Otherwise it saves and then asks the host to
-            // close.
+            // F12 is ignored while Save is disabled. Otherwise it saves and, once the save has gone
+            // through (it disables Save), asks the host to close.
             if (keyData == Keys.F12)
             {
                 if (btnSave.Enabled == true)
                 {
                     btnSave_Click(null, new EventArgs());
-                    if (SpotrebicEscapeClicked != null)
+                    if (SpotrebicEscapeClicked != null && !btnSave.Enabled)
                     {
                         SpotrebicEscapeClicked();
                     }
