@@ -128,6 +128,17 @@ namespace Tests
         }
 
         [Fact]
+        public void ProgressWithoutATotalFillsTheDescriptionOfTheDeleteWindow()
+        {
+            string popis = Texty.StrSmazanePolozky + " {0} / {1}";
+            using (frmCekejte okno = new frmCekejte(popis, popis))
+            {
+                okno.SetValue(3, 0);
+                Assert.Equal(string.Format(popis, 3, 0), okno.Controls.Find("lbCekejtePopis", true).Single().Text);
+            }
+        }
+
+        [Fact]
         public void CutAndPasteMovesAndRefusesTheMixedCase()
         {
             using (frmMain okno = OknoSeSpotrebicem())

@@ -43,7 +43,7 @@ public class KontrolaAktualizace
     public void PripojeniWWW()
     {
         Thread.Sleep(2000);
-        WebClient updateurl = new();
+        using WebClient updateurl = new();
         Version parsedurl = new(0, 0);
         // Only "&" in the company name is escaped; the version is cut to Major.Minor, so VerzeTxt
         // must parse as a Version or this throws.

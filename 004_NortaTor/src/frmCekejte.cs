@@ -48,7 +48,7 @@ namespace NortaTor
             else if (maximum == 0 && value > 0)
             {
                 progressBar1.Style = ProgressBarStyle.Marquee;
-                lbCekejtePopis.Text = string.Format(Popis, value);
+                lbCekejtePopis.Text = string.Format(Popis, value, maximum);
             }
             else if (maximum == 0 && value == 0)
             {

@@ -82,8 +82,9 @@ namespace NortaTor
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Removing with a new delegate works because delegates compare equal by target and
-            // method.
-            Microsoft.Win32.SystemEvents.UserPreferenceChanged -= new Microsoft.Win32.UserPreferenceChangedEventHandler(SystemEvents_UserPreferenceChanged);
+            // method. A cancelled close keeps the handler.
+            if (!e.Cancel)
+                Microsoft.Win32.SystemEvents.UserPreferenceChanged -= new Microsoft.Win32.UserPreferenceChangedEventHandler(SystemEvents_UserPreferenceChanged);
         }
 
 
@@ -221,6 +222,7 @@ namespace NortaTor
                     maxWidth = tmpWidth;
             }
             cb.DropDownWidth = maxWidth;
+            gfx.Dispose();
         }
 
 
@@ -440,7 +442,7 @@ namespace NortaTor
             if (cbVyberPristroje.Text == "QUAVOTIX 2051")
             {
                 // Formulaø, kde se hledá pøístroj dle komunikaèního èísla
-                frmQUAVOTIX2051 F = new frmQUAVOTIX2051();
+                using frmQUAVOTIX2051 F = new frmQUAVOTIX2051();
                 F.ShowDialog();
 
                 // Oèištìní a zápis dat do vedlejšího okna
@@ -521,7 +523,7 @@ namespace NortaTor
                     // logged and does not stop the download.
                     StreamWriter SD = new StreamWriter(String.Format(ZakladniFce.GetLogsDirectory() + "download_{0:0000}-{1:00}-{2:00}_{3:00}{4:00}{5:00}.log",
                         DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second));
-                    SD.WriteLine(DateTime.Now.ToShortTimeString() + " " + DateTime.Now.ToLongTimeString());
+                    SD.WriteLine(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString());
                     SD.WriteLine(Pristroj.DevName + " " + Pristroj.DevVersion + " (S/N: " + Pristroj.DevSerialNumber + ")");
                     SD.WriteLine();
                     StringBuilder s = new StringBuilder();
@@ -549,6 +551,7 @@ namespace NortaTor
 
             catch (System.Exception ex)
             {
+                Pristroj.Odpojit();
                 ZakladniFce.HlaseniMBoxError(Texty.MsgErrDeviceMemory);
                 Logger.Inst().LogError("Download data: " + ex.Message);
                 this.BeginInvoke((Action)(() => { UkonceniError();}));
@@ -974,8 +977,11 @@ namespace NortaTor
 
             try
             {
-                StreamWriter Zapis = new StreamWriter(cesta, false, Nastaveni.GetKodovani());
+                using StreamWriter Zapis = new StreamWriter(cesta, false, Nastaveni.GetKodovani());
                 StringBuilder S = new StringBuilder();
+                // Texts the user edits lose quotes, semicolons and line breaks as in the CSV export
+                // of a data file; a CRLF becomes "#@#", which the merge turns back.
+                string Pole(string text) => text.Replace(';', ' ').Replace('"', '\'').Replace(Environment.NewLine, "#@#").Replace('\n', ' ').Replace('\r', ' ');
 
                 // Zápis oddìlovaèù
                 S.Append("\"IdText\";"); // 1
@@ -1110,7 +1116,7 @@ namespace NortaTor
                     S.Clear();
                     // Each row must append fields in exactly the header's order, 91 quoted fields
                     // each followed by ';'. Adding a column means changing both places.
-                    S.Append("\"" + Z.IdText + "\";");
+                    S.Append("\"" + Pole(Z.IdText) + "\";");
                     // Tree1 to Tree4 are always written empty.
                     S.Append("\"\";\"\";\"\";\"\";");
                     S.Append("\"" + TextDate + "\";");
@@ -1204,7 +1210,7 @@ namespace NortaTor
                     S.Append("\"" + Z.MeasValue1 + "\";");
                     S.Append("\"" + Z.MeasName2 + "\";");
                     S.Append("\"" + Z.MeasValue2 + "\";");
-                    S.Append("\"" + Z.Note + "\";");
+                    S.Append("\"" + Pole(Z.Note) + "\";");
                     S.Append("\"" + Z.Sequence + "\";");
                     Zapis.WriteLine(S);
                 }

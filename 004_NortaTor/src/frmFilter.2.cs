@@ -363,7 +363,7 @@ namespace NortaTor
             }
 
             TSablona sablona = new();
-            frmTemplates frmSablony = new();
+            using frmTemplates frmSablony = new();
             if (frmSablony.ShowDialog() == DialogResult.OK)
             {
                 sablona = frmSablony.VybranaSablona;

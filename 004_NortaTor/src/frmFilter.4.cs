@@ -493,7 +493,7 @@ namespace NortaTor
 
             try
             {
-                frmTisk frmTisk = new frmTisk();
+                using frmTisk frmTisk = new frmTisk();
                 // The print dialog reopens after each print until the user cancels, so several
                 // reports can be printed in one session. Retry means the same thing as printing,
                 // but skips straight to the printer and preview.

@@ -264,9 +264,10 @@ namespace NortaTor
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // SystemEvents is static and holds a reference to this handler, so it is removed on
-            // closing to let the form be released.
-            SystemEvents.UserPreferenceChanged -= SystemEvents_UserPreferenceChanged;
+            // SystemEvents is static and holds a reference to this handler, so it is removed once
+            // the form really closes, to let it be released.
+            if (!e.Cancel)
+                SystemEvents.UserPreferenceChanged -= SystemEvents_UserPreferenceChanged;
         }
 
         private void SettingsLoad()
@@ -289,7 +290,10 @@ namespace NortaTor
         private void SettingsSave()
         {
             Settings.Default.FilterWindowState = this.WindowState;
-            Settings.Default.FilterWindowSize = this.Size;
+            // A minimized or maximized window stores its normal bounds.
+            Rectangle okno = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+            Settings.Default.FilterWindowLocation = okno.Location;
+            Settings.Default.FilterWindowSize = okno.Size;
             Settings.Default.Save();
         }
 
@@ -472,8 +476,8 @@ namespace NortaTor
                 dsUpravy = new DataSetUpravy();
                 Application.DoEvents();
             }
-            // This also runs when the close was cancelled for an open edit panel, so window state
-            // and size are stored each time.
+            // This also runs when the close was cancelled for an open edit panel, so window state,
+            // position and size are stored each time.
             SettingsSave();
         }
 

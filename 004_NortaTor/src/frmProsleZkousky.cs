@@ -223,43 +223,53 @@ namespace NortaTor
                     }
                 }
 
-                // The customer is read once per file, and its Company goes on every row from that
-                // file.
-                Zakaznik zak = sqlOrig.SelectZakaznik();
-                //nactu zkousky pro spotrebice
-                foreach (Spotrebic sp in sqlOrig.SelectSpotrebicNextRev(dtpOdData.Value))
+                try
                 {
-                    //zobrazim vykon
-                    if (((cnt + 1) % 100) == 0)
+                    // The customer is read once per file, and its Company goes on every row from that
+                    // file.
+                    Zakaznik zak = sqlOrig.SelectZakaznik();
+                    //nactu zkousky pro spotrebice
+                    foreach (Spotrebic sp in sqlOrig.SelectSpotrebicNextRev(dtpOdData.Value))
                     {
-                        lbPracujiPopis.Text = String.Format(Texty.StrNacitamSouborSpotrebic,
-                            prac, lboxSeznamSouboru.Items.Count, cnt + 1, sqlOrig.DT.Rows.Count);
-                        lbPracujiPopis.Update();
+                        //zobrazim vykon
+                        if (((cnt + 1) % 100) == 0)
+                        {
+                            lbPracujiPopis.Text = String.Format(Texty.StrNacitamSouborSpotrebic,
+                                prac, lboxSeznamSouboru.Items.Count, cnt + 1, sqlOrig.DT.Rows.Count);
+                            lbPracujiPopis.Update();
+                        }
+
+
+                        dsProsleZkousky.EQUIPMENT.ImportRow(sp.OriginalniDataRow);
+
+                        // ImportRow appends at the end of a fresh table, so radku is the index of the
+                        // row just imported. It keeps counting across files: if the first file gives 3
+                        // rows, the next file's first row gets Count 4.
+                        dsProsleZkousky.EQUIPMENT.Rows[radku]["Count"] = (radku + 1);
+                        dsProsleZkousky.EQUIPMENT.Rows[radku]["File"] = Path.GetFileName(pracSoubor);
+                        dsProsleZkousky.EQUIPMENT.Rows[radku]["Customer"] = zak.Company;
+                        dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultText"] = ZakladniFce.VysledekZkouskyText(sp.Result);
+                        // Result 1 takes the image at index 6. Every other result is used directly as
+                        // the index, so imgList needs an entry for each result value.
+                        if (sp.Result == 1)
+                        {
+                            dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultImg"] = imgList[6];
+                        }
+                        else
+                        {
+                            dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultImg"] = imgList[sp.Result];
+                        }
+
+                        radku++;
+                        cnt++;
                     }
-
-
-                    dsProsleZkousky.EQUIPMENT.ImportRow(sp.OriginalniDataRow);
-
-                    // ImportRow appends at the end of a fresh table, so radku is the index of the
-                    // row just imported. It keeps counting across files: if the first file gives 3
-                    // rows, the next file's first row gets Count 4.
-                    dsProsleZkousky.EQUIPMENT.Rows[radku]["Count"] = (radku + 1);
-                    dsProsleZkousky.EQUIPMENT.Rows[radku]["File"] = Path.GetFileName(pracSoubor);
-                    dsProsleZkousky.EQUIPMENT.Rows[radku]["Customer"] = zak.Company;
-                    dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultText"] = ZakladniFce.VysledekZkouskyText(sp.Result);
-                    // Result 1 takes the image at index 6. Every other result is used directly as
-                    // the index, so imgList needs an entry for each result value.
-                    if (sp.Result == 1)
-                    {
-                        dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultImg"] = imgList[6];
-                    }
-                    else
-                    {
-                        dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultImg"] = imgList[sp.Result];
-                    }
-
-                    radku++;
-                    cnt++;
+                }
+                catch (Exception ex)
+                {
+                    // A file or query that fails while being read is reported like a file that
+                    // can't be opened, and the search goes on with the next file.
+                    Logger.Inst().LogError("Load file or SQL ERROR: " + pracSoubor + " " + ex.Message);
+                    ZakladniFce.HlaseniMBoxError(Texty.MsgErrLoadFile, pracSoubor);
                 }
 
             }
@@ -445,8 +455,8 @@ namespace NortaTor
                 try
                 {
                     // false overwrites an existing file. The encoding comes from the application
-                    // settings.
-                    StreamWriter soubor = new StreamWriter(dlgUlozit.FileName,
+                    // settings. The writer is closed on an error too.
+                    using StreamWriter soubor = new StreamWriter(dlgUlozit.FileName,
                         false, Nastaveni.GetKodovani());
 
                     StringBuilder radek = new StringBuilder();
