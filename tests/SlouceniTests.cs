@@ -31,11 +31,13 @@ namespace Tests
             using (frmMain okno = OknoSeSpotrebicem())
             {
                 string csv;
-                using (frmDownloadData stazeni = StazeniTests.Stahnout("0001; 2024-05-11 10:01; 1 0 1; Rpe=0.12 RisoM_PE=25.5\nN-7; 2024-05-12 11:30; 1 1 1; Rpe=0.3\nN-8; -; 2 2 2;\n"))
+                using (frmDownloadData stazeni = StazeniTests.Stahnout("0001; 2024-05-11 10:01; 1 0 1; Rpe=0.12 RisoM_PE=25.5\nN-7; 2024-05-12 11:30; 1 1 1; Rpe=0.3\nN-8; -; 2 2 2;\n", true))
                 {
                     stazeni.Controls.Find("menuStrip1", true).OfType<MenuStrip>().Single().Items["MenuSloucitData"].PerformClick();
                     csv = stazeni.TempCSV;
                 }
+                // The stored-only record writes its own total result, not the one of the record before.
+                Assert.Equal("\"N/A\"", File.ReadAllLines(csv).Single(r => r.StartsWith("\"N-8\"")).Split(';')[7]);
                 okno.SloucitData(csv);
                 Assert.False(File.Exists(csv));
 

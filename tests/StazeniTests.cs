@@ -29,8 +29,9 @@ namespace Tests
             }
         }
 
-        /// <summary>Downloads the records from a simulated MDtest over USB, as a user does in the form.</summary>
-        public static frmDownloadData Stahnout(string zaznamy)
+        /// <summary>Downloads the records from a simulated MDtest over USB, as a user does in the form
+        /// (with vse, also the records only stored in the instrument).</summary>
+        public static frmDownloadData Stahnout(string zaznamy, bool vse = false)
         {
             // The form lists the profile's technicians; the test makes the list itself.
             XML.NactiXMLProfil().ResetProfil();
@@ -42,6 +43,7 @@ namespace Tests
             Prvek<ComboBox>(stazeni, "cbVyberPristroje").Text = "MDtest";
             Prvek<RadioButton>(stazeni, "rbUSB").Checked = true;
             Prvek<ComboBox>(stazeni, "cbVyberTechnika").SelectedIndex = 0;
+            Prvek<CheckBox>(stazeni, "chbDownloadAll").Checked = vse;
             using (new Simulator("mdtest", zaznamy))
             {
                 Menu(stazeni, "MenuDownload").PerformClick();
