@@ -1004,8 +1004,9 @@ namespace Communication
 					return false;
 				}
 
-				// A packet is retried while Resend is set (any reply but the write acknowledgement). The counter is reset to 5 for each new
-				// packet, so each packet gets up to 5 tries before the upload is abandoned.
+				// A packet is retried while Resend is set, that is after any reply but the write
+				// acknowledgement. The counter is reset to 5 for each new packet, so each packet gets
+				// up to 5 tries before the upload is abandoned.
 				if (Resend)
 				{
 					timeReset--;
