@@ -105,10 +105,7 @@ namespace DataLayer.Workers
                 lst = sql.SelectZakaznikRBK();
             }
             catch { }
-            finally
-            {
-                if (sql != null) sql.CloseAndCancel();
-            }
+            if (sql != null) sql.CloseAndCancel();
             try
             {
                 if (File.Exists(cestaRBK)) File.Delete(cestaRBK);

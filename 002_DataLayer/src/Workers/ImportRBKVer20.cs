@@ -93,10 +93,7 @@ namespace DataLayer.Workers
                 lst = sql.SelectZakaznikRBK2();
             }
             catch { }
-            finally
-            {
-                if (sql != null) sql.CloseAndCancel();
-            }
+            if (sql != null) sql.CloseAndCancel();
             if (File.Exists(cestaRBK2)) File.Delete(cestaRBK2);
             return lst;
         }
