@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 """Stand-in (simulator) of the test instruments QUAVOTIX 2051, MDtest, REVEXmax, REVEXprofi and
-REVEXprofi II: the instrument side of the protocols that the classes of 001_Communication speak,
+REVEXprofi II: the instrument side of the protocols that the classes of Communication speak,
 on a pseudo-terminal. The pty gets a name that SerialPort.GetPortNames lists under Mono (the first
 free /dev/ttyUSB50.. or --port), and, except for QUAVOTIX 2051, a link in /tmp/ftd2xx-sim for the
 FTD2XX stand-in (USB path). The records it holds are read from a text file and encoded here; what
