@@ -669,29 +669,29 @@ namespace Communication
 		public bool SynchronizeTime()
 		{
 			int cnt = 3;  //init counter
-			bool err = false;
-			string tmp = DateTime.Now.Day.ToString("D2") + "." + DateTime.Now.Month.ToString("D2") + "."
+			bool ok = false;
+			string cas = DateTime.Now.Day.ToString("D2") + "." + DateTime.Now.Month.ToString("D2") + "."
 						+ DateTime.Now.Year.ToString("D4") + " " + DateTime.Now.Hour.ToString("D2") + ":"
 						+ DateTime.Now.Minute.ToString("D2");
-			TxBuf = new byte[4 + tmp.Length];
-			TxBuf[0] = (byte)(3 + tmp.Length);
+			TxBuf = new byte[4 + cas.Length];
+			TxBuf[0] = (byte)(3 + cas.Length);
 			TxBuf[1] = cmdSetTime;
-			for (int i = 0; i < tmp.Length; i++)
+			for (int i = 0; i < cas.Length; i++)
 			{
-				TxBuf[i + 2] = (byte)(tmp[i]);
+				TxBuf[i + 2] = (byte)(cas[i]);
 			}
 
-			TxBuf[tmp.Length + 2] = 0;
-			TxBuf[tmp.Length + 3] = Prenos.CalcCSum(TxBuf, 1);
+			TxBuf[cas.Length + 2] = 0;
+			TxBuf[cas.Length + 3] = Prenos.CalcCSum(TxBuf, 1);
 
 			OdeslaniDat(TxBuf);
 
-			while (!err)
+			while (!ok)
 			{
 				if (PrijemDat(1000, 0))
 				{
 					cnt--;			//echo has dating
-					err = true;
+					ok = true;
 
 					// Only echo bytes 2..15 are compared, which is the text up to the colon before
 					// the minutes. At most 3 echoes are awaited before giving up.
@@ -699,7 +699,7 @@ namespace Communication
 					{
 						if (TxBuf[i] != RxBuf[i])
 						{
-							err = false;
+							ok = false;
 							LogMDtest("Error time synchronization");
 						}
 					}
@@ -709,7 +709,7 @@ namespace Communication
 					return false;
 				}
 
-				if (!err && cnt == 0)
+				if (!ok && cnt == 0)
 				{
 					return false;
 				}
@@ -1065,39 +1065,39 @@ namespace Communication
 		/// </summary>
 		public List<ZaznamDownl> DatabazeDekodovani()
 		{
-			ZaznamMDtest ZaznamkaMDtest = ZaznamMDtest.None;
-			MeasValMDtest MeasValkaMDtest = MeasValMDtest.Name;
+			ZaznamMDtest stav = ZaznamMDtest.None;
+			MeasValMDtest stavHodnoty = MeasValMDtest.Name;
 			List<ZaznamDownl> list = new List<ZaznamDownl>();
 			ZaznamDownl itemDecode = new ZaznamDownl();
-			TMeasValMDtest itemMeasValkaMDtest = new TMeasValMDtest();
-			List<TMeasValMDtest> listMeasValkaMDtestDecode = new List<TMeasValMDtest>();
+			TMeasValMDtest measVal = new TMeasValMDtest();
+			List<TMeasValMDtest> hodnotySpotrebice = new List<TMeasValMDtest>();
 			int Index = 0;
 			byte[] bufferRead = new byte[0];
 			string text;
 
-			bool isSEquipment = false;
+			bool jeVSekvenci = false;
 
 
 			foreach (var pack in SeznamPaketu)
 			{
-				foreach (byte Byttek in pack)
+				foreach (byte bajt in pack)
 				{
 					// In None or DevHeader state, a byte equal to the model or end-of-record
 					// marker is handled as such before being matched against field tags.
-					if ((ZaznamkaMDtest == ZaznamMDtest.None) || (ZaznamkaMDtest == ZaznamMDtest.DevHeader))
+					if ((stav == ZaznamMDtest.None) || (stav == ZaznamMDtest.DevHeader))
 					{
-						switch (Byttek)
+						switch (bajt)
 						{
 							// Hlavicka spotrebice
 							case shModelMDtest2000:
 								itemDecode = new ZaznamDownl();
-								ZaznamkaMDtest = ZaznamMDtest.DevHeader;
-								listMeasValkaMDtestDecode = new List<TMeasValMDtest>();
-								itemMeasValkaMDtest = new TMeasValMDtest();
+								stav = ZaznamMDtest.DevHeader;
+								hodnotySpotrebice = new List<TMeasValMDtest>();
+								measVal = new TMeasValMDtest();
 								break;
 							// Konec spotrebice
 							case sxKonecSpotrebice:
-								ZaznamkaMDtest = ZaznamMDtest.None;
+								stav = ZaznamMDtest.None;
 								// A revision date of 1.1.1970 is taken to mean the appliance was
 								// only stored, not tested. All results are set to 2, and the
 								// measured values are blanked below.
@@ -1121,24 +1121,24 @@ namespace Communication
 								// Measurements are emitted in SeqNo order, so the Sequence string
 								// follows the device's test order. Entries with SeqNo 255 sort
 								// last.
-								var listMeasValkaMDtestDecodeSort = listMeasValkaMDtestDecode.OrderBy(s => s.SeqNo).ToList();
+								var serazeneHodnoty = hodnotySpotrebice.OrderBy(s => s.SeqNo).ToList();
 
 								itemDecode.Sequence = "";
-								foreach (TMeasValMDtest Valka in listMeasValkaMDtestDecodeSort)
+								foreach (TMeasValMDtest hodnota in serazeneHodnoty)
 								{
 									// Flags 0..4 give the number of decimals: for example, a value
 									// of 0.4567 with flags 2 becomes "0.46", using the current
 									// culture's separator. The fVal* flags replace the value with
 									// a fixed over-range or under-range text. 255 and unknown
 									// flags give an empty text.
-									switch (Valka.Flags)   //vice do 255 hodnoty net
+									switch (hodnota.Flags)   //vice do 255 hodnoty net
 									{
 										case 255: text = ""; break; //not flags
-										case 0: text = Valka.Value.ToString("0"); break;
-										case 1: text = Valka.Value.ToString("0.0"); break;
-										case 2: text = Valka.Value.ToString("0.00"); break;
-										case 3: text = Valka.Value.ToString("0.000"); break;
-										case 4: text = Valka.Value.ToString("0.0000"); break;
+										case 0: text = hodnota.Value.ToString("0"); break;
+										case 1: text = hodnota.Value.ToString("0.0"); break;
+										case 2: text = hodnota.Value.ToString("0.00"); break;
+										case 3: text = hodnota.Value.ToString("0.000"); break;
+										case 4: text = hodnota.Value.ToString("0.0000"); break;
 										case fValBig_Max: text = ">>>>"; break;
 										case fValBig_100: text = ">100,0"; break;
 										case fValBig_20: text = ">20,00"; break;
@@ -1156,139 +1156,139 @@ namespace Communication
 									// SeqNo 255 marks a value that is stored but not part of the
 									// test sequence. Such values fill their field but are not
 									// added to Sequence.
-									if (Valka.SeqNo == 255)
+									if (hodnota.SeqNo == 255)
 									{
-										isSEquipment = false;
+										jeVSekvenci = false;
 									}
 									else
 									{
-										isSEquipment = true;
+										jeVSekvenci = true;
 									}
 
-									switch (Valka.Name)
+									switch (hodnota.Name)
 									{
 										case valRpe:
 											itemDecode.Rpe = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "Rpe,";
 											}
 											break;
 										case valRisoM_PE:
 											itemDecode.RisoM_PE = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "RisoM_PE,";
 											}
 											break;
 										case valRisoAP_PE:
 											itemDecode.RisoAP_PE = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "RisoAP_PE,";
 											}
 											break;
 										case valRisoM_AP:
 											itemDecode.RisoM_AP = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "RisoM_AP,";
 											}
 											break;
 										case valRisoM_PE250:
 											itemDecode.RisoM_PE250 = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "RisoM_PE250,";
 											}
 											break;
 										case valRisoAP_PE250:
 											itemDecode.RisoAP_PE250 = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "RisoAP_PE250,";
 											}
 											break;
 										case valRisoM_AP250:
 											itemDecode.RisoM_AP250 = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "RisoM_AP250,";
 											}
 											break;
 										case valIaltEq:
 											itemDecode.IaltEq = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IaltEq,";
 											}
 											break;
 										case valIaltEqPE:
 											itemDecode.IaltEqPE = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IaltEqPE,";
 											}
 											break;
 										case valIaltPat:
 											itemDecode.IaltPat = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IaltPat,";
 											}
 											break;
 										case valIdifEq:
 											itemDecode.IdifEq = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdifEq,";
 											}
 											break;
 										case valIdifEqR:
 											itemDecode.IdifEqR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdifEqR,";
 											}
 											break;
 										case valIdifEqPE:
 											itemDecode.IdifEqPE = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdifEqPE,";
 											}
 											break;
 										case valIdifEqPER:
 											itemDecode.IdifEqPER = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdifEqPER,";
 											}
 											break;
 										case valIdifExt:
 											itemDecode.IdifExt = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdifExt,";
 											}
 											break;
 										case valIdifTouch:
 											itemDecode.IdifTouch = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdifTouch,";
 											}
 											break;
 										case valIdifTouchR:
 											itemDecode.IdifTouchR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdifTouchR,";
 											}
 											break;
 										case valIdirEq:
 											itemDecode.IdirEq = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirEq,";
 											}
@@ -1304,7 +1304,7 @@ namespace Communication
 											break;
 										case valIdirEqR:
 											itemDecode.IdirEqR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirEqR,";
 											}
@@ -1317,7 +1317,7 @@ namespace Communication
 											break;
 										case valIdirEqPE:
 											itemDecode.IdirEqPE = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirEqPE,";
 											}
@@ -1330,7 +1330,7 @@ namespace Communication
 											break;
 										case valIdirEqPER:
 											itemDecode.IdirEqPER = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirEqPER,";
 											}
@@ -1343,84 +1343,84 @@ namespace Communication
 											break;
 										case valIdirExt:
 											itemDecode.IdirExt = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirExt,";
 											}
 											break;
 										case valIdirTouch:
 											itemDecode.IdirTouch = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirTouch,";
 											}
 											break;
 										case valIdirTouchR:
 											itemDecode.IdirTouchR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirTouchR,";
 											}
 											break;
 										case valIdirPat:
 											itemDecode.IdirPat = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirPat,";
 											}
 											break;
 										case valIdirPatR:
 											itemDecode.IdirPatR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirPatR,";
 											}
 											break;
 										case valIdirPatB:
 											itemDecode.IdirPatB = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IdirPatB,";
 											}
 											break;
 										case valIEq:
 											itemDecode.IEq = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IEq,";
 											}
 											break;
 										case valIEqExt:
 											itemDecode.IEqExt = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "IEqExt,";
 											}
 											break;
 										case valUline:
 											itemDecode.Uline = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "Uline,";
 											}
 											break;
 										case valS:
 											itemDecode.S = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "S,";
 											}
 											break;
 										case valSExt:
 											itemDecode.SExt = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "SExt,";
 											}
 											break;
 										case valI60601Earth:
 											itemDecode.I60601Earth = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601Earth,";
 											}
@@ -1433,7 +1433,7 @@ namespace Communication
 											break;
 										case valI60601EarthR:
 											itemDecode.I60601EarthR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601EarthR,";
 											}
@@ -1446,7 +1446,7 @@ namespace Communication
 											break;
 										case valI60601EarthN:
 											itemDecode.I60601EarthN = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601EarthN,";
 											}
@@ -1459,7 +1459,7 @@ namespace Communication
 											break;
 										case valI60601EarthNR:
 											itemDecode.I60601EarthNR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601EarthNR,";
 											}
@@ -1472,7 +1472,7 @@ namespace Communication
 											break;
 										case valI60601Touch:
 											itemDecode.I60601Touch = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601Touch,";
 											}
@@ -1485,7 +1485,7 @@ namespace Communication
 											break;
 										case valI60601TouchR:
 											itemDecode.I60601TouchR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601TouchR,";
 											}
@@ -1498,7 +1498,7 @@ namespace Communication
 											break;
 										case valI60601TouchN:
 											itemDecode.I60601TouchN = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601TouchN,";
 											}
@@ -1511,7 +1511,7 @@ namespace Communication
 											break;
 										case valI60601TouchNR:
 											itemDecode.I60601TouchNR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601TouchNR,";
 											}
@@ -1524,7 +1524,7 @@ namespace Communication
 											break;
 										case valI60601TouchPE:
 											itemDecode.I60601TouchPE = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601TouchPE,";
 											}
@@ -1537,7 +1537,7 @@ namespace Communication
 											break;
 										case valI60601TouchPER:
 											itemDecode.I60601TouchPER = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601TouchPER,";
 											}
@@ -1550,7 +1550,7 @@ namespace Communication
 											break;
 										case valI60601Pat:
 											itemDecode.I60601Pat = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601Pat,";
 											}
@@ -1563,7 +1563,7 @@ namespace Communication
 											break;
 										case valI60601PatR:
 											itemDecode.I60601PatR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601PatR,";
 											}
@@ -1576,7 +1576,7 @@ namespace Communication
 											break;
 										case valI60601PatN:
 											itemDecode.I60601PatN = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601PatN,";
 											}
@@ -1589,7 +1589,7 @@ namespace Communication
 											break;
 										case valI60601PatNR:
 											itemDecode.I60601PatNR = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601PatNR,";
 											}
@@ -1602,7 +1602,7 @@ namespace Communication
 											break;
 										case valI60601PatPE:
 											itemDecode.I60601PatPE = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601PatPE,";
 											}
@@ -1615,7 +1615,7 @@ namespace Communication
 											break;
 										case valI60601PatPER:
 											itemDecode.I60601PatPER = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601PatPER,";
 											}
@@ -1628,28 +1628,28 @@ namespace Communication
 											break;
 										case valI60601MAP1:
 											itemDecode.I60601MAP1 = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601MAP1,";
 											}
 											break;
 										case valI60601MAP1R:
 											itemDecode.I60601MAP1R = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601MAP1R,";
 											}
 											break;
 										case valI60601MAP2:
 											itemDecode.I60601MAP2 = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601MAP2,";
 											}
 											break;
 										case valI60601MAP2R:
 											itemDecode.I60601MAP2R = text;
-											if (isSEquipment)
+											if (jeVSekvenci)
 											{
 												itemDecode.Sequence += "I60601MAP2R,";
 											}
@@ -1680,21 +1680,21 @@ namespace Communication
 						}
 					}
 
-					switch (ZaznamkaMDtest)
+					switch (stav)
 					{
 						case ZaznamMDtest.DevHeader:
-							switch (Byttek)
+							switch (bajt)
 							{
 								// ID-spotrebice
 								case shIdText:
-									ZaznamkaMDtest = ZaznamMDtest.IdText;
+									stav = ZaznamMDtest.IdText;
 									// 21 bytes hold a 20-character ID plus its terminator.
 									bufferRead = new byte[21];
 									Index = 0;
 									break;
 								// Poslední revize spotrebice
 								case shRevDate:
-									ZaznamkaMDtest = ZaznamMDtest.LastRev;
+									stav = ZaznamMDtest.LastRev;
 									// The revision stamp is 4 bytes, decoded by both DateStamp and
 									// TimeStamp from the same bytes.
 									bufferRead = new byte[4];
@@ -1704,30 +1704,30 @@ namespace Communication
 								case svSekvence:
 									// A measurement after svSekvence is 7 bytes: name, 4-byte
 									// float, sequence number, flags.
-									ZaznamkaMDtest = ZaznamMDtest.MeasVal;
-									MeasValkaMDtest = MeasValMDtest.Name;
+									stav = ZaznamMDtest.MeasVal;
+									stavHodnoty = MeasValMDtest.Name;
 									bufferRead = new byte[4];
 									Index = 0;
 									break;
 								case svVizualResult:
-									ZaznamkaMDtest = ZaznamMDtest.ResultVisual;
+									stav = ZaznamMDtest.ResultVisual;
 									break;
 								case svFunctResult:
-									ZaznamkaMDtest = ZaznamMDtest.ResultFunct;
+									stav = ZaznamMDtest.ResultFunct;
 									break;
 								case svMeasResult:
-									ZaznamkaMDtest = ZaznamMDtest.ResultMeas;
+									stav = ZaznamMDtest.ResultMeas;
 									break;
 								default:
 									break;
 							}
 							break;
 						case ZaznamMDtest.IdText:
-							bufferRead[Index] = Byttek;
-							if (Byttek == 0x00)  //String end
+							bufferRead[Index] = bajt;
+							if (bajt == 0x00)  //String end
 							{
 								itemDecode.IdText = Prenos.PrevodPoleToString(bufferRead, 0, "windows-1250");
-								ZaznamkaMDtest = ZaznamMDtest.DevHeader;
+								stav = ZaznamMDtest.DevHeader;
 							}
 							// Index stops at the last slot, so bytes beyond 20 characters
 							// overwrite that slot until the terminating zero arrives.
@@ -1738,75 +1738,75 @@ namespace Communication
 
 							break;
 						case ZaznamMDtest.LastRev:
-							bufferRead[Index] = Byttek;
+							bufferRead[Index] = bajt;
 							Index++;
 							if (Index == 4)
 							{
 								itemDecode.Date = Prenos.DateStamp(bufferRead, 0);
 								itemDecode.Time = Prenos.TimeStamp(bufferRead, 0);
-								ZaznamkaMDtest = ZaznamMDtest.DevHeader;
+								stav = ZaznamMDtest.DevHeader;
 							}
 							break;
 						case ZaznamMDtest.MeasVal:
-							switch (MeasValkaMDtest)
+							switch (stavHodnoty)
 							{
 								case MeasValMDtest.Name:
-									itemMeasValkaMDtest = new TMeasValMDtest();
-									itemMeasValkaMDtest.Name = Byttek;
-									MeasValkaMDtest++;
+									measVal = new TMeasValMDtest();
+									measVal.Name = bajt;
+									stavHodnoty++;
 									Index = 0;
 									break;
 								case MeasValMDtest.Value:
-									bufferRead[Index] = Byttek;
+									bufferRead[Index] = bajt;
 									Index++;
 									if (Index == 4)
 									{
 										// BitConverter uses the machine's byte order, which is
 										// little-endian on the platform this targets.
-										itemMeasValkaMDtest.Value = BitConverter.ToSingle(bufferRead, 0);
-										MeasValkaMDtest++;
+										measVal.Value = BitConverter.ToSingle(bufferRead, 0);
+										stavHodnoty++;
 										Index = 0;
 									}
 									break;
 								case MeasValMDtest.SeqNo:
-									itemMeasValkaMDtest.SeqNo = Byttek;
-									MeasValkaMDtest++;
+									measVal.SeqNo = bajt;
+									stavHodnoty++;
 									Index = 0;
 									break;
 								case MeasValMDtest.Flags:
-									itemMeasValkaMDtest.Flags = Byttek;
-									listMeasValkaMDtestDecode.Add(itemMeasValkaMDtest);
-									ZaznamkaMDtest = ZaznamMDtest.DevHeader;
+									measVal.Flags = bajt;
+									hodnotySpotrebice.Add(measVal);
+									stav = ZaznamMDtest.DevHeader;
 									Index = 0;
 									break;
 							}
 							break;
 						case ZaznamMDtest.ResultVisual:
-							switch(Byttek)
+							switch(bajt)
 							{
 								case 0: itemDecode.ResultVisual = 0; break;
 								case 1: itemDecode.ResultVisual = 1; break;
 								default: itemDecode.ResultVisual = 2; break;
 							}
-							ZaznamkaMDtest = ZaznamMDtest.DevHeader;
+							stav = ZaznamMDtest.DevHeader;
 							break;
 						case ZaznamMDtest.ResultFunct:
-							switch (Byttek)
+							switch (bajt)
 							{
 								case 0: itemDecode.ResultFunct = 0; break;
 								case 1: itemDecode.ResultFunct = 1; break;
 								default: itemDecode.ResultFunct = 2; break;
 							}
-							ZaznamkaMDtest = ZaznamMDtest.DevHeader;
+							stav = ZaznamMDtest.DevHeader;
 							break;
 						case ZaznamMDtest.ResultMeas:
-							switch (Byttek)
+							switch (bajt)
 							{
 								case 0: itemDecode.ResultMeas = 0; break;
 								case 1: itemDecode.ResultMeas = 1; break;
 								default: itemDecode.ResultMeas = 2; break;
 							}
-							ZaznamkaMDtest = ZaznamMDtest.DevHeader;
+							stav = ZaznamMDtest.DevHeader;
 							break;
 						default: break;
 					}
