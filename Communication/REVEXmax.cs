@@ -253,13 +253,13 @@ namespace Communication
             bool normSeq;
             foreach (var item in SeznamPaketu)
             {
-                foreach (var item1 in item)
+                foreach (var bajt in item)
                 {
                     // Records start with 0x04 and end with 0xF4. They are only recognised while
                     // idle or between fields, so these byte values inside a field or value do not
                     // break a record.
                     if (status == ZaznamREVEXmax.None | status == ZaznamREVEXmax.DevHeader)
-                        switch (item1)
+                        switch (bajt)
                         {
                             case 0x04:
                                 novyZaznam = new ZaznamDownl();
@@ -286,30 +286,30 @@ namespace Communication
                                 // 0xFF sort last and do not appear in the Sequence text.
                                 sorted = seqSpotrebic.OrderBy(s => s.SeqNo).ToList();
                                 novyZaznam.Sequence = "";
-                                foreach (var item2 in sorted)
+                                foreach (var hodnota in sorted)
                                 {
                                     // Flags 0–4 give the number of decimal places. The 0x10–0x90
                                     // values match the fValBig/fValSmall constants and replace the
                                     // number with a fixed range text.
-                                    switch (item2.Flags)
+                                    switch (hodnota.Flags)
                                     {
                                         case 0xFF:
                                             measValStatus = "";
                                             break;
                                         case 0:
-                                            measValStatus = item2.Value.ToString("0");
+                                            measValStatus = hodnota.Value.ToString("0");
                                             break;
                                         case 1:
-                                            measValStatus = item2.Value.ToString("0.0");
+                                            measValStatus = hodnota.Value.ToString("0.0");
                                             break;
                                         case 2:
-                                            measValStatus = item2.Value.ToString("0.00");
+                                            measValStatus = hodnota.Value.ToString("0.00");
                                             break;
                                         case 3:
-                                            measValStatus = item2.Value.ToString("0.000");
+                                            measValStatus = hodnota.Value.ToString("0.000");
                                             break;
                                         case 4:
-                                            measValStatus = item2.Value.ToString("0.0000");
+                                            measValStatus = hodnota.Value.ToString("0.0000");
                                             break;
                                         case 0x10:
                                             measValStatus = ">>>>";
@@ -335,11 +335,11 @@ namespace Communication
                                     }
                                     if (novyZaznam.Date == new DateTime(1970, 01, 01))
                                         measValStatus = "";
-                                    if (item2.SeqNo == 0xFF)
+                                    if (hodnota.SeqNo == 0xFF)
                                         normSeq = false;
                                     else
                                         normSeq = true;
-                                    switch (item2.Name)
+                                    switch (hodnota.Name)
                                     {
                                         case 0:
                                             novyZaznam.Rpe = measValStatus;
@@ -494,7 +494,7 @@ namespace Communication
                     switch (status)
                     {
                         case ZaznamREVEXmax.DevHeader:
-                            switch (item1)
+                            switch (bajt)
                             {
                                 case 0x50:
                                     status = ZaznamREVEXmax.IdText;
@@ -528,8 +528,8 @@ namespace Communication
                                     continue;
                             }
                         case ZaznamREVEXmax.IdText:
-                            pole[i] = item1;
-                            if (item1 == 0)
+                            pole[i] = bajt;
+                            if (bajt == 0)
                             {
                                 novyZaznam.IdText = Prenos.PrevodPoleToString(pole, 0, "windows-1250");
                                 status = ZaznamREVEXmax.DevHeader;
@@ -539,7 +539,7 @@ namespace Communication
                             i++;
                             continue;
                         case ZaznamREVEXmax.LastRev:
-                            pole[i] = item1;
+                            pole[i] = bajt;
                             i++;
                             if (i != 4)
                                 continue;
@@ -553,14 +553,14 @@ namespace Communication
                             {
                                 case MeasValREVEXmax.Name:
                                     measVal = new TMeasValREVEXmax();
-                                    measVal.Name = item1;
+                                    measVal.Name = bajt;
                                     mesStatus = MeasValREVEXmax.Value;
                                     i = 0;
                                     continue;
                                 case MeasValREVEXmax.Value:
                                     // The value is read as four bytes, then converted by
                                     // BitConverter in the machine's byte order.
-                                    pole[i] = item1;
+                                    pole[i] = bajt;
                                     i++;
                                     if (i != 4)
                                         continue;
@@ -569,12 +569,12 @@ namespace Communication
                                     i = 0;
                                     continue;
                                 case MeasValREVEXmax.SeqNo:
-                                    measVal.SeqNo = item1;
+                                    measVal.SeqNo = bajt;
                                     mesStatus = MeasValREVEXmax.Flags;
                                     i = 0;
                                     continue;
                                 case MeasValREVEXmax.Flags:
-                                    measVal.Flags = item1;
+                                    measVal.Flags = bajt;
                                     seqSpotrebic.Add(measVal);
                                     // Each measured value is Name, 4-byte float, SeqNo and Flags,
                                     // which is 7 bytes after the 0x52 marker. After the Flags byte
@@ -586,7 +586,7 @@ namespace Communication
                                     continue;
                             }
                         case ZaznamREVEXmax.ResultVisual:
-                            switch (item1)
+                            switch (bajt)
                             {
                                 case 0x00:
                                     novyZaznam.ResultVisual = 0;
@@ -601,7 +601,7 @@ namespace Communication
                             status = ZaznamREVEXmax.DevHeader;
                             continue;
                         case ZaznamREVEXmax.ResultFunct:
-                            switch (item1)
+                            switch (bajt)
                             {
                                 case 0x00:
                                     novyZaznam.ResultFunct = 0;
@@ -616,7 +616,7 @@ namespace Communication
                             status = ZaznamREVEXmax.DevHeader;
                             continue;
                         case ZaznamREVEXmax.ResultMeas:
-                            switch (item1)
+                            switch (bajt)
                             {
                                 case 0x00:
                                     novyZaznam.ResultMeas = 0;
@@ -779,7 +779,7 @@ namespace Communication
             try
             {
                 UInt32 BytesWritten = 0;
-                int x = 0; //index pro TxBuf
+                int byteSend = 0; //pocet bajtu k odeslani
 
                 byte[] pom = new byte[buffer.Length];
 
@@ -787,10 +787,10 @@ namespace Communication
                 // bytes, so trailing buffer space is never sent.
                 if (buffer[0] == 0)
                     return true;
-                x = buffer[0] + 1;//length read from package + 1
+                byteSend = buffer[0] + 1;//length read from package + 1
                 if (COMPortNameGlobal != "")
                 {
-                    COMport.Write(buffer, 0, x);
+                    COMport.Write(buffer, 0, byteSend);
                     return true;
                 }
                 else
@@ -803,7 +803,7 @@ namespace Communication
                         pom = buffer;
                         fixed (byte* pom1 = pom)
                         {
-                            ftStatus = FT_Write(this.m_hPort, pom1, (UInt32)x, ref BytesWritten);
+                            ftStatus = FT_Write(this.m_hPort, pom1, (UInt32)byteSend, ref BytesWritten);
                         }
                         if (ftStatus != FT_STATUS.FT_OK)
                         {
@@ -972,7 +972,7 @@ namespace Communication
         public bool SynchronizeTime()
         {
             int pom = 3;
-            bool x = false;
+            bool ok = false;
             string cas;
             // The time is sent as "dd.MM.yyyy HH:mm", which is 16 characters. The packet gets a 0
             // terminator and a checksum, with a length byte of 19.
@@ -989,19 +989,19 @@ namespace Communication
             TxBuf[cas.Length + 3] = Prenos.CalcCSum(TxBuf, 1);    //vypocteni checksumu
 
             OdeslaniDat(TxBuf);
-            while (x == false)
+            while (ok == false)
             { // 3 times synchronization
                 if (PrijemDat(1000, 0))
                 {
                     pom--;
-                    x = true;
+                    ok = true;
                     // The echo compares TxBuf bytes 2–15, the time text up to the minute digits. A
                     // mismatch reads the next reply, up to three replies in total.
                     for (int i = 2; i < 16; i++) //kontrola prijateho paketu, zda odpovida odeslanemu
                     {
                         if (TxBuf[i] != RxBuf[i])
                         {
-                            x = false;
+                            ok = false;
                             LogREVEXmax("Error time synchronization");
                         }
                     }
@@ -1009,7 +1009,7 @@ namespace Communication
                 else
                     return false;
 
-                if (!x && pom == 0)
+                if (!ok && pom == 0)
                     return false;
             }
             return true;
@@ -1086,7 +1086,7 @@ namespace Communication
             int maxPocet = 5;
             int pom = maxPocet;
             int numOfPtrStates = 0, numOfPtrStatesWithShoch = 0, j = 0, k = 0;
-            byte[] SortSeqText = new byte[50];
+            byte[] idTextBytes = new byte[50];
             byte SortSeq = 0;
             bool Bool_Stat = false, Bool_Stat_Shock = false;
             Encoding uniEncoding = Encoding.GetEncoding("windows-1250");
@@ -1139,21 +1139,21 @@ namespace Communication
                     numOfPtrStates += 1;
                 }
                 idx = AddByte(0x50, idx);
-                SortSeqText = uniEncoding.GetBytes(SendText);
+                idTextBytes = uniEncoding.GetBytes(SendText);
                 // This indexes encoded bytes by character count. That is correct only because
                 // windows-1250 produces one byte per character.
                 for (j = 0; j < SendText.Length; j++)
                 {
-                    idx = AddByte(SortSeqText[j], idx);
+                    idx = AddByte(idTextBytes[j], idx);
                 }
                 idx = AddByte(0x00, idx);
                 // sorting sequence
                 if (item.Sequence.Length > 0)
                 {
                     k = 0;
-                    foreach (string teminh in item.Sequence.Replace(" ", "").Split(','))
+                    foreach (string polozkaSekvence in item.Sequence.Replace(" ", "").Split(','))
                     {
-                        switch (teminh)
+                        switch (polozkaSekvence)
                         {
                             case "Rpe": SortSeq = valRpe; break;
                             case "Rpe10A": SortSeq = valRpe10A; break;
@@ -1317,10 +1317,10 @@ namespace Communication
                     DataPole = new byte[RxBuf[0] - 2];
                     Array.Copy(RxBuf, 2, DataPole, 0, DataPole.Length);
                     string s = Prenos.PrevodPoleToString(DataPole, 0, "windows-1250");
-                    string[] dost = s.Split(',');
-                    DevName = dost[0];
-                    DevVersion = dost[1];
-                    DevSerialNumber = dost[2];
+                    string[] udaje = s.Split(',');
+                    DevName = udaje[0];
+                    DevVersion = udaje[1];
+                    DevSerialNumber = udaje[2];
                     break;
                 //erase bank 0 and 1, bank which is not used next time
                 case cmdEraseDB:
