@@ -890,7 +890,7 @@ namespace Communication
         /// </summary>
         private void DekodovaniPaketu()
         {
-            string debugD = "";
+            string odpoved = "";
             byte[] Buf;
 
             byte cmd = RxBuf[1];
@@ -909,11 +909,11 @@ namespace Communication
                     // first, so the split yields at least three parts for the indexes below.
                     Buf = new byte[RxBuf[0] - 2];
                     Array.Copy(RxBuf, 2, Buf, 0, Buf.Length);
-                    debugD = Prenos.PrevodPoleToString(Buf, 0, "windows-1250");
-                    string[] debugDR = debugD.Replace("  ", " ").Split(' ');
+                    odpoved = Prenos.PrevodPoleToString(Buf, 0, "windows-1250");
+                    string[] udajeLink = odpoved.Replace("  ", " ").Split(' ');
 
-                    DevName = debugDR[0];
-                    DevVersion = debugDR[1];
+                    DevName = udajeLink[0];
+                    DevVersion = udajeLink[1];
                     //pouze data programatoru ze skladu jsou s opravenym datumem (zdvojene tisice roku = roz2000)
                     makeCorrectionDate = true;
                     switch (DevVersion)
@@ -929,7 +929,7 @@ namespace Communication
                         default:
                             break;
                     }
-                    DevSerialNumber = debugDR[2];
+                    DevSerialNumber = udajeLink[2];
 
                     // The classic link always sets 128. A REVEXprofi2 then overwrites it from the
                     // fourth field of its cmdNewLink reply.
@@ -937,7 +937,7 @@ namespace Communication
 
                     // Any reply containing "V2.0" anywhere, not only in the version field, selects
                     // the REVEXprofi2 protocol for all later calls.
-                    if (debugD.Contains("V2.0"))
+                    if (odpoved.Contains("V2.0"))
                         isQUAVOTIXProfi2 = true;
                     else
                         isQUAVOTIXProfi2 = false;
@@ -966,16 +966,16 @@ namespace Communication
                 case cmdNewLink:
                     Buf = new byte[RxBuf[0] - 2];
                     Array.Copy(RxBuf, 2, Buf, 0, Buf.Length);
-                    debugD = Prenos.PrevodPoleToString(Buf, 0, "windows-1250");
+                    odpoved = Prenos.PrevodPoleToString(Buf, 0, "windows-1250");
                     // Expected fields are name, version without the "V", serial, and maximum
                     // buffer length. int.Parse throws if the fourth field is missing or is not a
                     // number.
-                    string[] debugDH = debugD.Split(',');
-                    DevName = debugDH[0];
-                    DevVersion = "V" + debugDH[1];
-                    DevSerialNumber = debugDH[2];
+                    string[] udajeNewLink = odpoved.Split(',');
+                    DevName = udajeNewLink[0];
+                    DevVersion = "V" + udajeNewLink[1];
+                    DevSerialNumber = udajeNewLink[2];
                     //posledni v REVEXprofi2
-                    DevMaxBufLen = int.Parse(debugDH[3]);
+                    DevMaxBufLen = int.Parse(udajeNewLink[3]);
                     //speciální rozlišení pro device host postavené na QUAVOTIXProfi2 a QUAVOTIXProfi3
                     makeCorrectionDate = true;
                     // The correction also stays on for every version except those containing
@@ -1349,8 +1349,8 @@ namespace Communication
 
             byte[] bufferData = new byte[133];
 
-            int mereniCnt1 = 0;
-            int mereniCnt2 = 0;
+            int celkemSpotrebicu = 0;
+            int cisloStranky = 0;
             int mereniMask = 0;
 
             byte mereniIdx = 0;
@@ -1551,10 +1551,10 @@ namespace Communication
                     {
                         seznamLokalniModulIndex.Add(255); //definice mereniIdx
                     }
-                    // mereniCnt1 counts the non-template appliances. The upload writes exactly
+                    // celkemSpotrebicu counts the non-template appliances. The upload writes exactly
                     // these, in the same order, so seznamLokalniModulIndex[k] belongs to the k-th
                     // one.
-                    mereniCnt1 += 1;
+                    celkemSpotrebicu += 1;
                 }
             }
 
@@ -1607,7 +1607,7 @@ namespace Communication
             // The location's parent is record 0 (the customer). Its child is record 2, the first
             // appliance, or 8191 when there are none. Flags 1 marks that appliances follow.
             hlavicka.Parent = 0;
-            if (mereniCnt1 == 0)
+            if (celkemSpotrebicu == 0)
             {
                 hlavicka.Child = nextHeader;
                 hlavicka.Flags = 0;
@@ -1645,7 +1645,7 @@ namespace Communication
                     posun = cntT1 * 32;
 
                     hlavicka.RecID = 2;
-                    if (cntSpotrebicu == mereniCnt1)
+                    if (cntSpotrebicu == celkemSpotrebicu)
                     {
                         hlavicka.Next = nextHeader;
                     }
@@ -1696,12 +1696,12 @@ namespace Communication
                         // 133 bytes, matching 132 + 1 for OdeslaniDat.
                         bufferData[0] = (byte)(cmdWritePg + 129);
                         bufferData[1] = cmdWritePg;
-                        bufferData[2] = (byte)((int)mereniCnt2 >> 8);
-                        bufferData[3] = (byte)((int)mereniCnt2 & 0xff);
+                        bufferData[2] = (byte)((int)cisloStranky >> 8);
+                        bufferData[3] = (byte)((int)cisloStranky & 0xff);
                         Array.Copy(bufferPage, 0, bufferData, 4, 128);
                         bufferData[132] = Prenos.CalcCSum(bufferData, 1);
                         SeznamPaketu.Add(bufferData);
-                        mereniCnt2++;
+                        cisloStranky++;
                         cntT1 = 0;
                         bufferPage = Enumerable.Repeat((byte)255, 128).ToArray();
                         bufferData = new byte[133];
@@ -1768,12 +1768,12 @@ namespace Communication
                 {
                     bufferData[0] = (byte)(cmdWritePg + 129);
                     bufferData[1] = cmdWritePg;
-                    bufferData[2] = (byte)((int)mereniCnt2 >> 8);
-                    bufferData[3] = (byte)((int)mereniCnt2 & 0xff);
+                    bufferData[2] = (byte)((int)cisloStranky >> 8);
+                    bufferData[3] = (byte)((int)cisloStranky & 0xff);
                     Array.Copy(bufferPage, 0, bufferData, 4, 128);
                     bufferData[132] = Prenos.CalcCSum(bufferData, 1);
                     SeznamPaketu.Add(bufferData);
-                    mereniCnt2++;
+                    cisloStranky++;
                     cntT1 = 0;
                     bufferPage = Enumerable.Repeat((byte)255, 128).ToArray();
                     bufferData = new byte[133];
@@ -1785,19 +1785,19 @@ namespace Communication
             {
                 bufferData[0] = (byte)(cmdWritePg + 129);
                 bufferData[1] = cmdWritePg;
-                bufferData[2] = (byte)((int)mereniCnt2 >> 8);
-                bufferData[3] = (byte)((int)mereniCnt2 & 0xff);
+                bufferData[2] = (byte)((int)cisloStranky >> 8);
+                bufferData[3] = (byte)((int)cisloStranky & 0xff);
                 Array.Copy(bufferPage, 0, bufferData, 4, 128);
                 bufferData[132] = Prenos.CalcCSum(bufferData, 1);
                 SeznamPaketu.Add(bufferData);
-                mereniCnt2++;
+                cisloStranky++;
                 bufferData = new byte[133];
             }
 
             // Checked only after the image is built and before anything is sent. 2047 pages is the
             // limit; more than 254 modules would not fit the one-byte index, where 255 is
             // reserved.
-            if ((mereniCnt2 > 2047) || (seznamMereniMask.Count > 254))
+            if ((cisloStranky > 2047) || (seznamMereniMask.Count > 254))
             {
                 MemoryOverflow = true;
                 return false;
@@ -2347,8 +2347,8 @@ namespace Communication
         /// </summary>
         private List<ZaznamDownl> DatabazeDekodovani_REVEXprofi()
         {
-            int mereniCnt2 = 0;
-            int mereniCnt3 = 0;
+            int slot = 0;
+            int cisloZaznamu = 0;
             byte[] data = new byte[32];
             List<TSpotrebicREVEXprofi> Spotrebice = new List<TSpotrebicREVEXprofi>();
             List<TSpotrebicREVEXprofi> VysledneSpotrebice = new List<TSpotrebicREVEXprofi>();
@@ -2361,12 +2361,12 @@ namespace Communication
             // slot 1 gives 13.
             foreach (byte[] buf in SeznamPaketu)
             {
-                mereniCnt2 = 0;
-                while (mereniCnt2 < 4)
+                slot = 0;
+                while (slot < 4)
                 {
-                    Array.Copy(buf, 2 + mereniCnt2 * 32, data, 0, 32);
+                    Array.Copy(buf, 2 + slot * 32, data, 0, 32);
 
-                    mereniCnt3 = ((256 * buf[0]) + buf[1]) * 4 + mereniCnt2;
+                    cisloZaznamu = ((256 * buf[0]) + buf[1]) * 4 + slot;
 
                     switch (data[0])
                     {
@@ -2375,7 +2375,7 @@ namespace Communication
                         case 2:     //zaznam spotrebice
                             TSpotrebicREVEXprofi spotrebic = new TSpotrebicREVEXprofi();
 
-                            spotrebic.Cnt = mereniCnt3;
+                            spotrebic.Cnt = cisloZaznamu;
                             spotrebic.Header = DekodovaniHeaderRP(data);
                             spotrebic.Date = Prenos.DateStamp(data, 8);
                             spotrebic.Time = Prenos.TimeStamp(data, 8);
@@ -2398,7 +2398,7 @@ namespace Communication
                         case 3:     //zaznam mereni
                             TMereniREVEXprofi mereni = new TMereniREVEXprofi(0);
 
-                            mereni.Cnt = mereniCnt3;
+                            mereni.Cnt = cisloZaznamu;
                             mereni.Header = DekodovaniHeaderRP(data);
                             for (int i = 0; i < 6; i++)
                             {
@@ -2411,7 +2411,7 @@ namespace Communication
                         case 8:     //modul pro spotrebice
                             TPostupREVEXprofi modul = new TPostupREVEXprofi();
 
-                            modul.Cnt = mereniCnt3;
+                            modul.Cnt = cisloZaznamu;
                             modul.Header = DekodovaniHeaderRP(data);
                             modul.Idx = data[8];
                             modul.Mask = BitConverter.ToInt32(data, 9);
@@ -2422,7 +2422,7 @@ namespace Communication
                         default:
                             break;
                     }
-                    mereniCnt2 += 1;
+                    slot += 1;
                 }
             }
 
@@ -2452,7 +2452,7 @@ namespace Communication
             float floatMeasVal = 0;
             int j = 0;
             int modes = 0;
-            bool heightVoltage = false;
+            bool highVoltage = false;
             int nextMeasCnt = 0;
 
             // 256 entries so that any one-byte module index can be looked up, including 255.
@@ -2559,10 +2559,10 @@ namespace Communication
                 switch (modes)
                 {
                     case (0 << 6):
-                        heightVoltage = false;
+                        highVoltage = false;
                         break;
                     case (3 << 6):
-                        heightVoltage = true;
+                        highVoltage = true;
                         break;
                     default:
                         break;
@@ -2626,13 +2626,13 @@ namespace Communication
                                             strMeasVal = ">20,00";
                                             break;
                                         case 2:
-                                            if (heightVoltage)
+                                            if (highVoltage)
                                                 strMeasVal = ">100,0";
                                             else
                                                 strMeasVal = ">2,000";
                                             break;
                                         case 3:
-                                            if (heightVoltage)
+                                            if (highVoltage)
                                                 strMeasVal = ">100,0";
                                             else
                                                 strMeasVal = ">20,00";
@@ -2664,19 +2664,19 @@ namespace Communication
                                     downl.Rpe = strMeasVal;
                                     break;
                                 case 2:     //R_PE10A
-                                    if (heightVoltage)
+                                    if (highVoltage)
                                         downl.RisoM_PE = strMeasVal;
                                     else
                                         downl.Rpe10A = strMeasVal;
                                     break;
                                 case 3:     //U10A
-                                    if (heightVoltage)
+                                    if (highVoltage)
                                         downl.RisoW_PE = strMeasVal;
                                     else
                                         downl.U10A = strMeasVal;
                                     break;
                                 case 4:     //RisoM_PE
-                                    if (heightVoltage)
+                                    if (highVoltage)
                                         downl.RisoM_W = strMeasVal;
                                     else
                                     {
@@ -2762,15 +2762,15 @@ namespace Communication
             int scitadlo = 0;
             byte[] reload = new byte[0];
             string helpStr;
-            bool heightVoltage = false;
+            bool sestavitSekvenci = false;
 
             foreach (byte[] buf in SeznamPaketu)
             {
-                foreach (byte bit in buf)
+                foreach (byte bajt in buf)
                 {
                     if (rp2 == ZaznamRP2.None || rp2 == ZaznamRP2.DevHeader)
                     {
-                        switch (bit)
+                        switch (bajt)
                         {
                             case 4:     //zacatek spotrebice
                                 downl = new ZaznamDownl();
@@ -2872,127 +2872,127 @@ namespace Communication
                                     {
                                         case 0x81:  // 129 R_PE
                                             downl.Rpe = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "Rpe,";
                                             break;
                                         case 0x82:  // 130 R_PE10A
                                             downl.Rpe10A = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "Rpe10A,";
                                             break;
                                         case 0x83:  // 131 U10A
                                             downl.U10A = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "U10A,";
                                             break;
                                         case 0x84:  // 132 RisoM_PE
                                             downl.RisoM_PE = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "RisoM_PE,";
                                             break;
                                         case 0x85:  // 133 RisoM_PE 250V
                                             downl.RisoM_PE250 = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "RisoM_PE250,";
                                             break;
                                         case 0x86:  // 134 RisoM_PE 100V
                                             downl.RisoM_PE100 = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "RisoM_PE100,";
                                             break;
                                         case 0x87:  // 135 IdirEq
                                             downl.IdirEq = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdirEq,";
                                             break;
                                         case 0x88:  // 136 IdirEq rele
                                             downl.IdirEqR = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdirEqR,";
                                             break;
                                         case 0x89:  // 137 IdirEq ext
                                             downl.IdirExt = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdirExt,";
                                             break;
                                         case 0x8a:  // 138 IdifEq
                                             downl.IdifEq = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdifEq,";
                                             break;
                                         case 0x8b:  // 139 IdifEq rele
                                             downl.IdifEqR = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdifEqR,";
                                             break;
                                         case 0x8c:  // 140 IdifEq ext
                                             downl.IdifExt = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdifExt,";
                                             break;
                                         case 0x8d:  // 141 IaltEq
                                             downl.IaltEq = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IaltEq,";
                                             break;
                                         case 0x8e:  // 142 Active power - active three phases
                                             downl.P = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "P,";
                                             break;
                                         case 0x8f:  // 143 Apparent power - apparent three phases
                                             downl.S = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "S,";
                                             break;
                                         case 0x91:  // 145 P
                                             downl.PExt = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "PExt,";
                                             break;
                                         case 0x92:  // 146 S
                                             downl.SExt = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "SExt,";
                                             break;
                                         case 0x93:  // 147 IEq Ext
                                             downl.IEqExt = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IEqExt,";
                                             break;
                                         case 0x94:  // 148 IEq
                                             downl.IEq = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IEq,";
                                             break;
                                         case 0x95:  // 149 Uline
                                             downl.Uline = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "Uline,";
                                             break;
                                         case 0x98:  // 152 RisoM_W
                                             downl.RisoM_W = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "RisoM_W,";
                                             break;
                                         case 0x99:  // 153 RisoW_PE
                                             downl.RisoW_PE = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "RisoW_PE,";
                                             break;
                                         case 0x9a:  // 154 RisoM_PE (100) | W_MPE (100)
                                             downl.RisoM_PE = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "RisoM_PE,";
                                             break;
                                         case 0xa1:  // 161 IdirW
                                             downl.IdirW = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdirW,";
                                             break;
                                         case 0xa4:  // 164 IdirW rele
                                             downl.IdirWR = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdirWR,";
                                             break;
                                         case 0xa7:  // 167 Uo_Vrms
@@ -3000,7 +3000,7 @@ namespace Communication
                                                 downl.Uo_Vrms = ">>>>";
                                             else
                                                 downl.Uo_Vrms = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "Uo_Vrms,";
                                             break;
                                         case 0xA8:  // 168 Uo_Vpp
@@ -3008,32 +3008,32 @@ namespace Communication
                                                 downl.Uo_Vpp = ">>>>";
                                             else
                                                 downl.Uo_Vpp = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "Uo_Vpp,";
                                             break;
                                         case 0xa9:  // 169 IdirTouch
                                             downl.IdirTouch = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdirTouch,IdirTouchR,";
                                             break;
                                         case 0xaa:  // 170 IdifTouch
                                             downl.IdifTouch = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdifTouch,IdifTouchR,";
                                             break;
                                         case 0xab:  // 171 IaltPatient
                                             downl.IaltPat = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IaltPat,";
                                             break;
                                         case 0xad:  // 173 IdirPatient
                                             downl.IdirPat = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdirPat,";
                                             break;
                                         case 0xae:  // 174 IdirPatient Bonding
                                             downl.IdirPatB = helpStr;
-                                            if (heightVoltage)
+                                            if (sestavitSekvenci)
                                                 downl.Sequence += "IdirPatB,";
                                             break;
                                         default:
@@ -3056,7 +3056,7 @@ namespace Communication
                         case ZaznamRP2.None:
                             break;
                         case ZaznamRP2.DevHeader:
-                            switch (bit)
+                            switch (bajt)
                             {
                                 //ridici znaky bez dat
                                 case 1:
@@ -3138,15 +3138,15 @@ namespace Communication
                             }
                             break;
                         case ZaznamRP2.JinyString:
-                            if (bit == 0)
+                            if (bajt == 0)
                                 rp2 = ZaznamRP2.DevHeader;
                             break;
                         case ZaznamRP2.JinyByte:
                             rp2 = ZaznamRP2.DevHeader;
                             break;
                         case ZaznamRP2.IdText:
-                            reload[scitadlo] = bit;
-                            if (bit == 0)
+                            reload[scitadlo] = bajt;
+                            if (bajt == 0)
                             {
                                 downl.IdText = Prenos.PrevodPoleToString(reload, 0, "windows-1250");
                                 rp2 = ZaznamRP2.DevHeader;
@@ -3155,7 +3155,7 @@ namespace Communication
                                 scitadlo++;
                             break;
                         case ZaznamRP2.Date:
-                            reload[scitadlo] = bit;
+                            reload[scitadlo] = bajt;
                             scitadlo++;
                             // The timestamp is 4 bytes, passed to Prenos for both date and time.
                             // The same +20-year correction applies as in the classic decoder.
@@ -3173,10 +3173,10 @@ namespace Communication
                             break;
                         case ZaznamRP2.Flags:
                             //tag Downl a flag prace s odmerenymi daty spoturebice
-                            if ((bit & (1 << 7)) != 0)
-                                heightVoltage = true;
+                            if ((bajt & (1 << 7)) != 0)
+                                sestavitSekvenci = true;
                             else
-                                heightVoltage = false;
+                                sestavitSekvenci = false;
                             rp2 = ZaznamRP2.DevHeader;
                             break;
                         case ZaznamRP2.MeasVal:
@@ -3188,17 +3188,17 @@ namespace Communication
                                     // byte instead of a value. IDs from 128 upward are
                                     // measurements, and 0 is taken as an entry with no ID. Any
                                     // other byte leaves the state at Name, so it is skipped.
-                                    if (bit >= 128)
+                                    if (bajt >= 128)
                                     {
-                                        mVal.ID = bit;
-                                        if (bit == 176)
+                                        mVal.ID = bajt;
+                                        if (bajt == 176)
                                             measVal = MeasValRP2.ResVisual;
-                                        else if (bit == 177)
+                                        else if (bajt == 177)
                                             measVal = MeasValRP2.ResFunct;
                                         else
                                             measVal = MeasValRP2.Value;
                                     }
-                                    if (bit == 0)
+                                    if (bajt == 0)
                                     {
                                         mVal.ID = 0;
                                         measVal = MeasValRP2.Value;
@@ -3206,7 +3206,7 @@ namespace Communication
                                     scitadlo = 0;
                                     break;
                                 case MeasValRP2.Value:
-                                    reload[scitadlo] = bit;
+                                    reload[scitadlo] = bajt;
                                     scitadlo++;
                                     if (scitadlo == 4)
                                     {
@@ -3216,12 +3216,12 @@ namespace Communication
                                     }
                                     break;
                                 case MeasValRP2.RD:
-                                    mVal.RD = bit;
+                                    mVal.RD = bajt;
                                     measVal = MeasValRP2.Unit;
                                     scitadlo = 0;
                                     break;
                                 case MeasValRP2.Unit:
-                                    if (bit == 0)
+                                    if (bajt == 0)
                                     {
                                         measVal = MeasValRP2.Limits;
                                         scitadlo = 0;
@@ -3238,7 +3238,7 @@ namespace Communication
                                     }
                                     break;
                                 case MeasValRP2.ResVisual:
-                                    switch (bit)
+                                    switch (bajt)
                                     {
                                         case 1:
                                             downl.ResultVisual = 0;
@@ -3253,7 +3253,7 @@ namespace Communication
                                     rp2 = ZaznamRP2.DevHeader;
                                     break;
                                 case MeasValRP2.ResFunct:
-                                    switch (bit)
+                                    switch (bajt)
                                     {
                                         case 1:
                                             downl.ResultFunct = 0;
@@ -3285,9 +3285,9 @@ namespace Communication
         /// </summary>
         private TSpotrebicREVEXprofi GetPrevSpotrebicRP(TSpotrebicREVEXprofi actual, List<TSpotrebicREVEXprofi> seznam, List<int> seznamCntPlatnychSpotrebicu)
         {
-            TSpotrebicREVEXprofi zerro = new TSpotrebicREVEXprofi();
+            TSpotrebicREVEXprofi nula = new TSpotrebicREVEXprofi();
 
-            if (actual.GetHashCode() == zerro.GetHashCode())
+            if (actual.GetHashCode() == nula.GetHashCode())
                 return new TSpotrebicREVEXprofi();
 
             // A record whose Prev points at itself is rejected, which prevents endless recursion
