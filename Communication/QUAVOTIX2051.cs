@@ -195,8 +195,8 @@ namespace Communication
                     RecordMax = BitConverter.ToUInt16(new byte[] { RxBuf[7], RxBuf[6] }, 0);
                     
                     Array.Copy(RxBuf, 8, data, 0, data.Length);
-                    string cak = Prenos.PrevodPoleToString(data, 0, "windows-1250");
-                    string[] split = cak.Split(' ');
+                    string text = Prenos.PrevodPoleToString(data, 0, "windows-1250");
+                    string[] split = text.Split(' ');
                     DevName = (split[0] + " " + split[1]).ToUpper();
                     DevVersion = split[2];
                     DevSerialNumber = "- - - - -";
@@ -234,11 +234,11 @@ namespace Communication
             {
                 int count = 3;
                 // Splits the pointer into high and low bytes for the big-endian request.
-                byte zaje1 = (byte)(RecordNext / 256);
-                byte zaje2 = (byte)(RecordNext % 256);
+                byte adresaHi = (byte)(RecordNext / 256);
+                byte adresaLo = (byte)(RecordNext % 256);
                 byte[] Pozadavek = {
                 0x04,
-                0x04, zaje1, zaje2,
+                0x04, adresaHi, adresaLo,
                 (byte)0x00 };
                 // The checksum slot is still zero here, as CalcCSum requires.
                 Pozadavek[4] = Prenos.CalcCSum(Pozadavek, 1);
