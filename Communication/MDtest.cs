@@ -353,7 +353,7 @@ namespace Communication
 				UInt32 uiNumDevs = 0;
 				IntPtr pvArg1 = new IntPtr();
 				UInt32 dwFlags;
-				ftStatus = FT_ListDevices(ref uiNumDevs, pvArg1, UInt32.Parse(FT_LIST_NUMBER_ONLY.ToString()));
+				ftStatus = FT_ListDevices(ref uiNumDevs, pvArg1, FT_LIST_NUMBER_ONLY);
 
 				// The descriptor buffer is 64 bytes, and the decoded string keeps its trailing
 				// zero bytes. This is harmless for the Contains test.
@@ -453,7 +453,6 @@ namespace Communication
 			{
 				UInt32 BytesWritten = 0;
 				int byteSend = 0;
-				byte[] buffTmp = new byte[buffer.Length];
 
 				// A zero length byte means nothing to send, and it is reported as success.
 				// PrijemDat relies on this after an erase echo.
@@ -481,8 +480,7 @@ namespace Communication
 				{
 					unsafe
 					{
-						buffTmp = buffer;
-						fixed (void* pBuff = buffTmp)
+						fixed (void* pBuff = buffer)
 						{
 							ftStatus = FT_Write(m_hPort, new IntPtr(pBuff), (UInt32)byteSend, ref BytesWritten);
 						}
@@ -560,7 +558,7 @@ namespace Communication
 						{
 							fixed (void* pBuff = RxBuff)
 							{
-								ftStatus = FT_Read(m_hPort, new IntPtr(pBuff), (UInt32)BytesAvailable, ref BytesRead);
+								ftStatus = FT_Read(m_hPort, new IntPtr(pBuff), BytesAvailable, ref BytesRead);
 							}
 							if (ftStatus != FT_STATUS.FT_OK)
 							{

@@ -178,7 +178,6 @@ namespace Communication
         private void DekodovaniPaketu()
         {
             byte[] data;
-            byte[] datacnt;
 
             byte command = RxBuf[1];
             switch (command)
@@ -188,7 +187,6 @@ namespace Communication
                 // space-separated words, or split indexing throws.
                 case cmdLink:
                     data = new byte[RxBuf[0] - 8];
-                    datacnt = new byte[2] { 0, 1 };
 
                     RecordNext = BitConverter.ToUInt16(new byte[] { RxBuf[3], RxBuf[2] }, 0);
                     RecordCnt = BitConverter.ToUInt16(new byte[] { RxBuf[5], RxBuf[4] }, 0);
@@ -239,7 +237,7 @@ namespace Communication
                 byte[] Pozadavek = {
                 0x04,
                 0x04, adresaHi, adresaLo,
-                (byte)0x00 };
+                0x00 };
                 // The checksum slot is still zero here, as CalcCSum requires.
                 Pozadavek[4] = Prenos.CalcCSum(Pozadavek, 1);
 

@@ -781,8 +781,6 @@ namespace Communication
                 UInt32 BytesWritten = 0;
                 int byteSend = 0; //pocet bajtu k odeslani
 
-                byte[] pom = new byte[buffer.Length];
-
                 // A length byte of 0 means there is nothing to send. Writes are length plus one
                 // bytes, so trailing buffer space is never sent.
                 if (buffer[0] == 0)
@@ -800,8 +798,7 @@ namespace Communication
                     if (ftStatus == FT_STATUS.FT_OK)
                     {
                         // Write bytes of data to the port
-                        pom = buffer;
-                        fixed (byte* pom1 = pom)
+                        fixed (byte* pom1 = buffer)
                         {
                             ftStatus = FT_Write(this.m_hPort, pom1, (UInt32)byteSend, ref BytesWritten);
                         }
@@ -1221,7 +1218,7 @@ namespace Communication
             {
                 TxBuf[0] = (byte)idx;
                 TxBuf[1] = cmdWriteDB;
-                TxBuf[idx] = (byte)(Prenos.CalcCSum(TxBuf, 1));
+                TxBuf[idx] = Prenos.CalcCSum(TxBuf, 1);
                 SeznamPaketu.Add(TxBuf);
             }
 
@@ -1290,7 +1287,7 @@ namespace Communication
             {
                 TxBuf[0] = 0xff;
                 TxBuf[1] = cmdWriteDB;
-                TxBuf[255] = (byte)(Prenos.CalcCSum(TxBuf, 1));
+                TxBuf[255] = Prenos.CalcCSum(TxBuf, 1);
                 SeznamPaketu.Add(TxBuf);
                 TxBuf = new byte[256];
                 idx = 2;

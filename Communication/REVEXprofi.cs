@@ -425,7 +425,7 @@ namespace Communication
                 unsafe
                 {
                     // Fetch number of devices connected
-                    void* pvoid = (void*)(&numDevs);
+                    void* pvoid = &numDevs;
                     ftStatus = FT_ListDevices(pvoid, null, (REVEXprofi.FT_LIST_NUMBER_ONLY));
                 }
                 if (ftStatus == FT_STATUS.FT_OK)
@@ -439,7 +439,7 @@ namespace Communication
                                 // The description is written into the 64-byte buffer. The bytes
                                 // after it stay 0, so the decoded text carries trailing null
                                 // characters, which does not affect the Contains check.
-                                ftStatus = FT_ListDevices((UInt32)i, (void*)pBuf, (FT_LIST_BY_INDEX | FT_OPEN_BY_DESCRIPTION));
+                                ftStatus = FT_ListDevices((UInt32)i, pBuf, (FT_LIST_BY_INDEX | FT_OPEN_BY_DESCRIPTION));
                                 if (ftStatus == FT_STATUS.FT_OK)
                                 {
                                     string Text = new System.Text.ASCIIEncoding().GetString(Buffarr);
@@ -497,8 +497,8 @@ namespace Communication
                 FT_SetFlowControl(m_hPort, 0, 0, 0);
                 // A 2 ms latency timer passes small replies on to the driver quickly. Purge mask 3
                 // clears both queues. Read and write timeouts are 1000 ms.
-                FT_SetLatencyTimer(m_hPort, (byte)2);
-                FT_Purge(m_hPort, (UInt32)3);
+                FT_SetLatencyTimer(m_hPort, 2);
+                FT_Purge(m_hPort, 3);
                 FT_SetTimeouts(m_hPort, 1000, 1000);
             }
         }
@@ -537,7 +537,6 @@ namespace Communication
             {
                 UInt32 numBytesWritten = 0;
                 int TxLength = 0;
-                byte[] LocalTxBuf = new byte[buffer.Length];
 
                 //podle rozsireni SPI(P) pro delku spoturebice
                 if (is115200Bd)
@@ -563,12 +562,11 @@ namespace Communication
                 ftStatus = FT_Purge(m_hPort, 3);
                 if (ftStatus == FT_STATUS.FT_OK)
                 {
-                    LocalTxBuf = buffer;
                     unsafe
                     {
-                        fixed (byte* pBuf = LocalTxBuf)
+                        fixed (byte* pBuf = buffer)
                         {
-                            ftStatus = FT_Write(m_hPort, (void*)(pBuf), (uint)TxLength, ref numBytesWritten);
+                            ftStatus = FT_Write(m_hPort, pBuf, (uint)TxLength, ref numBytesWritten);
                         }
                     }
                     if (ftStatus != FT_STATUS.FT_OK)
@@ -653,7 +651,7 @@ namespace Communication
                         {
                             fixed (byte* pBuf = USBRxBuf)
                             {
-                                ftStatus = FT_Read(m_hPort, (void*)(pBuf), USBQueueStatus, ref numBytesRead);
+                                ftStatus = FT_Read(m_hPort, pBuf, USBQueueStatus, ref numBytesRead);
                             }
                         }
                         if (ftStatus != FT_STATUS.FT_OK)
@@ -768,7 +766,7 @@ namespace Communication
                         {
                             fixed (byte* pBuf = LocalTxBuf)
                             {
-                                ftStatus = FT_Write(m_hPort, (void*)(pBuf), 1, ref numBytesWritten);
+                                ftStatus = FT_Write(m_hPort, pBuf, 1, ref numBytesWritten);
                             }
                         }
                     }
@@ -803,7 +801,7 @@ namespace Communication
                             {
                                 fixed (byte* pBuf = LocalTxBuf)
                                 {
-                                    ftStatus = FT_Write(m_hPort, (void*)(pBuf), 3, ref numBytesWritten);
+                                    ftStatus = FT_Write(m_hPort, pBuf, 3, ref numBytesWritten);
                                 }
                             }
                         }
@@ -829,7 +827,7 @@ namespace Communication
                                 {
                                     fixed (byte* pBuf = USBRxBuf)
                                     {
-                                        ftStatus = FT_Read(m_hPort, (void*)(pBuf), USBQueueStatus, ref numBytesRead);
+                                        ftStatus = FT_Read(m_hPort, pBuf, USBQueueStatus, ref numBytesRead);
                                     }
                                 }
                             }
@@ -1366,7 +1364,7 @@ namespace Communication
             //vyhledavani globalnich sekvenci
             for (; posunModuly < SendSeznamSpotrebicu.Count; posunModuly++)
             {
-                spotrebic = (Spotrebic)SendSeznamSpotrebicu[posunModuly];
+                spotrebic = SendSeznamSpotrebicu[posunModuly];
                 spotrebic.Sequence = spotrebic.Sequence.Replace(" ", "");
 
                 // An IdText starting with character 24 marks a template appliance. Its ID, minus
@@ -1386,7 +1384,7 @@ namespace Communication
                     // Bits 0 and 1 are always set. Each listed measurement name adds one bit.
                     // Example: "Rpe,IEq" gives 3 | 1<<2 | 1<<16 = 65543. Unlisted names add
                     // nothing.
-                    mereniMask = 3 + 0;
+                    mereniMask = 3;
 
                     //cyklus prochazejici sekvenci spotrebice
                     foreach (var word in spotrebic.Sequence.Split(','))
@@ -1457,7 +1455,7 @@ namespace Communication
             //vyhledavani lokalnich sekvenci
             for (; posunModuly < SendSeznamSpotrebicu.Count; posunModuly++)
             {
-                spotrebic = (Spotrebic)SendSeznamSpotrebicu[posunModuly];
+                spotrebic = SendSeznamSpotrebicu[posunModuly];
                 spotrebic.Sequence = spotrebic.Sequence.Replace(" ", "");
 
                 if (spotrebic.IdText.FirstOrDefault() != '\u0018')
@@ -1469,7 +1467,7 @@ namespace Communication
 
                     if (spotrebic.Sequence.Length > 0)
                     {
-                        mereniMask = 3 + 0;
+                        mereniMask = 3;
                         foreach (var word in spotrebic.Sequence.Split(','))
                         {
                             switch (word)
@@ -1675,7 +1673,7 @@ namespace Communication
                     posun += 4;
 
                     //Idx
-                    bufferPage[posun++] = (byte)seznamLokalniModulIndex[cntSpotrebicu - 1];
+                    bufferPage[posun++] = seznamLokalniModulIndex[cntSpotrebicu - 1];
                     //Flags
                     bufferPage[posun++] = 0;
                     //pomocna pro ID
@@ -1696,8 +1694,8 @@ namespace Communication
                         // 133 bytes, matching 132 + 1 for OdeslaniDat.
                         bufferData[0] = (byte)(cmdWritePg + 129);
                         bufferData[1] = cmdWritePg;
-                        bufferData[2] = (byte)((int)cisloStranky >> 8);
-                        bufferData[3] = (byte)((int)cisloStranky & 0xff);
+                        bufferData[2] = (byte)(cisloStranky >> 8);
+                        bufferData[3] = (byte)(cisloStranky & 0xff);
                         Array.Copy(bufferPage, 0, bufferData, 4, 128);
                         bufferData[132] = Prenos.CalcCSum(bufferData, 1);
                         SeznamPaketu.Add(bufferData);
@@ -1768,8 +1766,8 @@ namespace Communication
                 {
                     bufferData[0] = (byte)(cmdWritePg + 129);
                     bufferData[1] = cmdWritePg;
-                    bufferData[2] = (byte)((int)cisloStranky >> 8);
-                    bufferData[3] = (byte)((int)cisloStranky & 0xff);
+                    bufferData[2] = (byte)(cisloStranky >> 8);
+                    bufferData[3] = (byte)(cisloStranky & 0xff);
                     Array.Copy(bufferPage, 0, bufferData, 4, 128);
                     bufferData[132] = Prenos.CalcCSum(bufferData, 1);
                     SeznamPaketu.Add(bufferData);
@@ -1785,8 +1783,8 @@ namespace Communication
             {
                 bufferData[0] = (byte)(cmdWritePg + 129);
                 bufferData[1] = cmdWritePg;
-                bufferData[2] = (byte)((int)cisloStranky >> 8);
-                bufferData[3] = (byte)((int)cisloStranky & 0xff);
+                bufferData[2] = (byte)(cisloStranky >> 8);
+                bufferData[3] = (byte)(cisloStranky & 0xff);
                 Array.Copy(bufferPage, 0, bufferData, 4, 128);
                 bufferData[132] = Prenos.CalcCSum(bufferData, 1);
                 SeznamPaketu.Add(bufferData);
@@ -2388,8 +2386,8 @@ namespace Communication
                                     spotrebic.Date = new DateTime(spotrebic.Date.Year + 20, spotrebic.Date.Month, spotrebic.Date.Day);
                                 }
                             }
-                            spotrebic.SeqIdx = (int)data[12];
-                            spotrebic.Result = (int)data[13];
+                            spotrebic.SeqIdx = data[12];
+                            spotrebic.Result = data[13];
                             spotrebic.ID = Prenos.PrevodPoleToString(data, 14, "iso-8859-2");
 
                             Spotrebice.Add(spotrebic);
@@ -2403,7 +2401,7 @@ namespace Communication
                             for (int i = 0; i < 6; i++)
                             {
                                 // Six measurement words per record, read in machine byte order.
-                                mereni.Record[i] = (int)BitConverter.ToInt32(data, 8 + i * 4);
+                                mereni.Record[i] = BitConverter.ToInt32(data, 8 + i * 4);
                             }
 
                             Mereni.Add(mereni);
@@ -2493,9 +2491,8 @@ namespace Communication
                 }
             }
 
-            foreach (TSpotrebicREVEXprofi Spotrebic in VysledneSpotrebice)
+            foreach (TSpotrebicREVEXprofi spot in VysledneSpotrebice)
             {
-                TSpotrebicREVEXprofi spot = Spotrebic;
                 downl = new ZaznamDownl();
                 downl.IdText = spot.ID;
                 downl.Date = spot.Date;
@@ -2572,10 +2569,8 @@ namespace Communication
                 // The measurement chain starts at the appliance's Child and follows Next until
                 // 8191. Mereni is walked only once, in page order, so each next record must come
                 // later in that list to be picked up.
-                foreach (TMereniREVEXprofi mer in Mereni)
+                foreach (TMereniREVEXprofi mereni in Mereni)
                 {
-                    TMereniREVEXprofi mereni = (TMereniREVEXprofi)mer;
-
                     if (nextMeasCnt != 8191 && nextMeasCnt == mereni.Cnt)
                     {
                         nextMeasCnt = mereni.Header.Next;
