@@ -236,7 +236,7 @@ namespace Communication
                 byte adresaLo = (byte)(RecordNext % 256);
                 byte[] Pozadavek = {
                 0x04,
-                0x04, adresaHi, adresaLo,
+                cmdReadDB, adresaHi, adresaLo,
                 0x00 };
                 // The checksum slot is still zero here, as CalcCSum requires.
                 Pozadavek[4] = Prenos.CalcCSum(Pozadavek, 1);

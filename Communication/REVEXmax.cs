@@ -311,22 +311,22 @@ namespace Communication
                                         case 4:
                                             measValStatus = hodnota.Value.ToString("0.0000");
                                             break;
-                                        case 0x10:
+                                        case fValBig_Max:
                                             measValStatus = ">>>>";
                                             break;
-                                        case 0x20:
+                                        case fValBig_100:
                                             measValStatus = ">100,0";
                                             break;
-                                        case 0x30:
+                                        case fValBig_20:
                                             measValStatus = ">20,00";
                                             break;
-                                        case 0x40:
+                                        case fValBig_10:
                                             measValStatus = ">10,00";
                                             break;
-                                        case 0x80:
+                                        case fValSmall_10:
                                             measValStatus = "<10";
                                             break;
-                                        case 0x90:
+                                        case fValSmall_0_20:
                                             measValStatus = "<0,20";
                                             break;
                                         default:
@@ -341,145 +341,145 @@ namespace Communication
                                         normSeq = true;
                                     switch (hodnota.Name)
                                     {
-                                        case 0:
+                                        case valRpe:
                                             novyZaznam.Rpe = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "Rpe,";
                                             break;
-                                        case 1:
+                                        case valRpe10A:
                                             novyZaznam.Rpe10A = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "Rpe10A,";
                                             break;
-                                        case 4:
+                                        case valRisoM_PE:
                                             novyZaznam.RisoM_PE = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "RisoM_PE,";
                                             break;
-                                        case 5:
+                                        case valRisoW_PE:
                                             novyZaznam.RisoW_PE = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "RisoW_PE,";
                                             break;
-                                        case 6:
+                                        case valRisoM_W:
                                             novyZaznam.RisoM_W = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "RisoM_W,";
                                             break;
-                                        case 7:
+                                        case valRisoM_PE250:
                                             novyZaznam.RisoM_PE250 = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "RisoM_PE250,";
                                             break;
-                                        case 8:
+                                        case valIaltEq:
                                             novyZaznam.IaltEq = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IaltEq,";
                                             break;
-                                        case 9:
+                                        case valIdifEq:
                                             novyZaznam.IdifEq = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdifEq,";
                                             break;
-                                        case 10:
+                                        case valIdifEqR:
                                             novyZaznam.IdifEqR = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdifEqR,";
                                             break;
-                                        case 11:
+                                        case valIdifExt:
                                             novyZaznam.IdifExt = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdifExt,";
                                             break;
-                                        case 12:
+                                        case valIdifTouch:
                                             novyZaznam.IdifTouch = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdifTouch,";
                                             break;
-                                        case 13:
+                                        case valIdifTouchR:
                                             novyZaznam.IdifTouchR = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdifTouchR,";
                                             break;
-                                        case 14:
+                                        case valIdirEq:
                                             novyZaznam.IdirEq = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdirEq,";
                                             break;
-                                        case 15:
+                                        case valIdirEqR:
                                             novyZaznam.IdirEqR = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdirEqR,";
                                             break;
-                                        case 16:
+                                        case valIdirExt:
                                             novyZaznam.IdirExt = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdirExt,";
                                             break;
-                                        case 17:
+                                        case valIdirTouch:
                                             novyZaznam.IdirTouch = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdirTouch,";
                                             break;
-                                        case 18:
+                                        case valIdirTouchR:
                                             novyZaznam.IdirTouchR = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdirTouchR,";
                                             break;
-                                        case 19:
+                                        case valIdirW:
                                             novyZaznam.IdirW = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdirW,";
                                             break;
-                                        case 20:
+                                        case valIdirWR:
                                             novyZaznam.IdirWR = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IdirWR,";
                                             break;
-                                        case 21:
+                                        case valIEq:
                                             novyZaznam.IEq = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IEq,";
                                             break;
-                                        case 22:
+                                        case valIEqExt:
                                             novyZaznam.IEqExt = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "IEqExt,";
                                             break;
-                                        case 23:
+                                        case valUline:
                                             novyZaznam.Uline = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "Uline,";
                                             break;
-                                        case 24:
+                                        case valS:
                                             novyZaznam.S = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "S,";
                                             break;
-                                        case 25:
+                                        case valSExt:
                                             novyZaznam.SExt = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "SExt,";
                                             break;
-                                        case 26:
+                                        case valU:
                                             novyZaznam.U = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "U,";
                                             break;
-                                        case 27:
+                                        case valUo_Vrms:
                                             novyZaznam.Uo_Vrms = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "Uo_Vrms,";
                                             break;
-                                        case 28:
+                                        case valUo_Vpp:
                                             novyZaznam.Uo_Vpp = measValStatus;
                                             if (normSeq)
                                                 novyZaznam.Sequence += "Uo_Vpp,";
                                             break;
                                         // Rv1 and Rv2 go into the generic MeasName/MeasValue slots
                                         // and are never added to Sequence.
-                                        case 2: novyZaznam.MeasName1 = "Rv1"; novyZaznam.MeasValue1 = measValStatus; break;
-                                        case 3: novyZaznam.MeasName2 = "Rv2"; novyZaznam.MeasValue2 = measValStatus; break;
+                                        case valRv1: novyZaznam.MeasName1 = "Rv1"; novyZaznam.MeasValue1 = measValStatus; break;
+                                        case valRv2: novyZaznam.MeasName2 = "Rv2"; novyZaznam.MeasValue2 = measValStatus; break;
                                     }
                                 }
                                 // This removes the trailing comma left by the last item that was
@@ -745,7 +745,7 @@ namespace Communication
                 FT_ResetDevice(m_hPort);
                 Thread.Sleep(200);
                 FT_SetBaudRate(m_hPort, 57600);
-                FT_SetDataCharacteristics(m_hPort, 8, 0, 0);
+                FT_SetDataCharacteristics(m_hPort, 8, FT_STOP_BITS_1, 0);
                 FT_SetFlowControl(m_hPort, 0, 0x00, 0x00);
                 FT_SetLatencyTimer(m_hPort, 2);
                 FT_Purge(m_hPort, 3);
@@ -957,7 +957,7 @@ namespace Communication
             // The device is linked by sending a length byte, the cmdLink command and a checksum.
             // The reply is decoded by DekodovaniPaketu into DevName, DevVersion and
             // DevSerialNumber.
-            TxBuf = new byte[3] { 0x02, 0x01, 0xFD }; //pro RevexmaxD
+            TxBuf = new byte[3] { 0x02, cmdLink, 0xFD }; //pro RevexmaxD
 
             OdeslaniDat(TxBuf);
             if (PrijemDat(1000, 2) == false)
@@ -977,7 +977,7 @@ namespace Communication
                   DateTime.Now.Year.ToString("D4") + " " + DateTime.Now.Hour.ToString("D2") + ":" + DateTime.Now.Minute.ToString("D2");
             TxBuf = new byte[4 + cas.Length];
             TxBuf[0] = (byte)(3 + cas.Length);
-            TxBuf[1] = 2;   //id prikazu
+            TxBuf[1] = cmdSetTime;   //id prikazu
             for (int i = 0; i < cas.Length; i++)
             {
                 TxBuf[i + 2] = (byte)cas[i];

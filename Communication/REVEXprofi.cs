@@ -789,7 +789,7 @@ namespace Communication
                     {
                         LogREVEXprofi("Switch to a high speed mode");
 
-                        LocalTxBuf = new byte[3] { 0x02, 0x81, 0x7D };
+                        LocalTxBuf = new byte[3] { 0x02, cmdSwitchMode1, 0x7D };
                         if (COMPortNameGlobal != "")
                         {
                             COMport.Write(LocalTxBuf, 0, 3);
