@@ -27,8 +27,8 @@ namespace DataLayer.Workers
         public string RozbalitRBK2(string cestaRBK2)
         {
             string tempFileRBK = Path.GetTempFileName();
+            string tempFileLZMA = Path.GetTempFileName();
             string tempFileSDF = Path.GetTempFileName();
-            string tempFileCompress = Path.GetTempFileName();
             try
             {
                 SevenZip.LzmaAlone lzma = new SevenZip.LzmaAlone();
@@ -52,8 +52,8 @@ namespace DataLayer.Workers
                             if ((database == true) && (reader.Name == "Data"))
                             {
                                 reader.Read();
-                                File.WriteAllBytes(tempFileSDF, Convert.FromBase64String(reader.Value));
-                                lzma.rozbal(tempFileSDF, tempFileCompress);
+                                File.WriteAllBytes(tempFileLZMA, Convert.FromBase64String(reader.Value));
+                                lzma.rozbal(tempFileLZMA, tempFileSDF);
                                 // Resetting the flag makes only the first Data element of each
                                 // Database element count.
                                 database = false;
@@ -70,16 +70,16 @@ namespace DataLayer.Workers
                     reader.Close();
                     // The engine upgrade makes the extracted database openable by the SQL Server
                     // Compact version in use.
-                    SqlCeEngine sqlEngine = new SqlCeEngine("Data Source=" + tempFileCompress);
+                    SqlCeEngine sqlEngine = new SqlCeEngine("Data Source=" + tempFileSDF);
                     sqlEngine.Upgrade();
                 }
             }
             catch { }
             if (File.Exists(tempFileRBK))
                 File.Delete(tempFileRBK);
-            if (File.Exists(tempFileSDF))
-                File.Delete(tempFileSDF);
-            return tempFileCompress;
+            if (File.Exists(tempFileLZMA))
+                File.Delete(tempFileLZMA);
+            return tempFileSDF;
         }
         public List<string> SeznamZakaznikuRBK2()
         {
