@@ -215,7 +215,7 @@ namespace DataLayer
                 string errInfo = "";
 
                 var x = new XmlSerializer(typeof(XML));
-                XML xML;
+                XML profil;
                 try
                 {
                     // A missing user profile is seeded from the copy beside the executable; if
@@ -227,7 +227,7 @@ namespace DataLayer
                     }
                     using (FileStream fs = new FileStream(GetCesta(), FileMode.Open, FileAccess.Read))
                     {
-                        xML = (XML)x.Deserialize(fs);
+                        profil = (XML)x.Deserialize(fs);
                     }
                 }
                 catch (Exception ex)
@@ -235,84 +235,84 @@ namespace DataLayer
                     // A fresh instance already holds the field initializers, so the null checks
                     // below only matter if those initializers change; they keep the fallback shape
                     // equal to a normal load.
-                    xML = new XML();
+                    profil = new XML();
 
-                    if (xML.SeznamSablon == null) { xML.SeznamSablon = new List<TSablona>(); }
-                    if (xML.SeznamPostupu == null) { xML.SeznamPostupu = new List<TPostup>(); }
-                    if (xML.SeznamTechniku == null) { xML.SeznamTechniku = new List<TTechnik>(); }
-                    if (xML.SeznamPristroju == null) { xML.SeznamPristroju = new List<TPristroj>(); }
+                    if (profil.SeznamSablon == null) { profil.SeznamSablon = new List<TSablona>(); }
+                    if (profil.SeznamPostupu == null) { profil.SeznamPostupu = new List<TPostup>(); }
+                    if (profil.SeznamTechniku == null) { profil.SeznamTechniku = new List<TTechnik>(); }
+                    if (profil.SeznamPristroju == null) { profil.SeznamPristroju = new List<TPristroj>(); }
 
                     // TDodavatel is read through a member access on a field that is never
                     // null-checked, so Company is read straight from whatever a fresh XML leaves
                     // in Dodavatel.
-                    if (xML.Dodavatel.Company == "") { xML.Dodavatel = new TDodavatel(); }
-                    if (xML.Category == null) { xML.Category = ""; }
-                    if (xML.EquipType == null) { xML.EquipType = ""; }
-                    if (xML.Connection == null) { xML.Connection = ""; }
-                    if (xML.MeasClass == null) { xML.MeasClass = ""; }
-                    if (xML.MeasGroup == null) { xML.MeasGroup = ""; }
-                    if (xML.CodeCSV == null) { xML.CodeCSV = "UTF-8"; }
-                    if (xML.Language == null) { xML.Language = "en"; }
+                    if (profil.Dodavatel.Company == "") { profil.Dodavatel = new TDodavatel(); }
+                    if (profil.Category == null) { profil.Category = ""; }
+                    if (profil.EquipType == null) { profil.EquipType = ""; }
+                    if (profil.Connection == null) { profil.Connection = ""; }
+                    if (profil.MeasClass == null) { profil.MeasClass = ""; }
+                    if (profil.MeasGroup == null) { profil.MeasGroup = ""; }
+                    if (profil.CodeCSV == null) { profil.CodeCSV = "UTF-8"; }
+                    if (profil.Language == null) { profil.Language = "en"; }
                     // Unlike the text and list fields above, these values are forced back to their
                     // defaults rather than only filling nulls, so a fallback profile always starts
                     // with every setting at its initial value.
-                    xML.MaxTreeLength = 35;
-                    xML.NewIDPrefix = "";
-                    xML.NewIDLength = 4;
-                    xML.AutomaticExpRevDays = 30;
+                    profil.MaxTreeLength = 35;
+                    profil.NewIDPrefix = "";
+                    profil.NewIDLength = 4;
+                    profil.AutomaticExpRevDays = 30;
 
-                    xML.AutomaticExpRev = false;
+                    profil.AutomaticExpRev = false;
 
-                    xML.ShowExpRev = true;
+                    profil.ShowExpRev = true;
 
-                    xML.Rpe = true;
-                    xML.Rpe10A = true;
-                    xML.U10A = true;
-                    xML.IdifEq = true;
-                    xML.IdifEqR = true;
-                    xML.IdifEqPE = true;
-                    xML.IdifEqPER = true;
-                    xML.IdifExt = true;
-                    xML.IdifTouch = true;
-                    xML.IdifTouchR = true;
-                    xML.IdirEq = true;
-                    xML.IdirEqR = true;
-                    xML.IdirEqPE = true;
-                    xML.IdirEqPER = true;
-                    xML.IdirExt = true;
-                    xML.IdirTouch = true;
-                    xML.IdirTouchR = true;
-                    xML.IdirPat = true;
-                    xML.IdirPatR = true;
-                    xML.IdirPatB = true;
-                    xML.IdirW = true;
-                    xML.IdirWR = true;
-                    xML.IaltEq = true;
-                    xML.IaltEqPE = true;
-                    xML.IaltPat = true;
-                    xML.RisoM_PE = true;
-                    xML.RisoAP_PE = true;
-                    xML.RisoM_AP = true;
-                    xML.RisoM_PE250 = true;
-                    xML.RisoAP_PE250 = true;
-                    xML.RisoM_AP250 = true;
-                    xML.RisoM_PE100 = true;
-                    xML.RisoM_W = true;
-                    xML.RisoW_PE = true;
-                    xML.IEq = true;
-                    xML.IEqExt = true;
-                    xML.Uline = true;
-                    xML.P = true;
-                    xML.PExt = true;
-                    xML.S = true;
-                    xML.SExt = true;
-                    xML.U = true;
-                    xML.Uo_Vrms = true;
-                    xML.Uo_Vpp = true;
-                    xML.FilterWeld = true;
-                    xML.FilterMedi = true;
-                    xML.FilterMedi60601 = true;
-                    xML.FilterUserMeas = true;
+                    profil.Rpe = true;
+                    profil.Rpe10A = true;
+                    profil.U10A = true;
+                    profil.IdifEq = true;
+                    profil.IdifEqR = true;
+                    profil.IdifEqPE = true;
+                    profil.IdifEqPER = true;
+                    profil.IdifExt = true;
+                    profil.IdifTouch = true;
+                    profil.IdifTouchR = true;
+                    profil.IdirEq = true;
+                    profil.IdirEqR = true;
+                    profil.IdirEqPE = true;
+                    profil.IdirEqPER = true;
+                    profil.IdirExt = true;
+                    profil.IdirTouch = true;
+                    profil.IdirTouchR = true;
+                    profil.IdirPat = true;
+                    profil.IdirPatR = true;
+                    profil.IdirPatB = true;
+                    profil.IdirW = true;
+                    profil.IdirWR = true;
+                    profil.IaltEq = true;
+                    profil.IaltEqPE = true;
+                    profil.IaltPat = true;
+                    profil.RisoM_PE = true;
+                    profil.RisoAP_PE = true;
+                    profil.RisoM_AP = true;
+                    profil.RisoM_PE250 = true;
+                    profil.RisoAP_PE250 = true;
+                    profil.RisoM_AP250 = true;
+                    profil.RisoM_PE100 = true;
+                    profil.RisoM_W = true;
+                    profil.RisoW_PE = true;
+                    profil.IEq = true;
+                    profil.IEqExt = true;
+                    profil.Uline = true;
+                    profil.P = true;
+                    profil.PExt = true;
+                    profil.S = true;
+                    profil.SExt = true;
+                    profil.U = true;
+                    profil.Uo_Vrms = true;
+                    profil.Uo_Vpp = true;
+                    profil.FilterWeld = true;
+                    profil.FilterMedi = true;
+                    profil.FilterMedi60601 = true;
+                    profil.FilterUserMeas = true;
 
                     // The message is only recorded here and logged after the instance is stored,
                     // so a failed load still yields a usable profile and the error surfaces once.
@@ -320,9 +320,9 @@ namespace DataLayer
                 }
                 // Sorting runs on both the loaded and the fallback profile, so callers always see
                 // ordered lists.
-                xML.SortingXML();
+                profil.SortingXML();
 
-                instance = xML;
+                instance = profil;
 
                 if (errInfo != "")
                 {
