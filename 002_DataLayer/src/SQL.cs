@@ -140,12 +140,12 @@ namespace DataLayer
         {
             // The table and column names are pasted into the SQL text, not bound as parameters. In
             // this file they are only ever fixed literals.
-            SqlCeCommand recallcmd = new SqlCeCommand("ALTER TABLE " + table + " DROP COLUMN " + column, Pripojeni);
+            SqlCeCommand cmd = new SqlCeCommand("ALTER TABLE " + table + " DROP COLUMN " + column, Pripojeni);
             if (Pripojeni.State != ConnectionState.Open)
             {
                 Pripojeni.Open();
             }
-            recallcmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -157,12 +157,12 @@ namespace DataLayer
         {
             // The column argument carries its type and constraints as well, for example "Rpe
             // nvarchar(20)", because it is appended after ADD as written.
-            SqlCeCommand recallcmd = new SqlCeCommand("ALTER TABLE " + table + " ADD " + column, Pripojeni);
+            SqlCeCommand cmd = new SqlCeCommand("ALTER TABLE " + table + " ADD " + column, Pripojeni);
             if (Pripojeni.State != ConnectionState.Open)
             {
                 Pripojeni.Open();
             }
-            recallcmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -2005,180 +2005,180 @@ namespace DataLayer
 
                 foreach (DataRow dr2 in DT.Rows)
                 {
-                    string hlaseni;
+                    string hodnota;
                     // A non-empty prefix is placed directly before the value, for example "<" and
                     // "0.1" give "<0.1".
                     if (dr2["prefix"].ToString() == "")
                     {
-                        hlaseni = dr2["value"].ToString();
+                        hodnota = dr2["value"].ToString();
                     }
                     else
                     {
-                        hlaseni = dr2["prefix"].ToString() + dr2["value"].ToString();
+                        hodnota = dr2["prefix"].ToString() + dr2["value"].ToString();
                     }
 
                     switch (dr2["valuetype_id"].ToString())
                     {
                         case "Rpe200mA":
                             {
-                                temp.Rpe = hlaseni;
+                                temp.Rpe = hodnota;
                                 break;
                             }
                         case "Rpe10A":
                             {
-                                temp.Rpe10A = hlaseni;
+                                temp.Rpe10A = hodnota;
                                 break;
                             }
                         case "U10A":
                             {
-                                temp.U10A = hlaseni;
+                                temp.U10A = hodnota;
                                 break;
                             }
                         // Riso500V and RisoIn-PE both write RisoM_PE. When both are present, the
                         // row read later wins.
                         case "Riso500V":
                             {
-                                temp.RisoM_PE = hlaseni;
+                                temp.RisoM_PE = hodnota;
                                 break;
                             }
                         case "Riso250V":
                             {
-                                temp.RisoM_PE250 = hlaseni;
+                                temp.RisoM_PE250 = hodnota;
                                 break;
                             }
                         case "Riso100V":
                             {
-                                temp.RisoM_PE100 = hlaseni;
+                                temp.RisoM_PE100 = hodnota;
                                 break;
                             }
                         case "RisoIn-W":
                             {
-                                temp.RisoM_W = hlaseni;
+                                temp.RisoM_W = hodnota;
                                 break;
                             }
                         case "RisoW-PE":
                             {
-                                temp.RisoW_PE = hlaseni;
+                                temp.RisoW_PE = hodnota;
                                 break;
                             }
                         case "RisoIn-PE":
                             {
-                                temp.RisoM_PE = hlaseni;
+                                temp.RisoM_PE = hodnota;
                                 break;
                             }
                         case "Ipe":
                             {
-                                temp.IdirEq = hlaseni;
+                                temp.IdirEq = hodnota;
                                 break;
                             }
                         case "IpeInv":
                             {
-                                temp.IdirEqR = hlaseni;
+                                temp.IdirEqR = hodnota;
                                 break;
                             }
                         case "IpeExt":
                             {
-                                temp.IdirExt = hlaseni;
+                                temp.IdirExt = hodnota;
                                 break;
                             }
                         case "Idif":
                             {
-                                temp.IdifEq = hlaseni;
+                                temp.IdifEq = hodnota;
                                 break;
                             }
                         case "IdifInv":
                             {
-                                temp.IdifEqR = hlaseni;
+                                temp.IdifEqR = hodnota;
                                 break;
                             }
                         case "IdifExt":
                             {
-                                temp.IdifExt = hlaseni;
+                                temp.IdifExt = hodnota;
                                 break;
                             }
                         case "Id":
                             {
-                                temp.IdirTouch = hlaseni;
+                                temp.IdirTouch = hodnota;
                                 break;
                             }
                         case "IdDif":
                             {
-                                temp.IdifTouch = hlaseni;
+                                temp.IdifTouch = hodnota;
                                 break;
                             }
                         case "Isub":
                             {
-                                temp.IaltEq = hlaseni;
+                                temp.IaltEq = hodnota;
                                 break;
                             }
                         case "Id-W":
                             {
-                                temp.IdirW = hlaseni;
+                                temp.IdirW = hodnota;
                                 break;
                             }
                         case "IdDif-W":
                             {
-                                temp.IdirWR = hlaseni;
+                                temp.IdirWR = hodnota;
                                 break;
                             }
                         case "P":
                             {
-                                temp.P = hlaseni;
+                                temp.P = hodnota;
                                 break;
                             }
                         case "S":
                             {
-                                temp.S = hlaseni;
+                                temp.S = hodnota;
                                 break;
                             }
                         case "PExt":
                             {
-                                temp.PExt = hlaseni;
+                                temp.PExt = hodnota;
                                 break;
                             }
                         case "SExt":
                             {
-                                temp.SExt = hlaseni;
+                                temp.SExt = hodnota;
                                 break;
                             }
                         case "I":
                             {
-                                temp.IEq = hlaseni;
+                                temp.IEq = hodnota;
                                 break;
                             }
                         case "U":
                             {
-                                temp.Uline = hlaseni;
+                                temp.Uline = hodnota;
                                 break;
                             }
                         case "IExt":
                             {
-                                temp.IEqExt = hlaseni;
+                                temp.IEqExt = hodnota;
                                 break;
                             }
                         case "Uo-Vef":
                             {
-                                temp.Uo_Vrms = hlaseni;
+                                temp.Uo_Vrms = hodnota;
                                 break;
                             }
                         case "Uo-Vpp":
                             {
-                                temp.Uo_Vpp = hlaseni;
+                                temp.Uo_Vpp = hodnota;
                                 break;
                             }
                         case "Im-S-n":
                             {
-                                temp.IaltPat = hlaseni;
+                                temp.IaltPat = hodnota;
                                 break;
                             }
                         case "Im-P-p":
                             {
-                                temp.IdirPat = hlaseni;
+                                temp.IdirPat = hodnota;
                                 break;
                             }
                         case "Im-P-Pz":
                             {
-                                temp.IdirPatB = hlaseni;
+                                temp.IdirPatB = hodnota;
                                 break;
                             }
                         // Value types with no matching field are dropped.
