@@ -89,14 +89,14 @@ namespace DataLayer
             // when no child location exists.
             if(!ExistujeUmisteni)
             {
-                foreach(var x in NactiSpotebic(parentId))
+                foreach(var x in NactiSpotrebic(parentId))
                 {
                     yield return x;
                 }
             }
         }
 
-        private IEnumerable<TreeNode> NactiSpotebic(int parentId)
+        private IEnumerable<TreeNode> NactiSpotrebic(int parentId)
         {
             // Revision due date cutoff. For example, with AutomaticExpRevDays = 30, any revision
             // falling before now plus 30 days counts as due soon.
