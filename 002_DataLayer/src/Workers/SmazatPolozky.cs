@@ -22,17 +22,17 @@ namespace DataLayer.Workers
             VybranePolozky vyP = new VybranePolozky(SeznamNode, Sql);
             try
             {
-                int dd = 1;
-                int maxD = vyP.SeznamUmisteni.Count + vyP.SeznamSpotrebicu.Count + vyP.SeznamMereni.Count;
+                int hotovo = 1;
+                int celkem = vyP.SeznamUmisteni.Count + vyP.SeznamSpotrebicu.Count + vyP.SeznamMereni.Count;
                 foreach (var item in vyP.SeznamUmisteni)
                 {
                     Sql.DeleteUmisteni(item.Id);
-                    SetState(dd++, maxD);
+                    SetState(hotovo++, celkem);
                 }
                 foreach (var item in vyP.SeznamSpotrebicu)
                 {
                     Sql.DeleteSpotrebic(item.Id);
-                    SetState(dd++, maxD);
+                    SetState(hotovo++, celkem);
                 }
                 foreach (var item in vyP.SeznamMereni)
                 {
@@ -43,7 +43,7 @@ namespace DataLayer.Workers
                     {
                         Sql.ZmenaHodnoceniSpotrebicePodleMereni(item.ParentId);
                     }
-                    SetState(dd++, maxD);
+                    SetState(hotovo++, celkem);
                 }
             }
             catch { SetError(); }
