@@ -454,8 +454,7 @@ namespace DataLayer
             Read(cmd);
             foreach (DataRow dr in DT.Rows)
             {
-                Spotrebic sTemp = new Spotrebic(dr);
-                yield return sTemp;
+                yield return new Spotrebic(dr);
             }
         }
 
@@ -544,8 +543,7 @@ namespace DataLayer
             Read(cmd);
             foreach (DataRow dr in DT.Rows)
             {
-                Mereni mTemp = new Mereni(dr);
-                yield return mTemp;
+                yield return new Mereni(dr);
             }
         }
 

@@ -23,10 +23,7 @@ namespace DataLayer.Funkce {
 
             try {
                 //mazání logu starších než 3 dny
-                DateTime casMazani;
-                casMazani = new DateTime();
-                casMazani = DateTime.Now;
-                casMazani = casMazani.AddDays(-3);
+                DateTime casMazani = DateTime.Now.AddDays(-3);
                 // Files are judged by creation time, not by the date in their name. Any file
                 // created more than 3 days before now is removed.
                 foreach (string file in Directory.GetFiles(ZakladniFce.GetLogsDirectory(), "*.log")) {

@@ -57,7 +57,7 @@ namespace DataLayer.Workers
                 buffer = new byte[1024];
                 // Copies in 1024-byte blocks; the last block reads only the bytes left. Example:
                 // 2500 bytes left gives reads of 1024, 1024 and 452.
-                long zbyva = Convert.ToInt64(zdroj.Length);
+                long zbyva = zdroj.Length;
                 while (zbyva > 0)
                 {
                     int readed;
