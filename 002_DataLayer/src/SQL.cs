@@ -1233,12 +1233,12 @@ namespace DataLayer
             // results, 2 becomes "N/A". Any other code, such as an equipment Result of 2, comes
             // out as NULL. Both halves below reuse this select list, so their columns line up.
             string prikaz = "SELECT e.IdText, e.Name, e.SerialNumber, e.Inventory, e.Category, e.EquipType, e.Connection, e.MeasClass, e.MeasGroup, e.CableLen, e.LastRev, e.NextRev, e.Interval, e.AutoRev, " +
-                                 "CASE WHEN e.Result = " + 0 + " THEN 'Failed' WHEN e.Result = " + 1 + " THEN 'Passed' END AS Result, e.Tree1, e.Tree2, e.Tree3, e.Tree4, e.Note, e.SortingKey, e.CustName1, e.CustValue1, e.CustName2, e.CustValue2, e.CustName3, e.CustValue3, e.CustName4, e.CustValue4, e.CustName5, e.CustValue5, e.Archive, " +
+                                 "CASE WHEN e.Result = " + (int)MeasState.Nevyhovuje + " THEN 'Failed' WHEN e.Result = " + (int)MeasState.Vyhovuje + " THEN 'Passed' END AS Result, e.Tree1, e.Tree2, e.Tree3, e.Tree4, e.Note, e.SortingKey, e.CustName1, e.CustValue1, e.CustName2, e.CustValue2, e.CustName3, e.CustValue3, e.CustName4, e.CustValue4, e.CustName5, e.CustValue5, e.Archive, " +
                                  "m.Date, m.Time, " +
-                                 "CASE WHEN m.ResultTotal = " + 0 + " THEN 'Failed' WHEN m.ResultTotal = " + 1 + " THEN 'Passed' END AS ResultTotal, " +
-                                 "CASE WHEN m.ResultVisual = " + 0 + " THEN 'Failed' WHEN m.ResultVisual = " + 1 + " THEN 'Passed' WHEN m.ResultVisual = " + 2 + " THEN 'N/A' END AS ResultVisual, " +
-                                 "CASE WHEN m.ResultFunct = " + 0 + " THEN 'Failed' WHEN m.ResultFunct = " + 1 + " THEN 'Passed' WHEN m.ResultFunct = " + 2 + " THEN 'N/A' END AS ResultFunct, " +
-                                 "CASE WHEN m.ResultMeas = " + 0 + " THEN 'Failed' WHEN m.ResultMeas = " + 1 + " THEN 'Passed' WHEN m.ResultMeas = " + 2 + " THEN 'N/A' END AS ResultMeas, " +
+                                 "CASE WHEN m.ResultTotal = " + (int)MeasState.Nevyhovuje + " THEN 'Failed' WHEN m.ResultTotal = " + (int)MeasState.Vyhovuje + " THEN 'Passed' END AS ResultTotal, " +
+                                 "CASE WHEN m.ResultVisual = " + (int)MeasState.Nevyhovuje + " THEN 'Failed' WHEN m.ResultVisual = " + (int)MeasState.Vyhovuje + " THEN 'Passed' WHEN m.ResultVisual = " + (int)MeasState.Neprovedeno + " THEN 'N/A' END AS ResultVisual, " +
+                                 "CASE WHEN m.ResultFunct = " + (int)MeasState.Nevyhovuje + " THEN 'Failed' WHEN m.ResultFunct = " + (int)MeasState.Vyhovuje + " THEN 'Passed' WHEN m.ResultFunct = " + (int)MeasState.Neprovedeno + " THEN 'N/A' END AS ResultFunct, " +
+                                 "CASE WHEN m.ResultMeas = " + (int)MeasState.Nevyhovuje + " THEN 'Failed' WHEN m.ResultMeas = " + (int)MeasState.Vyhovuje + " THEN 'Passed' WHEN m.ResultMeas = " + (int)MeasState.Neprovedeno + " THEN 'N/A' END AS ResultMeas, " +
                                  "m.TechName, m.TechSurname, m.TechLicence, m.TechPhone, m.TechEmail, " +
                                  "m.DevName, m.DevSerialNumber, m.DevCalibration, m.DevValidity, m.DevNext, " +
                                  "m.Rpe, m.Rpe10A, m.U10A, " +
