@@ -55,7 +55,7 @@ namespace DataLayer
             // Image index 9 is the customer icon. Locations use 10, appliances 0 to 6 and
             // measurements from 7 upward, so these indices must match the order of the tree's
             // image list.
-            TreeNode nodeZak = new TreeNode() { ImageIndex = 9 };
+            TreeNode nodeZak = new TreeNode() { ImageIndex = (int)StrukturaIkon.zakaznik };
             nodeZak.SelectedImageIndex = nodeZak.ImageIndex;
             nodeZak.Text = zak.NodeText;
             nodeZak.Name = zak.Id.ToString();
@@ -80,7 +80,7 @@ namespace DataLayer
                 nodeUmis.Text = umis.NodeText;
                 nodeUmis.Name = umis.Id.ToString();
                 nodeUmis.Tag = umis;
-                nodeUmis.ImageIndex = 10;
+                nodeUmis.ImageIndex = (int)StrukturaIkon.umisteni;
                 nodeUmis.SelectedImageIndex = nodeUmis.ImageIndex;
 
                 yield return nodeUmis; 
@@ -115,9 +115,9 @@ namespace DataLayer
                 nodeSpo.ImageIndex = spo.Result;
                 if (spo.Archive)
                     nodeSpo.ImageIndex = nodeSpo.ImageIndex + 3;
-                else if(showExpRev && spo.Result == 1 && spo.GetNextRevision() < datum)
+                else if(showExpRev && spo.Result == (int)ZakladniFce.TResult.OK && spo.GetNextRevision() < datum)
                 {
-                    nodeSpo.ImageIndex = 6;
+                    nodeSpo.ImageIndex = (int)StrukturaIkon.spoExpired;
                 }
                 nodeSpo.SelectedImageIndex = nodeSpo.ImageIndex;
 
@@ -136,7 +136,7 @@ namespace DataLayer
 
                 // Measurement icons start at 7, so ResultTotal 0 gives icon 7 and ResultTotal 1
                 // gives icon 8.
-                nodeMer.ImageIndex = mer.ResultTotal + 7;
+                nodeMer.ImageIndex = mer.ResultTotal + (int)StrukturaIkon.merFailed;
                 nodeMer.SelectedImageIndex = nodeMer.ImageIndex;
                 
 
