@@ -159,9 +159,7 @@ namespace DataLayer.Polozky
             this.IdirEqPER = row["IdirEqPER"].ToString();
             this.IdirExt = row["IdirExt"].ToString();
             this.IdirTouch = row["IdirTouch"].ToString();
-            // This column name differs in case from the field; DataRow column lookup falls back to
-            // a case-insensitive match.
-            this.IdirTouchR = row["IdirtouchR"].ToString();
+            this.IdirTouchR = row["IdirTouchR"].ToString();
             this.IdirPat = row["IdirPat"].ToString();
             this.IdirPatR = row["IdirPatR"].ToString();
             this.IdirPatB = row["IdirPatB"].ToString();
