@@ -125,8 +125,7 @@ namespace DataLayer.Workers
                 // Order matters: the export's own customer Id must be captured before it is
                 // zeroed, because the locations are selected by it.
                 this.ZakIdx = zakaznik.Id;
-                // A zero Id presumably makes UpdateZakaznik insert a new customer rather than
-                // overwrite one.
+                // Id 0 is the file's own customer row, which UpdateZakaznik overwrites.
                 zakaznik.Id = 0;
                 Sql.UpdateZakaznik(zakaznik);
                 int imp = 1;
