@@ -397,7 +397,7 @@ namespace UserControls
             int vertScrollBarWidth = (combo.Items.Count > combo.MaxDropDownItems) ? SystemInformation.VerticalScrollBarWidth : 0;
 
             int newWidth;
-            foreach (string s in ((ComboBox)sender).Items)
+            foreach (string s in combo.Items)
             {
                 // The cast truncates the fraction of the measured width.
                 newWidth = (int)g.MeasureString(s, font).Width + vertScrollBarWidth;
@@ -473,14 +473,14 @@ namespace UserControls
         private void cbTechSeznam_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Technik List
-            List<DataLayer.TTechnik> psychici = new List<DataLayer.TTechnik>();
+            List<DataLayer.TTechnik> seznamTechniku = new List<DataLayer.TTechnik>();
             if (cbTechSeznam.SelectedIndex > -1)
             {
                 foreach (DataLayer.TTechnik technik in XMLProfil.SeznamTechniku)
                 {
                     if (!technik.NotShow)
                     {
-                        psychici.Add(technik);
+                        seznamTechniku.Add(technik);
                     }
                 }
 
@@ -488,11 +488,11 @@ namespace UserControls
                 // cbTechSeznam. That keeps a combo index pointing at the same technician. If one
                 // filter changes without the other, the wrong person is copied in, or the index
                 // runs out of range.
-                tbTechName.Text = psychici[cbTechSeznam.SelectedIndex].Name;
-                tbTechSurname.Text = psychici[cbTechSeznam.SelectedIndex].Surname;
-                tbTechLicence.Text = psychici[cbTechSeznam.SelectedIndex].Licence;
-                tbTechPhone.Text = psychici[cbTechSeznam.SelectedIndex].Phone;
-                tbTechEmail.Text = psychici[cbTechSeznam.SelectedIndex].Email;
+                tbTechName.Text = seznamTechniku[cbTechSeznam.SelectedIndex].Name;
+                tbTechSurname.Text = seznamTechniku[cbTechSeznam.SelectedIndex].Surname;
+                tbTechLicence.Text = seznamTechniku[cbTechSeznam.SelectedIndex].Licence;
+                tbTechPhone.Text = seznamTechniku[cbTechSeznam.SelectedIndex].Phone;
+                tbTechEmail.Text = seznamTechniku[cbTechSeznam.SelectedIndex].Email;
 
                 // Resetting to -1 lets the same entry be picked again and still raise the event.
                 // The nested call this triggers sees -1 and skips through the guard above.
@@ -576,7 +576,7 @@ namespace UserControls
         {
 
             // Zobraz vše
-            List<TextBox> tbProMereni = new List<TextBox>(); ;
+            List<TextBox> tbProMereni = new List<TextBox>();
             // Only the first tab page and only its text boxes are affected. Labels and everything
             // on the other tab stay visible in every mode.
             foreach (Control c in tabMeasurement.TabPages[0].Controls)
