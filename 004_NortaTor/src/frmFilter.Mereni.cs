@@ -441,10 +441,10 @@ namespace NortaTor
                 ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoZadnePostupy);
                 return;
             }
-            frmSequences Form2 = new frmSequences();
-            if (Form2.ShowDialog() == DialogResult.OK)
+            frmSequences postupy = new frmSequences();
+            if (postupy.ShowDialog() == DialogResult.OK)
             {
-                TPostup vybranyPostup = Form2.VybranyPostup;
+                TPostup vybranyPostup = postupy.VybranyPostup;
                 // A chosen procedure replaces the current list instead of being added to it.
                 // Cancelling the dialog leaves the list unchanged.
                 lboxParSpotrSequence.Items.Clear();
@@ -520,14 +520,14 @@ namespace NortaTor
                     // Records are loaded again from the database by Id, so the report uses the
                     // stored data, not the grid cells. Each item is wrapped in a TreeNode because
                     // VybranePolozky takes nodes.
-                    List<Int32> idParentVyber = new List<int>();
+                    List<Int32> idVyber = new List<int>();
                     if (btn.Tag.ToString() == "spotrebic")
                     {
                         foreach (DataGridViewRow r in dgvSpotrebic.SelectedRows)
                         {
-                            idParentVyber.Add((int)dgvSpotrebic.Rows[r.Index].Cells["Id"].Value);
+                            idVyber.Add((int)dgvSpotrebic.Rows[r.Index].Cells["Id"].Value);
                         }
-                        foreach (Spotrebic spotrTemp in Sql.SelectSpotrebicId(idParentVyber))
+                        foreach (Spotrebic spotrTemp in Sql.SelectSpotrebicId(idVyber))
                         {
                             TreeNode tempTreeNode = new TreeNode();
                             tempTreeNode.Tag = spotrTemp;
@@ -539,9 +539,9 @@ namespace NortaTor
                     {
                         foreach (DataGridViewRow r in dgvMereni.SelectedRows)
                         {
-                            idParentVyber.Add((int)dgvMereni.Rows[r.Index].Cells["Id"].Value);
+                            idVyber.Add((int)dgvMereni.Rows[r.Index].Cells["Id"].Value);
                         }
-                        foreach (Mereni mrnTemp in Sql.SelectMereniId(idParentVyber))
+                        foreach (Mereni mrnTemp in Sql.SelectMereniId(idVyber))
                         {
                             TreeNode tempTreeNode = new TreeNode
                             {
@@ -589,14 +589,14 @@ namespace NortaTor
         {
             //hledání vybraných prvků a vytvoření TreeNode
             List<TreeNode> vybraneUzly = new List<TreeNode>();
-            List<Int32> idParentVyber = new List<int>();
+            List<Int32> idVyber = new List<int>();
             // Appliances are sent as TreeNodes built the same way as for printing; this path has
             // no check for an empty selection.
             foreach (DataGridViewRow r in dgvSpotrebic.SelectedRows)
             {
-                idParentVyber.Add((int)dgvSpotrebic.Rows[r.Index].Cells["Id"].Value);
+                idVyber.Add((int)dgvSpotrebic.Rows[r.Index].Cells["Id"].Value);
             }
-            foreach (Spotrebic spotrTemp in Sql.SelectSpotrebicId(idParentVyber))
+            foreach (Spotrebic spotrTemp in Sql.SelectSpotrebicId(idVyber))
             {
                 TreeNode tempTreeNode = new TreeNode();
                 tempTreeNode.Tag = spotrTemp;
@@ -615,7 +615,7 @@ namespace NortaTor
             sendForm.Dispose();
         }
 
-        #endregion Údžba & export
+        #endregion Údržba & export
 
         private void btnSetExpRev_Click(object sender, EventArgs e)
         {

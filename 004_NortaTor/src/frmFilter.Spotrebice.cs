@@ -235,19 +235,19 @@ namespace NortaTor
         /// </summary>
         private void SmazatSpotrVlakno()
         {
-            List<int> seznamIdSmazaneMereni = [];
+            List<int> seznamIdSmazaneSpotrebice = [];
             List<string> seznamIdTextSmazaneSpotrebice = [];
             foreach (DataGridViewRow r in dgvSpotrebic.SelectedRows)
             {
                 // Ids and IdTexts are collected before each delete so the log and the child query
                 // below can still use them after the rows are gone from the database.
-                seznamIdSmazaneMereni.Add((int)dgvSpotrebic.Rows[r.Index].Cells["Id"].Value);
+                seznamIdSmazaneSpotrebice.Add((int)dgvSpotrebic.Rows[r.Index].Cells["Id"].Value);
                 seznamIdTextSmazaneSpotrebice.Add(dgvSpotrebic.Rows[r.Index].Cells["IdText"].Value.ToString());
                 Sql.DeleteSpotrebic((int)dgvSpotrebic.Rows[r.Index].Cells["Id"].Value);
             }
             DataLayer.Funkce.Logger.Inst().LogInfo(Texty.StrSmazanePolozky + ZakladniFce.VypisObjektu(seznamIdTextSmazaneSpotrebice, 20));
             //ušetřit rekurzivní volání a udělat to zde!
-            List<Mereni> seznamPotomku = Sql.SelectMereniParent(seznamIdSmazaneMereni, true).ToList();
+            List<Mereni> seznamPotomku = Sql.SelectMereniParent(seznamIdSmazaneSpotrebice, true).ToList();
             foreach (Mereni Potomek in seznamPotomku)
             {
                 Sql.DeleteMereni(Potomek.Id);
