@@ -20,7 +20,7 @@ namespace NortaTor
             SystemEvents.UserPreferenceChanged += SystemEvents_UserPreferenceChanged;
             // SystemEvents is static and keeps every subscriber alive, so the handler is removed
             // again on closing.
-            FormClosing += Form1_FormClosing;
+            FormClosing += OdpojitSystemEvents_FormClosing;
 
             // Only a list of exactly four entries fills the licensee labels: index 1 is the
             // company and index 2 the registration number. Any other count keeps the designer
@@ -44,7 +44,7 @@ namespace NortaTor
             if (e.Category == UserPreferenceCategory.Window) Font = SystemFonts.IconTitleFont;
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void OdpojitSystemEvents_FormClosing(object sender, FormClosingEventArgs e)
         {
             SystemEvents.UserPreferenceChanged -= SystemEvents_UserPreferenceChanged;
         }

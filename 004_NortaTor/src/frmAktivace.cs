@@ -23,7 +23,7 @@ namespace NortaTor
             Microsoft.Win32.SystemEvents.UserPreferenceChanged += new Microsoft.Win32.UserPreferenceChangedEventHandler(SystemEvents_UserPreferenceChanged);
 
             // Unsubscribe the SystemEvents once the form is closed
-            this.FormClosing += new FormClosingEventHandler(Form1_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(OdpojitSystemEvents_FormClosing);
         }
 
         // Font settings are changed if Windows theme has changed
@@ -35,7 +35,7 @@ namespace NortaTor
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void OdpojitSystemEvents_FormClosing(object sender, FormClosingEventArgs e)
         {
             Microsoft.Win32.SystemEvents.UserPreferenceChanged -= new Microsoft.Win32.UserPreferenceChangedEventHandler(SystemEvents_UserPreferenceChanged);
         }

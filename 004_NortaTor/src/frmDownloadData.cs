@@ -59,7 +59,7 @@ namespace NortaTor
             // SystemEvents is static and would keep this form alive through the handler, so the
             // handler is removed on closing.
             Microsoft.Win32.SystemEvents.UserPreferenceChanged += new Microsoft.Win32.UserPreferenceChangedEventHandler(SystemEvents_UserPreferenceChanged);
-            FormClosing += Form1_FormClosing;
+            FormClosing += OdpojitSystemEvents_FormClosing;
 
             /* Automaticky øeší obrázky komponent na formu adekvátnì DPI.
              * Jestliže form obsahuje MenuStrip, obrázky v nìm se nemìní (nejsou v obecném seznamu formu). Tak je nutno pøidat odkaz na MenuStrip
@@ -79,7 +79,7 @@ namespace NortaTor
                 this.Font = SystemFonts.IconTitleFont;
             }
         }
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void OdpojitSystemEvents_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Removing with a new delegate works because delegates compare equal by target and
             // method. A cancelled close keeps the handler.

@@ -243,7 +243,7 @@ namespace NortaTor
             // preferences change.
             Font = System.Drawing.SystemFonts.IconTitleFont;
             SystemEvents.UserPreferenceChanged += SystemEvents_UserPreferenceChanged;
-            FormClosing += Form1_FormClosing;
+            FormClosing += OdpojitSystemEvents_FormClosing;
             HighDpiHelper.AdjustControlImagesDpiScale(this);
             HighDpiHelper.AdjustControlImagesDpiScale(this, imageList1);
             // Tree indentation is scaled by the DPI factor. At a factor of 1.5, an indent of 19
@@ -262,7 +262,7 @@ namespace NortaTor
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void OdpojitSystemEvents_FormClosing(object sender, FormClosingEventArgs e)
         {
             // SystemEvents is static and holds a reference to this handler, so it is removed once
             // the form really closes, to let it be released.

@@ -45,7 +45,7 @@ namespace NortaTor
                 new Microsoft.Win32.UserPreferenceChangedEventHandler(SystemEvents_UserPreferenceChanged);
             // SystemEvents is static and would keep a reference to this form, so the handler is
             // removed on closing.
-            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.OdpojitSystemEvents_FormClosing);
 
             HighDpiHelper.AdjustControlImagesDpiScale(this);
             dgvTabulka.DoubleBuffered(true);
@@ -59,7 +59,7 @@ namespace NortaTor
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void OdpojitSystemEvents_FormClosing(object sender, FormClosingEventArgs e)
         {
             //prevent exception like below after form is closed
             // WM_DISPLAYCHANGE' while attempting to call method 'UpdateUserPreference
