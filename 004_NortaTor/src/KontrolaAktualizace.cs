@@ -7,7 +7,7 @@ namespace NortaTor;
 
 public class KontrolaAktualizace
 {
-    public delegate void NewVersionDelegate(Version nejnizsi);
+    public delegate void NewVersionDelegate(Version verzeWWW);
 
     public List<string> VlastnikProgramu = new();
 
@@ -43,15 +43,15 @@ public class KontrolaAktualizace
     public void PripojeniWWW()
     {
         Thread.Sleep(2000);
-        using WebClient updateurl = new();
-        Version parsedurl = new(0, 0);
+        using WebClient webClient = new();
+        Version verzeWWW = new(0, 0);
         // Only "&" in the company name is escaped; the version is cut to Major.Minor, so VerzeTxt
         // must parse as a Version or this throws.
         var str =
             $"?hdd={VlastnikProgramu[0]}&firma={VlastnikProgramu[1].Replace("&", "%26")}&ico={VlastnikProgramu[2]}&licence={VlastnikProgramu[3]}&verze={new Version(VerzeTxt).Major + "." + new Version(VerzeTxt).Minor}";
         try
         {
-            str = updateurl.DownloadString(Properties.Settings.Default.UpdateUrl + str);
+            str = webClient.DownloadString(Properties.Settings.Default.UpdateUrl + str);
         }
         catch (WebException)
         {
@@ -59,9 +59,9 @@ public class KontrolaAktualizace
 
         // If the download failed, str still holds the query string, which never parses as a
         // version, so the result falls back to 0.0, meaning nothing was found.
-        if (!Version.TryParse(str, out parsedurl)) parsedurl = new Version(0, 0);
+        if (!Version.TryParse(str, out verzeWWW)) verzeWWW = new Version(0, 0);
 
         // Raised on the background thread, not the UI thread.
-        NewVersion?.Invoke(parsedurl);
+        NewVersion?.Invoke(verzeWWW);
     }
 }
