@@ -114,9 +114,9 @@ namespace NortaTor
             if (cbVyberPristroje.Text == "") cbVyberPristroje.SelectedIndex = 0;
 
             // Zpracování jména technika
-            foreach (TTechnik T in XML.NactiXMLProfil().SeznamTechniku)
-                if (!T.NotShow)
-                    cbVyberTechnika.Items.Add(T.Surname + " " + T.Name + ", " + T.Licence);
+            foreach (TTechnik technik in XML.NactiXMLProfil().SeznamTechniku)
+                if (!technik.NotShow)
+                    cbVyberTechnika.Items.Add(technik.Surname + " " + technik.Name + ", " + technik.Licence);
             // A technician is chosen automatically only when exactly one is shown.
             if (cbVyberTechnika.Items.Count == 1)
                 cbVyberTechnika.SelectedIndex = 0;
@@ -442,17 +442,17 @@ namespace NortaTor
             if (cbVyberPristroje.Text == "QUAVOTIX 2051")
             {
                 // Formulaø, kde se hledá pøístroj dle komunikaèního èísla
-                using frmQUAVOTIX2051 F = new frmQUAVOTIX2051();
-                F.ShowDialog();
+                using frmQUAVOTIX2051 vyber = new frmQUAVOTIX2051();
+                vyber.ShowDialog();
 
                 // Oèištìní a zápis dat do vedlejšího okna
-                if (F.SelIndex != -1)
+                if (vyber.SelIndex != -1)
                 {
                     lbDevName.Text = Pristroj.DevName;
-                    lbDevSerialNumber.Text = XML.NactiXMLProfil().SeznamPristroju[F.SelIndex].SerialNumber;
-                    lbDevCalibration.Text = XML.NactiXMLProfil().SeznamPristroju[F.SelIndex].Calibration;
-                    lbDevValidity.Text = XML.NactiXMLProfil().SeznamPristroju[F.SelIndex].Validity;
-                    Pristroj.DevSerialNumber = XML.NactiXMLProfil().SeznamPristroju[F.SelIndex].SerialNumber;
+                    lbDevSerialNumber.Text = XML.NactiXMLProfil().SeznamPristroju[vyber.SelIndex].SerialNumber;
+                    lbDevCalibration.Text = XML.NactiXMLProfil().SeznamPristroju[vyber.SelIndex].Calibration;
+                    lbDevValidity.Text = XML.NactiXMLProfil().SeznamPristroju[vyber.SelIndex].Validity;
+                    Pristroj.DevSerialNumber = XML.NactiXMLProfil().SeznamPristroju[vyber.SelIndex].SerialNumber;
                 }
 
             }
@@ -521,20 +521,20 @@ namespace NortaTor
                     // download_2024-03-07_091502.log. Each packet becomes one line of two-digit
                     // hex bytes separated by spaces, e.g. "0A FF 03 ". A failure here is only
                     // logged and does not stop the download.
-                    StreamWriter SD = new StreamWriter(String.Format(ZakladniFce.GetLogsDirectory() + "download_{0:0000}-{1:00}-{2:00}_{3:00}{4:00}{5:00}.log",
+                    StreamWriter logPaketu = new StreamWriter(String.Format(ZakladniFce.GetLogsDirectory() + "download_{0:0000}-{1:00}-{2:00}_{3:00}{4:00}{5:00}.log",
                         DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second));
-                    SD.WriteLine(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString());
-                    SD.WriteLine(Pristroj.DevName + " " + Pristroj.DevVersion + " (S/N: " + Pristroj.DevSerialNumber + ")");
-                    SD.WriteLine();
+                    logPaketu.WriteLine(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString());
+                    logPaketu.WriteLine(Pristroj.DevName + " " + Pristroj.DevVersion + " (S/N: " + Pristroj.DevSerialNumber + ")");
+                    logPaketu.WriteLine();
                     StringBuilder s = new StringBuilder();
                     foreach (byte[] bajty in Pristroj.SeznamPaketu)
                     {
                         s.Clear();
                         foreach (byte b in bajty)
                             s.Append(b.ToString("X2")).Append(' ');
-                        SD.WriteLine(s);
+                        logPaketu.WriteLine(s);
                     }
-                    SD.Close();
+                    logPaketu.Close();
                 }
                 catch (Exception ex) { Logger.Inst().LogError(ex.Message); }
 
@@ -625,7 +625,7 @@ namespace NortaTor
             // The local list holds everything decoded. Without "download all", only records whose
             // total result is not 2 are copied to the field; with it, those records stay and show
             // an empty date.
-            List<ZaznamDownl> SeznamMereni = new List<ZaznamDownl>();   // Temp položky pro filtraci dat
+            List<ZaznamDownl> vsechnyZaznamy = new List<ZaznamDownl>();   // Temp položky pro filtraci dat
             lbPopis.Text = Texty.StrDekodujiData;
 
 
@@ -634,10 +634,10 @@ namespace NortaTor
                 this.SeznamMereni = Pristroj.DatabazeDekodovani();
             else
             {
-                SeznamMereni = Pristroj.DatabazeDekodovani();
+                vsechnyZaznamy = Pristroj.DatabazeDekodovani();
                 this.SeznamMereni = new List<ZaznamDownl>();
 
-                foreach (ZaznamDownl Z in SeznamMereni)
+                foreach (ZaznamDownl Z in vsechnyZaznamy)
                     if (Z.ResultTotal != 2)
                         this.SeznamMereni.Add(Z);
             }
@@ -812,7 +812,7 @@ namespace NortaTor
         /// 
         private void dgvSpotrebic_SelectionChanged(object sender, EventArgs e)
         {
-            ZaznamDownl CM = new ZaznamDownl();
+            ZaznamDownl zaznam = new ZaznamDownl();
 
             // Nastavení okna pøi episodickém oznaèení 2 a více spotøebièù
             if (dgvSpotrebic.SelectedRows.Count > 1)
@@ -827,92 +827,92 @@ namespace NortaTor
             // Zpracování v okamiku oznaèení 1 spotøebièe, výbìr dle daného DB
             try
             {
-                CM = SeznamMereni[int.Parse(dgvSpotrebic.CurrentRow.Cells["Index"].Value.ToString()) - 1];
+                zaznam = SeznamMereni[int.Parse(dgvSpotrebic.CurrentRow.Cells["Index"].Value.ToString()) - 1];
 
-                tbIdText.Text = CM.IdText;
-                tbNote.Text = CM.Note;
+                tbIdText.Text = zaznam.IdText;
+                tbNote.Text = zaznam.Note;
 
-                cbResultTotal.Text = ZakladniFce.VysledekZkouskyText(CM.ResultTotal);
-                cbResultFunct.Text = ZakladniFce.VysledekZkouskyText(CM.ResultFunct);
-                cbResultVisual.Text = ZakladniFce.VysledekZkouskyText(CM.ResultVisual);
-                cbResultMeas.Text = ZakladniFce.VysledekZkouskyText(CM.ResultMeas);
+                cbResultTotal.Text = ZakladniFce.VysledekZkouskyText(zaznam.ResultTotal);
+                cbResultFunct.Text = ZakladniFce.VysledekZkouskyText(zaznam.ResultFunct);
+                cbResultVisual.Text = ZakladniFce.VysledekZkouskyText(zaznam.ResultVisual);
+                cbResultMeas.Text = ZakladniFce.VysledekZkouskyText(zaznam.ResultMeas);
 
                 // Date je již pouze formátu Date
-                dtpDate.Value = CM.Date;
-                tbTime.Text = CM.Time;
+                dtpDate.Value = zaznam.Date;
+                tbTime.Text = zaznam.Time;
 
                 dgvMereni.Rows.Clear();
                 // Scroll bars are off while rows are added and turned back on afterwards.
                 dgvMereni.ScrollBars = ScrollBars.None;
                 // Only measurements with a value get a row, so a record shows just the tests it
                 // went through.
-                if (CM.Sequence != "") dgvMereni.Rows.Add(new string[] { "SEQ", CM.Sequence });
-                if (CM.Rpe != "") dgvMereni.Rows.Add(new string[] { "Rpe", CM.Rpe });
-                if (CM.Rpe10A != "") dgvMereni.Rows.Add(new string[] { "Rpe10A", CM.Rpe10A });
-                if (CM.U10A != "") dgvMereni.Rows.Add(new string[] { "U10A", CM.U10A });
-                if (CM.RisoM_PE != "") dgvMereni.Rows.Add(new string[] { "RisoM_PE", CM.RisoM_PE });
-                if (CM.RisoAP_PE != "") dgvMereni.Rows.Add(new string[] { "RisoAP_PE", CM.RisoAP_PE });
-                if (CM.RisoM_AP != "") dgvMereni.Rows.Add(new string[] { "RisoM_AP", CM.RisoM_AP });
-                if (CM.RisoM_PE250 != "") dgvMereni.Rows.Add(new string[] { "RisoM_PE250", CM.RisoM_PE250 });
-                if (CM.RisoAP_PE250 != "") dgvMereni.Rows.Add(new string[] { "RisoAP_PE250", CM.RisoAP_PE250 });
-                if (CM.RisoM_AP250 != "") dgvMereni.Rows.Add(new string[] { "RisoM_AP250", CM.RisoM_AP250 });
-                if (CM.RisoM_PE100 != "") dgvMereni.Rows.Add(new string[] { "RisoM_PE100", CM.RisoM_PE100 });
-                if (CM.RisoM_W != "") dgvMereni.Rows.Add(new string[] { "RisoM_W", CM.RisoM_W });
-                if (CM.RisoW_PE != "") dgvMereni.Rows.Add(new string[] { "RisoW_PE", CM.RisoW_PE });
-                if (CM.IaltEq != "") dgvMereni.Rows.Add(new string[] { "IaltEq", CM.IaltEq });
-                if (CM.IaltEqPE != "") dgvMereni.Rows.Add(new string[] { "IaltEqPE", CM.IaltEqPE });
-                if (CM.IaltPat != "") dgvMereni.Rows.Add(new string[] { "IaltPat", CM.IaltPat });
-                if (CM.IdirEq != "") dgvMereni.Rows.Add(new string[] { "IdirEq", CM.IdirEq });
-                if (CM.IdirEqR != "") dgvMereni.Rows.Add(new string[] { "IdirEqR", CM.IdirEqR });
-                if (CM.IdirEqPE != "") dgvMereni.Rows.Add(new string[] { "IdirEqPE", CM.IdirEqPE });
-                if (CM.IdirEqPER != "") dgvMereni.Rows.Add(new string[] { "IdirEqPER", CM.IdirEqPER });
-                if (CM.IdirExt != "") dgvMereni.Rows.Add(new string[] { "IdirExt", CM.IdirExt });
-                if (CM.IdirTouch != "") dgvMereni.Rows.Add(new string[] { "IdirTouch", CM.IdirTouch });
-                if (CM.IdirTouchR != "") dgvMereni.Rows.Add(new string[] { "IdirTouchR", CM.IdirTouchR });
-                if (CM.IdirPat != "") dgvMereni.Rows.Add(new string[] { "IdirPat", CM.IdirPat });
-                if (CM.IdirPatR != "") dgvMereni.Rows.Add(new string[] { "IdirPatR", CM.IdirPatR });
-                if (CM.IdirPatB != "") dgvMereni.Rows.Add(new string[] { "IdirPatB", CM.IdirPatB });
-                if (CM.IdirW != "") dgvMereni.Rows.Add(new string[] { "IdirW", CM.IdirW });
-                if (CM.IdirWR != "") dgvMereni.Rows.Add(new string[] { "IdirWR", CM.IdirWR });
-                if (CM.IdifEq != "") dgvMereni.Rows.Add(new string[] { "IdifEq", CM.IdifEq });
-                if (CM.IdifEqR != "") dgvMereni.Rows.Add(new string[] { "IdifEqR", CM.IdifEqR });
-                if (CM.IdifEqPE != "") dgvMereni.Rows.Add(new string[] { "IdifEqPE", CM.IdifEqPE });
-                if (CM.IdifEqPER != "") dgvMereni.Rows.Add(new string[] { "IdifEqPER", CM.IdifEqPER });
-                if (CM.IdifExt != "") dgvMereni.Rows.Add(new string[] { "IdifExt", CM.IdifExt });
-                if (CM.IdifTouch != "") dgvMereni.Rows.Add(new string[] { "IdifTouch", CM.IdifTouch });
-                if (CM.IdifTouchR != "") dgvMereni.Rows.Add(new string[] { "IdifTouchR", CM.IdifTouchR });
-                if (CM.IEq != "") dgvMereni.Rows.Add(new string[] { "IEq", CM.IEq });
-                if (CM.IEqExt != "") dgvMereni.Rows.Add(new string[] { "IEqExt", CM.IEqExt });
-                if (CM.Uline != "") dgvMereni.Rows.Add(new string[] { "Uline", CM.Uline });
-                if (CM.P != "") dgvMereni.Rows.Add(new string[] { "P", CM.P });
-                if (CM.PExt != "") dgvMereni.Rows.Add(new string[] { "PExt", CM.PExt });
-                if (CM.S != "") dgvMereni.Rows.Add(new string[] { "S", CM.S });
-                if (CM.SExt != "") dgvMereni.Rows.Add(new string[] { "SExt", CM.SExt });
-                if (CM.U != "") dgvMereni.Rows.Add(new string[] { "U", CM.U });
-                if (CM.Uo_Vrms != "") dgvMereni.Rows.Add(new string[] { "Uo_Vrms", CM.Uo_Vrms });
-                if (CM.Uo_Vpp != "") dgvMereni.Rows.Add(new string[] { "Uo_Vpp", CM.Uo_Vpp });
-                if (CM.I60601Earth != "") dgvMereni.Rows.Add(new string[] { "I60601Earth", CM.I60601Earth });
-                if (CM.I60601EarthR != "") dgvMereni.Rows.Add(new string[] { "I60601EarthR", CM.I60601EarthR });
-                if (CM.I60601EarthN != "") dgvMereni.Rows.Add(new string[] { "I60601EarthN", CM.I60601EarthN });
-                if (CM.I60601EarthNR != "") dgvMereni.Rows.Add(new string[] { "I60601EarthNR", CM.I60601EarthNR });
-                if (CM.I60601Touch != "") dgvMereni.Rows.Add(new string[] { "I60601Touch", CM.I60601Touch });
-                if (CM.I60601TouchR != "") dgvMereni.Rows.Add(new string[] { "I60601TouchR", CM.I60601TouchR });
-                if (CM.I60601TouchN != "") dgvMereni.Rows.Add(new string[] { "I60601TouchN", CM.I60601TouchN });
-                if (CM.I60601TouchNR != "") dgvMereni.Rows.Add(new string[] { "I60601TouchNR", CM.I60601TouchNR });
-                if (CM.I60601TouchPE != "") dgvMereni.Rows.Add(new string[] { "I60601TouchPE", CM.I60601TouchPE });
-                if (CM.I60601TouchPER != "") dgvMereni.Rows.Add(new string[] { "I60601TouchPER", CM.I60601TouchPER });
-                if (CM.I60601Pat != "") dgvMereni.Rows.Add(new string[] { "I60601Pat", CM.I60601Pat });
-                if (CM.I60601PatR != "") dgvMereni.Rows.Add(new string[] { "I60601PatR", CM.I60601PatR });
-                if (CM.I60601PatN != "") dgvMereni.Rows.Add(new string[] { "I60601PatN", CM.I60601PatN });
-                if (CM.I60601PatNR != "") dgvMereni.Rows.Add(new string[] { "I60601PatNR", CM.I60601PatNR });
-                if (CM.I60601PatPE != "") dgvMereni.Rows.Add(new string[] { "I60601PatPE", CM.I60601PatPE });
-                if (CM.I60601PatPER != "") dgvMereni.Rows.Add(new string[] { "I60601PatPER", CM.I60601PatPER });
-                if (CM.I60601MAP1 != "") dgvMereni.Rows.Add(new string[] { "I60601MAP1", CM.I60601MAP1 });
-                if (CM.I60601MAP1R != "") dgvMereni.Rows.Add(new string[] { "I60601MAP1R", CM.I60601MAP1R });
-                if (CM.I60601MAP2 != "") dgvMereni.Rows.Add(new string[] { "I60601MAP2", CM.I60601MAP2 });
-                if (CM.I60601MAP2R != "") dgvMereni.Rows.Add(new string[] { "I60601MAP2R", CM.I60601MAP2R });
-                if (CM.MeasValue1 != "") dgvMereni.Rows.Add(new string[] { CM.MeasName1 , CM.MeasValue1 });
-                if (CM.MeasValue2 != "") dgvMereni.Rows.Add(new string[] { CM.MeasName2, CM.MeasValue2 });
+                if (zaznam.Sequence != "") dgvMereni.Rows.Add(new string[] { "SEQ", zaznam.Sequence });
+                if (zaznam.Rpe != "") dgvMereni.Rows.Add(new string[] { "Rpe", zaznam.Rpe });
+                if (zaznam.Rpe10A != "") dgvMereni.Rows.Add(new string[] { "Rpe10A", zaznam.Rpe10A });
+                if (zaznam.U10A != "") dgvMereni.Rows.Add(new string[] { "U10A", zaznam.U10A });
+                if (zaznam.RisoM_PE != "") dgvMereni.Rows.Add(new string[] { "RisoM_PE", zaznam.RisoM_PE });
+                if (zaznam.RisoAP_PE != "") dgvMereni.Rows.Add(new string[] { "RisoAP_PE", zaznam.RisoAP_PE });
+                if (zaznam.RisoM_AP != "") dgvMereni.Rows.Add(new string[] { "RisoM_AP", zaznam.RisoM_AP });
+                if (zaznam.RisoM_PE250 != "") dgvMereni.Rows.Add(new string[] { "RisoM_PE250", zaznam.RisoM_PE250 });
+                if (zaznam.RisoAP_PE250 != "") dgvMereni.Rows.Add(new string[] { "RisoAP_PE250", zaznam.RisoAP_PE250 });
+                if (zaznam.RisoM_AP250 != "") dgvMereni.Rows.Add(new string[] { "RisoM_AP250", zaznam.RisoM_AP250 });
+                if (zaznam.RisoM_PE100 != "") dgvMereni.Rows.Add(new string[] { "RisoM_PE100", zaznam.RisoM_PE100 });
+                if (zaznam.RisoM_W != "") dgvMereni.Rows.Add(new string[] { "RisoM_W", zaznam.RisoM_W });
+                if (zaznam.RisoW_PE != "") dgvMereni.Rows.Add(new string[] { "RisoW_PE", zaznam.RisoW_PE });
+                if (zaznam.IaltEq != "") dgvMereni.Rows.Add(new string[] { "IaltEq", zaznam.IaltEq });
+                if (zaznam.IaltEqPE != "") dgvMereni.Rows.Add(new string[] { "IaltEqPE", zaznam.IaltEqPE });
+                if (zaznam.IaltPat != "") dgvMereni.Rows.Add(new string[] { "IaltPat", zaznam.IaltPat });
+                if (zaznam.IdirEq != "") dgvMereni.Rows.Add(new string[] { "IdirEq", zaznam.IdirEq });
+                if (zaznam.IdirEqR != "") dgvMereni.Rows.Add(new string[] { "IdirEqR", zaznam.IdirEqR });
+                if (zaznam.IdirEqPE != "") dgvMereni.Rows.Add(new string[] { "IdirEqPE", zaznam.IdirEqPE });
+                if (zaznam.IdirEqPER != "") dgvMereni.Rows.Add(new string[] { "IdirEqPER", zaznam.IdirEqPER });
+                if (zaznam.IdirExt != "") dgvMereni.Rows.Add(new string[] { "IdirExt", zaznam.IdirExt });
+                if (zaznam.IdirTouch != "") dgvMereni.Rows.Add(new string[] { "IdirTouch", zaznam.IdirTouch });
+                if (zaznam.IdirTouchR != "") dgvMereni.Rows.Add(new string[] { "IdirTouchR", zaznam.IdirTouchR });
+                if (zaznam.IdirPat != "") dgvMereni.Rows.Add(new string[] { "IdirPat", zaznam.IdirPat });
+                if (zaznam.IdirPatR != "") dgvMereni.Rows.Add(new string[] { "IdirPatR", zaznam.IdirPatR });
+                if (zaznam.IdirPatB != "") dgvMereni.Rows.Add(new string[] { "IdirPatB", zaznam.IdirPatB });
+                if (zaznam.IdirW != "") dgvMereni.Rows.Add(new string[] { "IdirW", zaznam.IdirW });
+                if (zaznam.IdirWR != "") dgvMereni.Rows.Add(new string[] { "IdirWR", zaznam.IdirWR });
+                if (zaznam.IdifEq != "") dgvMereni.Rows.Add(new string[] { "IdifEq", zaznam.IdifEq });
+                if (zaznam.IdifEqR != "") dgvMereni.Rows.Add(new string[] { "IdifEqR", zaznam.IdifEqR });
+                if (zaznam.IdifEqPE != "") dgvMereni.Rows.Add(new string[] { "IdifEqPE", zaznam.IdifEqPE });
+                if (zaznam.IdifEqPER != "") dgvMereni.Rows.Add(new string[] { "IdifEqPER", zaznam.IdifEqPER });
+                if (zaznam.IdifExt != "") dgvMereni.Rows.Add(new string[] { "IdifExt", zaznam.IdifExt });
+                if (zaznam.IdifTouch != "") dgvMereni.Rows.Add(new string[] { "IdifTouch", zaznam.IdifTouch });
+                if (zaznam.IdifTouchR != "") dgvMereni.Rows.Add(new string[] { "IdifTouchR", zaznam.IdifTouchR });
+                if (zaznam.IEq != "") dgvMereni.Rows.Add(new string[] { "IEq", zaznam.IEq });
+                if (zaznam.IEqExt != "") dgvMereni.Rows.Add(new string[] { "IEqExt", zaznam.IEqExt });
+                if (zaznam.Uline != "") dgvMereni.Rows.Add(new string[] { "Uline", zaznam.Uline });
+                if (zaznam.P != "") dgvMereni.Rows.Add(new string[] { "P", zaznam.P });
+                if (zaznam.PExt != "") dgvMereni.Rows.Add(new string[] { "PExt", zaznam.PExt });
+                if (zaznam.S != "") dgvMereni.Rows.Add(new string[] { "S", zaznam.S });
+                if (zaznam.SExt != "") dgvMereni.Rows.Add(new string[] { "SExt", zaznam.SExt });
+                if (zaznam.U != "") dgvMereni.Rows.Add(new string[] { "U", zaznam.U });
+                if (zaznam.Uo_Vrms != "") dgvMereni.Rows.Add(new string[] { "Uo_Vrms", zaznam.Uo_Vrms });
+                if (zaznam.Uo_Vpp != "") dgvMereni.Rows.Add(new string[] { "Uo_Vpp", zaznam.Uo_Vpp });
+                if (zaznam.I60601Earth != "") dgvMereni.Rows.Add(new string[] { "I60601Earth", zaznam.I60601Earth });
+                if (zaznam.I60601EarthR != "") dgvMereni.Rows.Add(new string[] { "I60601EarthR", zaznam.I60601EarthR });
+                if (zaznam.I60601EarthN != "") dgvMereni.Rows.Add(new string[] { "I60601EarthN", zaznam.I60601EarthN });
+                if (zaznam.I60601EarthNR != "") dgvMereni.Rows.Add(new string[] { "I60601EarthNR", zaznam.I60601EarthNR });
+                if (zaznam.I60601Touch != "") dgvMereni.Rows.Add(new string[] { "I60601Touch", zaznam.I60601Touch });
+                if (zaznam.I60601TouchR != "") dgvMereni.Rows.Add(new string[] { "I60601TouchR", zaznam.I60601TouchR });
+                if (zaznam.I60601TouchN != "") dgvMereni.Rows.Add(new string[] { "I60601TouchN", zaznam.I60601TouchN });
+                if (zaznam.I60601TouchNR != "") dgvMereni.Rows.Add(new string[] { "I60601TouchNR", zaznam.I60601TouchNR });
+                if (zaznam.I60601TouchPE != "") dgvMereni.Rows.Add(new string[] { "I60601TouchPE", zaznam.I60601TouchPE });
+                if (zaznam.I60601TouchPER != "") dgvMereni.Rows.Add(new string[] { "I60601TouchPER", zaznam.I60601TouchPER });
+                if (zaznam.I60601Pat != "") dgvMereni.Rows.Add(new string[] { "I60601Pat", zaznam.I60601Pat });
+                if (zaznam.I60601PatR != "") dgvMereni.Rows.Add(new string[] { "I60601PatR", zaznam.I60601PatR });
+                if (zaznam.I60601PatN != "") dgvMereni.Rows.Add(new string[] { "I60601PatN", zaznam.I60601PatN });
+                if (zaznam.I60601PatNR != "") dgvMereni.Rows.Add(new string[] { "I60601PatNR", zaznam.I60601PatNR });
+                if (zaznam.I60601PatPE != "") dgvMereni.Rows.Add(new string[] { "I60601PatPE", zaznam.I60601PatPE });
+                if (zaznam.I60601PatPER != "") dgvMereni.Rows.Add(new string[] { "I60601PatPER", zaznam.I60601PatPER });
+                if (zaznam.I60601MAP1 != "") dgvMereni.Rows.Add(new string[] { "I60601MAP1", zaznam.I60601MAP1 });
+                if (zaznam.I60601MAP1R != "") dgvMereni.Rows.Add(new string[] { "I60601MAP1R", zaznam.I60601MAP1R });
+                if (zaznam.I60601MAP2 != "") dgvMereni.Rows.Add(new string[] { "I60601MAP2", zaznam.I60601MAP2 });
+                if (zaznam.I60601MAP2R != "") dgvMereni.Rows.Add(new string[] { "I60601MAP2R", zaznam.I60601MAP2R });
+                if (zaznam.MeasValue1 != "") dgvMereni.Rows.Add(new string[] { zaznam.MeasName1 , zaznam.MeasValue1 });
+                if (zaznam.MeasValue2 != "") dgvMereni.Rows.Add(new string[] { zaznam.MeasName2, zaznam.MeasValue2 });
                 
                 dgvMereni.ScrollBars = ScrollBars.Vertical;
                 // Filling the text boxes and combo boxes above fires ItemsChange, which enables
@@ -935,7 +935,7 @@ namespace NortaTor
             tm = (ToolStripMenuItem)sender;
             String cesta;
             String TextPass, TextVis, TextFunc, TextMeas, TextDate;
-            List<TTechnik> T = new List<TTechnik>();
+            List<TTechnik> technici = new List<TTechnik>();
 
             TextPass = TextVis = TextFunc = TextMeas = TextDate = ""; // Reset hodnot
 
@@ -971,9 +971,9 @@ namespace NortaTor
 
 
             // Vytvoøení seznamu technikù
-            foreach (TTechnik P in XML.NactiXMLProfil().SeznamTechniku)
-                if (!P.NotShow)
-                    T.Add(P);
+            foreach (TTechnik technik in XML.NactiXMLProfil().SeznamTechniku)
+                if (!technik.NotShow)
+                    technici.Add(technik);
 
             try
             {
@@ -1125,16 +1125,16 @@ namespace NortaTor
                     S.Append("\"" + TextVis + "\";");
                     S.Append("\"" + TextFunc + "\";");
                     S.Append("\"" + TextMeas + "\";");
-                    // T is indexed by the combo box's SelectedIndex. This works only because both
-                    // lists skip technicians with NotShow and take them in the same profile order.
-                    // Filter one and not the other and the wrong technician is written.
-                    S.Append("\"" + T[cbVyberTechnika.SelectedIndex].Name.Replace(';', ' ').Replace('"', '\'') + "\";");
+                    // technici is indexed by the combo box's SelectedIndex. This works only because
+                    // both lists skip technicians with NotShow and take them in the same profile
+                    // order. Filter one and not the other and the wrong technician is written.
+                    S.Append("\"" + technici[cbVyberTechnika.SelectedIndex].Name.Replace(';', ' ').Replace('"', '\'') + "\";");
                     // Replacing ';' with a space and '"' with an apostrophe keeps a name from
                     // closing the quoted field or splitting the column.
-                    S.Append("\"" + T[cbVyberTechnika.SelectedIndex].Surname.Replace(';', ' ').Replace('"', '\'') + "\";");
-                    S.Append("\"" + T[cbVyberTechnika.SelectedIndex].Licence.Replace(';', ' ').Replace('"', '\'') + "\";");
-                    S.Append("\"" + T[cbVyberTechnika.SelectedIndex].Phone.Replace(';', ' ').Replace('"', '\'') + "\";");
-                    S.Append("\"" + T[cbVyberTechnika.SelectedIndex].Email.Replace(';', ' ').Replace('"', '\'') + "\";");
+                    S.Append("\"" + technici[cbVyberTechnika.SelectedIndex].Surname.Replace(';', ' ').Replace('"', '\'') + "\";");
+                    S.Append("\"" + technici[cbVyberTechnika.SelectedIndex].Licence.Replace(';', ' ').Replace('"', '\'') + "\";");
+                    S.Append("\"" + technici[cbVyberTechnika.SelectedIndex].Phone.Replace(';', ' ').Replace('"', '\'') + "\";");
+                    S.Append("\"" + technici[cbVyberTechnika.SelectedIndex].Email.Replace(';', ' ').Replace('"', '\'') + "\";");
                     // The device fields also turn CRLF into "#@#", so the multi-line tbDevNext
                     // text stays on one CSV line.
                     S.Append("\"" + lbDevName.Text.Replace(';', ' ').Replace('"', '\'').Replace("\r\n", "#@#") + "\";");
