@@ -83,7 +83,7 @@ namespace NortaTor
             this.rbAktualniSoubor.Name = "rbAktualniSoubor";
             this.rbAktualniSoubor.TabStop = true;
             this.rbAktualniSoubor.UseVisualStyleBackColor = true;
-            this.rbAktualniSoubor.CheckedChanged += new System.EventHandler(this.rbActualniSoubor_CheckedChanged);
+            this.rbAktualniSoubor.CheckedChanged += new System.EventHandler(this.rbAktualniSoubor_CheckedChanged);
             // 
             // lboxSeznamSouboru
             // 

@@ -31,7 +31,7 @@ namespace NortaTor
         /// </summary>
         public bool AutomatickyStart = false;
 
-        private bool make = false;
+        private bool hledaniBezi = false;
 
         /// <summary>
         /// konstruktor
@@ -143,7 +143,7 @@ namespace NortaTor
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             //pri davkovem zpracovani ignorujeme uživatelské akce
-            if (make)
+            if (hledaniBezi)
             {
                 // While a search runs, Escape goes to default handling instead of closing the
                 // form, because the DoEvents calls during the search still deliver key messages.
@@ -166,7 +166,7 @@ namespace NortaTor
             int cnt = 0;
             int radku = 0;
 
-            make = true;
+            hledaniBezi = true;
             dtpOdData.Enabled = false;
             btnVyhledatZkousky.Enabled = false;
             btnExportCSVRev.Enabled = false;
@@ -360,7 +360,7 @@ namespace NortaTor
             btnExportCSVRev.Enabled = true;
             btnZavrit.Enabled = true;
             gbVolbaSouboru.Enabled = true;
-            make = false;
+            hledaniBezi = false;
         }
 
         private void btnVybratSoubory_Click(object sender, EventArgs e)
@@ -368,9 +368,9 @@ namespace NortaTor
             if (dlgOtevrit.ShowDialog() == DialogResult.OK)
             {
                 lboxSeznamSouboru.Items.Clear();
-                foreach (String souborProVek in dlgOtevrit.FileNames)
+                foreach (String soubor in dlgOtevrit.FileNames)
                 {
-                    lboxSeznamSouboru.Items.Add(souborProVek);
+                    lboxSeznamSouboru.Items.Add(soubor);
                 }
             }
         }
@@ -401,7 +401,7 @@ namespace NortaTor
 
         }
 
-        private void rbActualniSoubor_CheckedChanged(object sender, EventArgs e)
+        private void rbAktualniSoubor_CheckedChanged(object sender, EventArgs e)
         {
             btnVybratSoubory.Enabled = false;
             btnVybratSlozku.Enabled = false;
