@@ -64,8 +64,8 @@ namespace NortaTor
             /* Automaticky øeší obrázky komponent na formu adekvátnì DPI.
              * Jestliže form obsahuje MenuStrip, obrázky v nìm se nemìní (nejsou v obecném seznamu formu). Tak je nutno pøidat odkaz na MenuStrip
              */
-            HighDpiHelper.AdjustControlImagesDpiScale((Control)this);
-            HighDpiHelper.AdjustControlImagesDpiScale((Control)this, menuStrip1);
+            HighDpiHelper.AdjustControlImagesDpiScale(this);
+            HighDpiHelper.AdjustControlImagesDpiScale(this, menuStrip1);
 
             // Aktivace DoubleBuffered pro datagridview - menší blikání pøi ovládání
             dgvSpotrebic.DoubleBuffered(true);
@@ -203,7 +203,6 @@ namespace NortaTor
 
             // eg: 150
             var tmpWidth = 0;
-            var tmpItem = "";
             var gfx = cb.CreateGraphics();
             var fnt = cb.Font;
 
@@ -213,11 +212,10 @@ namespace NortaTor
                 ? SystemInformation.VerticalScrollBarWidth : 0;
 
             // Select the text with horizontal scroll
-            foreach (string s in ((ComboBox)sender).Items)
+            foreach (string s in cb.Items)
             {
-                tmpItem = s;
                 // eg: 430 + 16
-                tmpWidth = ((int)gfx.MeasureString(tmpItem, fnt).Width) + vertScrBarWidth;
+                tmpWidth = ((int)gfx.MeasureString(s, fnt).Width) + vertScrBarWidth;
                 if (maxWidth < tmpWidth)
                     maxWidth = tmpWidth;
             }
@@ -691,7 +689,7 @@ namespace NortaTor
 
             // Result icons are built for the form's current DPI scale and looked up by result
             // value.
-            List<Byte[]> obrazek = new List<byte[]>(ZakladniFce.VysledekZkouskyByteNepruhledny(HighDpiHelper.AdjustControlGetDpiScale((Control)this))); // Pøedáno detail dpi    
+            List<Byte[]> obrazek = new List<byte[]>(ZakladniFce.VysledekZkouskyByteNepruhledny(HighDpiHelper.AdjustControlGetDpiScale(this))); // Pøedáno detail dpi    
 
 
 
@@ -931,8 +929,7 @@ namespace NortaTor
 
         private void MenuExportCSV_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem tm = new ToolStripMenuItem();
-            tm = (ToolStripMenuItem)sender;
+            ToolStripMenuItem tm = (ToolStripMenuItem)sender;
             String cesta;
             String TextPass, TextVis, TextFunc, TextMeas, TextDate;
             List<TTechnik> technici = new List<TTechnik>();
@@ -1307,7 +1304,7 @@ namespace NortaTor
             // The table row at the same position as the list entry is updated in place. This holds
             // only because the table is always filled in list order. The image list is indexed
             // directly by the result value, so each result must be a valid position in it.
-            var obrazek = new List<Byte[]>(ZakladniFce.VysledekZkouskyByteNepruhledny(HighDpiHelper.AdjustControlGetDpiScale((Control)this)));
+            var obrazek = new List<Byte[]>(ZakladniFce.VysledekZkouskyByteNepruhledny(HighDpiHelper.AdjustControlGetDpiScale(this)));
 
             // Data do dataSetu
             dsDownload.DOWNLOAD.Rows[index]["IdText"] = Zaznam.IdText;

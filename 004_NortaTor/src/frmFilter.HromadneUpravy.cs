@@ -34,10 +34,9 @@ namespace NortaTor
             int count = 0;
             // ToList takes the full result before any update is issued, so the updates run against
             // a finished list and not an open read.
-            foreach (Mereni tempMer in Sql.SelectMereniId(tempIds).ToList())
+            foreach (Mereni mereni in Sql.SelectMereniId(tempIds).ToList())
             {
                 count++;
-                Mereni mereni = tempMer;
 
                 if (chbMerDate.Checked) { mereni.Date = dtpParMerDate.Value; } // Date
                 if (chbMerTime.Checked) { mereni.Time = tbParMerTime.Text; } // Time

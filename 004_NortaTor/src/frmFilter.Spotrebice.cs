@@ -436,11 +436,10 @@ namespace NortaTor
 
             // Appliances are loaded fresh from the database by id, so fields whose apply box is
             // not ticked keep their stored values and are not taken from the grid.
-            foreach (Spotrebic spotrebic in Sql.SelectSpotrebicId(seznamIdSpotrebice))
+            foreach (Spotrebic dataSpotrebic in Sql.SelectSpotrebicId(seznamIdSpotrebice))
             {
 
                 i++;
-                Spotrebic dataSpotrebic = spotrebic;
                 if (chbSpotrName.Checked)
                 {
                     dataSpotrebic.Name = tbParSpotrName.Text;

@@ -109,7 +109,7 @@ namespace NortaTor
             SettingsLoad();
 
             // The default limit date is today plus the profile's AutomaticExpRevDays.
-            dtpOdData.Value = DateTime.Now.AddDays((Double) XML.NactiXMLProfil().AutomaticExpRevDays);
+            dtpOdData.Value = DateTime.Now.AddDays(XML.NactiXMLProfil().AutomaticExpRevDays);
 
             lboxSeznamSouboru.Items.Clear();
             lbPracujiPopis.Text = "";
@@ -383,7 +383,7 @@ namespace NortaTor
             }
             if (dlgOtevritSlozku.ShowDialog() == DialogResult.OK)
             {
-                Nastaveni.SetLastPathProsleRev(dlgOtevritSlozku.SelectedPath.ToString());
+                Nastaveni.SetLastPathProsleRev(dlgOtevritSlozku.SelectedPath);
 
                 lboxSeznamSouboru.Items.Clear();
                 // Only .isd files directly in the chosen folder are taken, and subfolders are
