@@ -251,9 +251,9 @@ namespace NortaTor
                         dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultText"] = ZakladniFce.VysledekZkouskyText(sp.Result);
                         // Result 1 takes the image at index 6. Every other result is used directly as
                         // the index, so imgList needs an entry for each result value.
-                        if (sp.Result == 1)
+                        if (sp.Result == (int)ZakladniFce.TResult.OK)
                         {
-                            dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultImg"] = imgList[6];
+                            dsProsleZkousky.EQUIPMENT.Rows[radku]["ResultImg"] = imgList[(int)ZakladniFce.TResult.TimeOut];
                         }
                         else
                         {
