@@ -7,8 +7,6 @@ namespace NortaTor;
 
 public class KontrolaAktualizace
 {
-    public delegate void NewVersionDelegate(Version verzeWWW);
-
     public List<string> VlastnikProgramu = new();
 
     public string VerzeTxt = "";
