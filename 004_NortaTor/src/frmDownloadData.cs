@@ -16,9 +16,9 @@ namespace NortaTor
     public partial class frmDownloadData : Form
     {
         IKomunikace Pristroj;
-        Boolean UkoncitDotaz = false;       // promìnná pro uživatelský dotaz pøi uzavøení okna
+        Boolean UkoncitDotaz = false;       // proměnná pro uživatelský dotaz při uzavření okna
 
-        Thread T;                           // Vlákno pro stahování dat z pøístroje
+        Thread T;                           // Vlákno pro stahování dat z přístroje
 
         public String TempCSV = "";         // Cesta k docasnemu CSV souboru pri volbe slouceni dat (MenuSloucitData)
 
@@ -61,13 +61,13 @@ namespace NortaTor
             Microsoft.Win32.SystemEvents.UserPreferenceChanged += new Microsoft.Win32.UserPreferenceChangedEventHandler(SystemEvents_UserPreferenceChanged);
             FormClosing += OdpojitSystemEvents_FormClosing;
 
-            /* Automaticky øeší obrázky komponent na formu adekvátnì DPI.
-             * Jestliže form obsahuje MenuStrip, obrázky v nìm se nemìní (nejsou v obecném seznamu formu). Tak je nutno pøidat odkaz na MenuStrip
+            /* Automaticky řeší obrázky komponent na formu adekvátně DPI.
+             * Jestliže form obsahuje MenuStrip, obrázky v něm se nemění (nejsou v obecném seznamu formu). Tak je nutno přidat odkaz na MenuStrip
              */
             HighDpiHelper.AdjustControlImagesDpiScale(this);
             HighDpiHelper.AdjustControlImagesDpiScale(this, menuStrip1);
 
-            // Aktivace DoubleBuffered pro datagridview - menší blikání pøi ovládání
+            // Aktivace DoubleBuffered pro datagridview - menší blikání při ovládání
             dgvSpotrebic.DoubleBuffered(true);
             dgvMereni.DoubleBuffered(true);
 
@@ -123,26 +123,26 @@ namespace NortaTor
 
 
 
-            // Zpracování jména pøístroje
+            // Zpracování jména přístroje
             foreach (TPristroj P in XML.NactiXMLProfil().SeznamPristroju)
                 cbDevNextVyber.Items.Add(P.Name + " " + P.SerialNumber);
 
 
-            // Zmìna š¯ky boxù s technikem a pøístrojem pro ovládání celého textu formou stringu
+            // Změna šířky boxů s technikem a přístrojem pro ovládání celého textu formou stringu
             ZmenitVelikostComboBox(cbVyberTechnika);
             ZmenitVelikostComboBox(cbDevNextVyber);
 
-            // Doplòuje tabulku s výsledky zkoušek
+            // Doplňuje tabulku s výsledky zkoušek
             cbResultTotal.Items.AddRange(ZakladniFce.PolozkyResultOther());
             cbResultVisual.Items.AddRange(ZakladniFce.PolozkyResultOther());
             cbResultFunct.Items.AddRange(ZakladniFce.PolozkyResultOther());
             cbResultMeas.Items.AddRange(ZakladniFce.PolozkyResultOther());
-            // Doplòuje tabulku pro hromadnou zmìnu 
+            // Doplňuje tabulku pro hromadnou změnu 
             cbResultMulti.Items.AddRange(ZakladniFce.PolozkyResultOther());
             cbResultMulti.SelectedIndex = 0;
         }
 
-        /// <summary>Ukonèní procedury - uchování okna</summary>
+        /// <summary>Ukonční procedury - uchování okna</summary>
         private void frmDownloadData_FormClosing(object sender, FormClosingEventArgs e)
         {
             SettingsSave();
@@ -165,7 +165,7 @@ namespace NortaTor
                 }
 
 
-                // === Uvolòování paamìti pomocí DataSet ===
+                // === Uvolňování paaměti pomocí DataSet ===
                 dgvSpotrebic.DataSource = null;
                 // The grid is unbound first so it no longer refers to the table being cleared and
                 // disposed.
@@ -175,13 +175,13 @@ namespace NortaTor
                 Application.DoEvents();
                 dsDownload = new DataSetDownload();
                 Application.DoEvents();
-                // === Konec uvolòování pameti ===
+                // === Konec uvolňování pameti ===
             }
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Uzavøení této obrazovky klávesou ESC
+            // Uzavření této obrazovky klávesou ESC
             if (keyData == Keys.Escape)
             {
                 Close();
@@ -191,7 +191,7 @@ namespace NortaTor
         }
 
         /// <summary>
-        /// Zmìna velikosti šíøky comboboxu s texty u výbìru spotøebièe
+        /// Změna velikosti šířky comboboxu s texty u výběru spotřebiče
         /// </summary>
         /// <param name="sender"></param>
         private void ZmenitVelikostComboBox(Object sender)
@@ -224,10 +224,10 @@ namespace NortaTor
         }
 
 
-        /// <summary>Výbìr pøístroje - nastavení komunikaèního rozhraní</summary>
+        /// <summary>Výběr přístroje - nastavení komunikačního rozhraní</summary>
         private void cbVyberPristroje_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Zaktualizování portu, který je pøiøazen k pøístroji
+            // Zaktualizování portu, který je přiřazen k přístroji
             btnAktualizovatCOM_Click(null, null);
             gbVyberPortu.Visible = true;
 
@@ -280,7 +280,7 @@ namespace NortaTor
         }
 
 
-        /// <summary>Akce po zmáèknutí stahování dat</summary>
+        /// <summary>Akce po zmáčknutí stahování dat</summary>
         private void MenuDownload_Click(object sender, EventArgs e)
         {
             String PrijatyPort = "";
@@ -288,15 +288,15 @@ namespace NortaTor
             // UkoncitDotaz is false until decoding finishes and true once records are shown. It is
             // cleared again after an export and decides whether closing asks before discarding the
             // data.
-            UkoncitDotaz = false;                  // Pokud zaène stahování dat, nevyptávat se pøi ukoncování
+            UkoncitDotaz = false;                  // Pokud začne stahování dat, nevyptávat se při ukoncování
 
-            // Vyèištìní polí o pøipojeném pøístroj
+            // Vyčištění polí o připojeném přístroj
             lbDevName.Text = "- - - - -";
             lbDevSerialNumber.Text = "- - - - -";
             lbDevCalibration.Text = "- - - - -";
             lbDevValidity.Text = "- - - - -";
 
-            // Výbìr pøes tøídu dle pøístroje
+            // Výběr přes třídu dle přístroje
             switch (cbVyberPristroje.Text)
             {
                 case "REVEXmax":
@@ -307,7 +307,7 @@ namespace NortaTor
                         ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoZadatCOM);
                         return;
                     }
-                    Pristroj = new REVEXmax();               // Komunikaèní tøída vytvoøena
+                    Pristroj = new REVEXmax();               // Komunikační třída vytvořena
 
                     if (cbVyberCOM.Text != "")
                         NastaveniComm.SetREVEXmax_COM(cbVyberCOM.Text);
@@ -329,7 +329,7 @@ namespace NortaTor
                         ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoZadatCOM);
                         return;
                     }
-                    Pristroj = new REVEXprofi();             // Komunikaèní tøída vytvoøena
+                    Pristroj = new REVEXprofi();             // Komunikační třída vytvořena
 
                     if (cbVyberCOM.Text != "")
                         NastaveniComm.SetREVEXprofi_COM(cbVyberCOM.Text);
@@ -353,7 +353,7 @@ namespace NortaTor
                         ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoZadatCOM);
                         return;
                     }
-                    Pristroj = new QUAVOTIX2051();              // Komunikaèní tøída vytvoøena
+                    Pristroj = new QUAVOTIX2051();              // Komunikační třída vytvořena
                     if (cbVyberCOM.Text != "")
                         NastaveniComm.SetQUAVOTIX2051_COM(cbVyberCOM.Text);
                     break;
@@ -364,7 +364,7 @@ namespace NortaTor
                         ZakladniFce.HlaseniMBoxInfo(Texty.MsgInfoZadatCOM);
                         return;
                     }
-                    Pristroj = new MDtest();               // Komunikaèní tøída vytvoøena
+                    Pristroj = new MDtest();               // Komunikační třída vytvořena
 
                     if (cbVyberCOM.Text != "")
                         NastaveniComm.SetMDtest_COM(cbVyberCOM.Text);
@@ -389,12 +389,12 @@ namespace NortaTor
                     return;
             }
 
-            // Uloží poslední výbìr zaøízení + Dowload All
+            // Uloží poslední výběr zařízení + Dowload All
             NastaveniComm.SetLastDevice(cbVyberPristroje.Text);
             NastaveniComm.SetDownloadAll(chbDownloadAll.Checked);
             NastaveniComm.Save();
 
-            // Zobrazová informaèní ukazatele a pøipojuje se k portu COM, kde se nachází pøístroj
+            // Zobrazová informační ukazatele a připojuje se k portu COM, kde se nachází přístroj
 
 
             lbPopis.Text = Texty.StrKomPripojeniPristroje;
@@ -411,7 +411,7 @@ namespace NortaTor
             try
             {
                 // An empty port means USB; only COM mode passes a port name.
-                if (!Pristroj.Pripojit(PrijatyPort))       // Zaène komunikaci s pøístrojem
+                if (!Pristroj.Pripojit(PrijatyPort))       // Začne komunikaci s přístrojem
                 {
                     Pristroj.Odpojit();
                     ZakladniFce.HlaseniMBoxError(Texty.MsgErrDeviceConnect, cbVyberPristroje.Text);
@@ -428,7 +428,7 @@ namespace NortaTor
                 return;
             }
 
-            if (!Pristroj.Link())                           // Pokusí se o link pøes tøídu rodièe
+            if (!Pristroj.Link())                           // Pokusí se o link přes třídu rodiče
             {
                 Pristroj.Odpojit();
                 ZakladniFce.HlaseniMBoxError(Texty.MsgErrDeviceTimeout, cbVyberPristroje.Text);
@@ -436,14 +436,14 @@ namespace NortaTor
                 return;
             }
 
-            // QUAVOTIX 2051 - ruèní výbìr pøístroje ze seznamu
+            // QUAVOTIX 2051 - ruční výběr přístroje ze seznamu
             if (cbVyberPristroje.Text == "QUAVOTIX 2051")
             {
-                // Formulaø, kde se hledá pøístroj dle komunikaèního èísla
+                // Formulař, kde se hledá přístroj dle komunikačního čísla
                 using frmQUAVOTIX2051 vyber = new frmQUAVOTIX2051();
                 vyber.ShowDialog();
 
-                // Oèištìní a zápis dat do vedlejšího okna
+                // Očištění a zápis dat do vedlejšího okna
                 if (vyber.SelIndex != -1)
                 {
                     lbDevName.Text = Pristroj.DevName;
@@ -476,7 +476,7 @@ namespace NortaTor
             lbPristroj.Text = Pristroj.DevName + " " + Pristroj.DevVersion + " (S/N: " + Pristroj.DevSerialNumber + ")";
             lbPopis.Text = string.Format(Texty.StrStahujiData, Pristroj.DevName); 
 
-            // Spuštìní vlákna s pøedáním kultury
+            // Spuštění vlákna s předáním kultury
             T = new Thread(new ThreadStart(DownloadDataVlakno));
             // The worker gets the UI culture of the form's thread, so texts it takes from Texty
             // come out in the same language.
@@ -486,16 +486,16 @@ namespace NortaTor
         }
 
 
-        #region Vlákno pro stahování dat z pøístroje
+        #region Vlákno pro stahování dat z přístroje
         /// <summary>
-        /// Vykonává vlastní proces stahování dat z pøístroje 
-        /// a následné dopracování informací o pøístroji
+        /// Vykonává vlastní proces stahování dat z přístroje 
+        /// a následné dopracování informací o přístroji
         /// </summary>
         private void DownloadDataVlakno()
         {
             try
             {
-                // Stažení dat z pøístroje
+                // Stažení dat z přístroje
                 if (!Pristroj.ReadDB())
                 {
                     Pristroj.Odpojit();
@@ -561,7 +561,7 @@ namespace NortaTor
 
 
         /// <summary>
-        /// Nastavuje viditelnost objektù ve formu
+        /// Nastavuje viditelnost objektů ve formu
         /// </summary>
         /// <param name="stav"></param>
         private void NastavViditelnostObjektu(Boolean stav)
@@ -585,7 +585,7 @@ namespace NortaTor
         }
 
         /// <summary>
-        /// Nastavuje povolení ostatních objektù ve formu
+        /// Nastavuje povolení ostatních objektů ve formu
         /// </summary>
         /// <param name="stav"></param>
         private void NastavEnableObjektu(Boolean stav)
@@ -603,7 +603,7 @@ namespace NortaTor
         }
 
         /// <summary>
-        /// Pokud nastane chyba pøi komunikaci s pøístrojem, upraví okno do výchozího stavu
+        /// Pokud nastane chyba při komunikaci s přístrojem, upraví okno do výchozího stavu
         /// </summary>
         private void UkonceniError()
         {
@@ -627,7 +627,7 @@ namespace NortaTor
             lbPopis.Text = Texty.StrDekodujiData;
 
 
-            // Stažení všech dat NEBO stažení jen kompletních záznamù
+            // Stažení všech dat NEBO stažení jen kompletních záznamů
             if (chbDownloadAll.Checked)
                 this.SeznamMereni = Pristroj.DatabazeDekodovani();
             else
@@ -640,7 +640,7 @@ namespace NortaTor
                         this.SeznamMereni.Add(Z);
             }
 
-            // Setøídìní seznamu podle èasu
+            // Setřídění seznamu podle času
             this.SeznamMereni.Sort(new ZaznamDownl.TrideniDownload());
 
             Application.DoEvents();
@@ -657,10 +657,10 @@ namespace NortaTor
             UkoncitDotaz = true;
             NastavViditelnostObjektu(true);
 
-            dgvMereni.PerformLayout();              // Pøekreslení objektù --> jinak na nìkterých systémech jsou zobrazeny tèké ramenou
+            dgvMereni.PerformLayout();              // Překreslení objektů --> jinak na některých systémech jsou zobrazeny tčké ramenou
 
             dgvSpotrebic.Focus();
-            dgvSpotrebic.PerformLayout();           // Pøekreslení objektù --> jinak na nìkterých systémech jsou zobrazeny tèké ramenou
+            dgvSpotrebic.PerformLayout();           // Překreslení objektů --> jinak na některých systémech jsou zobrazeny tčké ramenou
         }
 
 
@@ -674,12 +674,12 @@ namespace NortaTor
             Int32 index = 0;
 
 
-            /* Tohle musím udìlat pouze proto, že jsou zde natahovány obrázky 
-             * z resource bez pøedání oznaèení (že se nechci dívat po verzi 125%, ale že je to ze standartních obrázkù 100%
-             * S obrázky je to tedy pouze zatíženíštìstí. Je to pouze kvùli kontrole DPI, ale i kdy to má tuhle daò*/
+            /* Tohle musím udělat pouze proto, že jsou zde natahovány obrázky 
+             * z resource bez předání označení (že se nechci dívat po verzi 125%, ale že je to ze standartních obrázků 100%
+             * S obrázky je to tedy pouze zatíženíštěstí. Je to pouze kvůli kontrole DPI, ale i kdy to má tuhle daň*/
             dgvSpotrebic.DataSource = null;
 
-            // Uvolnìní pameti pro DataSet
+            // Uvolnění pameti pro DataSet
             dsDownload.Clear();
             Application.DoEvents();
             dsDownload.Dispose();
@@ -689,7 +689,7 @@ namespace NortaTor
 
             // Result icons are built for the form's current DPI scale and looked up by result
             // value.
-            List<Byte[]> obrazek = new List<byte[]>(ZakladniFce.VysledekZkouskyByteNepruhledny(HighDpiHelper.AdjustControlGetDpiScale(this))); // Pøedáno detail dpi    
+            List<Byte[]> obrazek = new List<byte[]>(ZakladniFce.VysledekZkouskyByteNepruhledny(HighDpiHelper.AdjustControlGetDpiScale(this))); // Předáno detail dpi    
 
 
 
@@ -729,7 +729,7 @@ namespace NortaTor
                 dsDownload.DOWNLOAD.AddDOWNLOADRow(R);
             }
 
-            // Setøídìní tabulky wjak to má bejt ve form
+            // Setřídění tabulky wjak to má bejt ve form
             index = 0;
             // The order set here becomes the grid column order, because the grid builds its
             // columns from the bound table.
@@ -748,7 +748,7 @@ namespace NortaTor
 
 
 
-            // Nastavení políèek : šíøky čis hodnoty (0,4 = 40%), titulì v tabulce
+            // Nastavení políček : šířky čis hodnoty (0,4 = 40%), titulě v tabulce
             dgvSpotrebic.DataSource = dsDownload.DOWNLOAD;
             dgvSpotrebic.Columns["Index"].HeaderText = "Index";
             dgvSpotrebic.Columns["IdText"].HeaderText = Texty.StrIdText;
@@ -763,7 +763,7 @@ namespace NortaTor
             dgvSpotrebic.Columns["ResultMeasImg"].HeaderText = "-";
             dgvSpotrebic.Columns["ResultMeasText"].HeaderText = Texty.StrResultMeas;
 
-            // VELIKOSTI SLOUPCÙ V % - Velikost dat v % (navaïuje ještì šíøka samotná, staèí na max. stanovit)
+            // VELIKOSTI SLOUPCŮ V % - Velikost dat v % (navaďuje ještě šířka samotná, stačí na max. stanovit)
             dgvSpotrebic.Columns["Index"].FillWeight = 40;
             dgvSpotrebic.Columns["Date"].FillWeight = 70;
             dgvSpotrebic.Columns["Time"].FillWeight = 50;
@@ -803,16 +803,16 @@ namespace NortaTor
         #endregion
 
 
-        #region Výbìr nového spotøebièe
+        #region Výběr nového spotřebiče
         /// <summary>
-        /// Zobrazení podrobných informací o mìøení vybraného spotøebièe
+        /// Zobrazení podrobných informací o měření vybraného spotřebiče
         /// </summary>
         /// 
         private void dgvSpotrebic_SelectionChanged(object sender, EventArgs e)
         {
             ZaznamDownl zaznam = new ZaznamDownl();
 
-            // Nastavení okna pøi episodickém oznaèení 2 a více spotøebièù
+            // Nastavení okna při episodickém označení 2 a více spotřebičů
             if (dgvSpotrebic.SelectedRows.Count > 1)
             {
                 panelEdit.Enabled = false;
@@ -822,7 +822,7 @@ namespace NortaTor
 
             panelEdit.Enabled = true;
 
-            // Zpracování v okamiku oznaèení 1 spotøebièe, výbìr dle daného DB
+            // Zpracování v okamiku označení 1 spotřebiče, výběr dle daného DB
             try
             {
                 zaznam = SeznamMereni[int.Parse(dgvSpotrebic.CurrentRow.Cells["Index"].Value.ToString()) - 1];
@@ -943,7 +943,7 @@ namespace NortaTor
                 return;
             }
 
-            // Zjištìní zda se jedná o uložení ulož a nebo o slouèení manuálního PRG se SL programem
+            // Zjištění zda se jedná o uložení ulož a nebo o sloučení manuálního PRG se SL programem
             if (tm.Tag.ToString() == "ulozit")
             {
                 // Only files ending in .csv, in any case, are accepted.
@@ -967,7 +967,7 @@ namespace NortaTor
             else return;
 
 
-            // Vytvoøení seznamu technikù
+            // Vytvoření seznamu techniků
             foreach (TTechnik technik in XML.NactiXMLProfil().SeznamTechniku)
                 if (!technik.NotShow)
                     technici.Add(technik);
@@ -980,7 +980,7 @@ namespace NortaTor
                 // of a data file; a CRLF becomes "#@#", which the merge turns back.
                 string Pole(string text) => text.Replace(';', ' ').Replace('"', '\'').Replace(Environment.NewLine, "#@#").Replace('\n', ' ').Replace('\r', ' ');
 
-                // Zápis oddìlovaèù
+                // Zápis oddělovačů
                 S.Append("\"IdText\";"); // 1
                 S.Append("\"Tree1\";"); // 2
                 S.Append("\"Tree2\";"); // 3
@@ -1076,7 +1076,7 @@ namespace NortaTor
 
 
 
-                // Zapsání všech mìøených dat
+                // Zapsání všech měřených dat
                 foreach (ZaznamDownl Z in SeznamMereni)
                 {
                     switch (Z.ResultTotal)
@@ -1261,7 +1261,7 @@ namespace NortaTor
                                     XML.NactiXMLProfil().SeznamPristroju[cbDevNextVyber.SelectedIndex].Calibration + ", " +
                                     XML.NactiXMLProfil().SeznamPristroju[cbDevNextVyber.SelectedIndex].Validity;
 
-                // Výstražný text, že se pøekroèil povolená délka textu
+                // Výstražný text, že se překročil povolená délka textu
                 if (tbDevNext.TextLength > tbDevNext.MaxLength)
                 {
                     tbDevNext.Text = tbDevNext.Text.Remove(tbDevNext.MaxLength);
@@ -1282,7 +1282,7 @@ namespace NortaTor
             index = int.Parse(dgvSpotrebic.CurrentRow.Cells["Index"].Value.ToString()) - 1;     // Pole pro objekt ve vektoru LIST je od pozice 0
             row = dgvSpotrebic.CurrentCell.RowIndex;
             column = dgvSpotrebic.CurrentCell.ColumnIndex;
-            Zaznam = SeznamMereni[index];           // Pøevzetí dat z listu
+            Zaznam = SeznamMereni[index];           // Převzetí dat z listu
 
             Zaznam.IdText = tbIdText.Text;
             Zaznam.Note = tbNote.Text;
@@ -1327,17 +1327,17 @@ namespace NortaTor
             dgvSpotrebic[column, row].Selected = true;
             // Calling the handler directly refills the measurement list and the edit fields from
             // the saved record.
-            dgvSpotrebic_SelectionChanged(null, null);      // Vyvolání eventu, aby se pøekrslila tabulka s hodnotami
+            dgvSpotrebic_SelectionChanged(null, null);      // Vyvolání eventu, aby se překrslila tabulka s hodnotami
             btnUlozit.Enabled = false;
             dgvSpotrebic.Focus();
         }
 
         /// <summary>
-        /// Hromadná zmìna výsledku u oznaèených spotøebièù
+        /// Hromadná změna výsledku u označených spotřebičů
         /// </summary>
         private void btnZmenaMulti_Click(object sender, EventArgs e)
         {
-            ZaznamDownl Zaznam = new ZaznamDownl();     // Vytvoøen dat.class pro znovuuložení položky do DataSetu
+            ZaznamDownl Zaznam = new ZaznamDownl();     // Vytvořen dat.class pro znovuuložení položky do DataSetu
             int index;
 
             for(int i = 0; i < dgvSpotrebic.SelectedRows.Count; i++)
@@ -1346,7 +1346,7 @@ namespace NortaTor
                 index = (int)dgvSpotrebic.SelectedRows[i].Cells["Index"].Value - 1;
                 Zaznam = SeznamMereni[index];
 
-                // pameti rezervované pro hodnotu, které se mìní
+                // pameti rezervované pro hodnotu, které se mění
                 if (rbResultTotalMulti.Checked)
                     Zaznam.ResultTotal = ZakladniFce.VysledekZkouskyInt(cbResultMulti.Text);
                 else if (rbResultVisualMulti.Checked)
@@ -1369,7 +1369,7 @@ namespace NortaTor
 
 
         /// <summary>
-        /// Aktualizace seznamu COM portù a nastavení portu pro vybraný pøístroj
+        /// Aktualizace seznamu COM portů a nastavení portu pro vybraný přístroj
         /// </summary>
         private void btnAktualizovatCOM_Click(object sender, EventArgs e)
         {
@@ -1378,11 +1378,11 @@ namespace NortaTor
             // longer listed cannot be selected.
             cbVyberCOM.Items.Clear();
 
-            // Vyhledání dostupných COM portù
+            // Vyhledání dostupných COM portů
             foreach (String S in Prenos.NajdiCOMporty())
                 cbVyberCOM.Items.Add(S);
 
-            // Vyhledání portu pro pøístroj
+            // Vyhledání portu pro přístroj
             try
             {
                 switch (cbVyberPristroje.Text)
@@ -1417,7 +1417,7 @@ namespace NortaTor
         }
 
         /// <summary>
-        /// Zmìna nìkterého z textù v panelu - povolení uložení
+        /// Změna některého z textů v panelu - povolení uložení
         /// </summary>
         private void ItemsChange(object sender, EventArgs e)
         {
@@ -1456,7 +1456,7 @@ namespace NortaTor
                 pozice.Add((int)dgvSpotrebic.SelectedRows[i].Cells["Index"].Value - 1);
             }
 
-            // Mazání od nejvyšší pozice, aby se neposunuly indexy ostatních záznamù
+            // Mazání od nejvyšší pozice, aby se neposunuly indexy ostatních záznamů
             pozice.Sort();
             pozice.Reverse();
             foreach (int p in pozice)
@@ -1465,7 +1465,7 @@ namespace NortaTor
 
 
             // The rebuild renumbers Index 1..N after the removal.
-            VyplnitTabulkuSpotrebicu();         // Pøeèíslování èíslic a data zmìníme až pøi save
+            VyplnitTabulkuSpotrebicu();         // Přečíslování číslic a data změníme až při save
         }
 
 
